@@ -1,0 +1,1162 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Byte offsets into a Transport block. They are used only through raw pointer arithmetic, so
+	/// they must match the native layout exactly.
+	/// </summary>
+	private const int OffsetDlugoscRaportu = 8;
+
+	private const int OffsetUchwytUrzadzenia = 68;
+
+	private const int OffsetRaport = 72;
+
+	private const int OffsetPolaczony = 708;
+
+	private const int OffsetUchwyt2 = 712;
+
+	private const int OffsetUchwyt3 = 716;
+
+	private const int OffsetDane = 1328;
+
+	private const int OffsetTrybOverlapped = 1936;
+
+	private const int OffsetSciezka = 1940;
+
+	private const int OffsetNrUrzadzenia = 1944;
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	internal static extern void mouse_event(uint p0, uint p1, uint p2, uint p3, uint p4);
+
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern HICON__* LoadCursorFromFileW(char* p0);
+
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern HINSTANCE__* ShellExecuteW(HWND__* p0, char* p1, char* p2, char* p3, char* p4, int p5);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern uint WaitForSingleObject(void* p0, uint p1);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int SendMessageA(HWND__* p0, uint p1, uint p2, int p3);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int RegisterHotKey(HWND__* p0, int p1, uint p2, uint p3);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int UnregisterHotKey(HWND__* p0, int p1);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int DeleteFileA(sbyte* p0);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal static extern int clock();
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal static extern void Sleep(uint p0);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int PathFileExistsW(char* p0);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern HWND__* FindWindowW(char* p0, char* p1);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern byte HidD_SetFeature(void* p0, void* p1, uint p2);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern byte HidD_GetFeature(void* p0, void* p1, uint p2);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern byte HidD_FreePreparsedData(_HIDP_PREPARSED_DATA* p0);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int HidP_GetCaps(_HIDP_PREPARSED_DATA* p0, _HIDP_CAPS* p1);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern byte HidD_GetPreparsedData(void* p0, _HIDP_PREPARSED_DATA** p1);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern void* LocalFree(void* p0);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal static extern uint GetLastError();
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern uint FormatMessageA(uint p0, void* p1, uint p2, uint p3, sbyte* p4, uint p5, sbyte** p6);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	internal unsafe static extern int SetupDiDestroyDeviceInfoList(void* p0);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern void free(void* p0);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int CloseHandle(void* p0);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern byte HidD_GetAttributes(void* p0, _HIDD_ATTRIBUTES* p1);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	internal unsafe static extern void* malloc(uint p0);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int SetupDiGetDeviceInterfaceDetailA(void* p0, _SP_DEVICE_INTERFACE_DATA* p1, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* p2, uint p3, uint* p4, _SP_DEVINFO_DATA* p5);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int SetupDiEnumDeviceInterfaces(void* p0, _SP_DEVINFO_DATA* p1, _GUID* p2, uint p3, _SP_DEVICE_INTERFACE_DATA* p4);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern void* SetupDiGetClassDevsA(_GUID* p0, sbyte* p1, HWND__* p2, uint p3);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern void HidD_GetHidGuid(_GUID* p0);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern int GetWindowRect(HWND__* p0, tagRECT* p1);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int GetMonitorInfoA(HMONITOR__* p0, tagMONITORINFO* p1);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern HMONITOR__* MonitorFromRect(tagRECT* p0, uint p1);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int GetVersionExA(_OSVERSIONINFOA* p0);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern int SHGetSpecialFolderPathA(HWND__* p0, sbyte* p1, int p2, int p3);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int PathRemoveFileSpecA(sbyte* p0);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern HINSTANCE__* GetModuleHandleA(sbyte* p0);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal static extern void CoUninitialize();
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal unsafe static extern int lstrlenA(sbyte* p0);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern int toupper(int p0);
+
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int PathRemoveFileSpecW(char* p0);
+
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
+
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
+
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int CoInitializeEx(void* p0, uint p1);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern int GetWindowTextW(HWND__* p0, char* p1, int p2);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	internal unsafe static extern int SendMessageW(HWND__* p0, uint p1, uint p2, int p3);
+
+	[global::System.Security.SuppressUnmanagedCodeSecurity]
+	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
+	[global::System.Runtime.InteropServices.PreserveSig]
+	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	internal unsafe static extern HWND__* FindWindowA(sbyte* p0, sbyte* p1);
+
+	internal unsafe static int SendMessage(HWND__* hWnd, uint Msg, uint wParam, int lParam)
+	{
+		return SendMessageA(hWnd, Msg, wParam, lParam);
+	}
+
+	internal unsafe static int DeleteFile(sbyte* lpFileName)
+	{
+		return DeleteFileA(lpFileName);
+	}
+
+	/// <summary>
+	/// Copies or moves every file in zrodlo into cel, then recurses into subfolders. It returns
+	/// true whenever zrodlo exists, even if some files were skipped. When operacja is 1 the files
+	/// are moved; any other value copies them.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool OperacjaNaKatalogu(string zrodlo, string cel, short operacja)
+	{
+		bool result = false;
+		if (PathFileExistsW(String2LPCWSTR(zrodlo)) != 0)
+		{
+			if (PathFileExistsW(String2LPCWSTR(cel)) == 0)
+			{
+				Directory.CreateDirectory(cel);
+			}
+			string[] files = Directory.GetFiles(zrodlo);
+			for (int i = 0; i < files.GetLength(0); i++)
+			{
+				// The target name comes from removing every occurrence of zrodlo from the source
+				// path. For example, source "C:\a\x.txt" with zrodlo "C:\a" and cel "D:\b" gives
+				// "D:\b\x.txt".
+				string text = cel + files[i].Replace(zrodlo, "");
+				// gk is a shared flag meaning an answer was chosen for all remaining files. While
+				// it is set, no dialog appears, and result keeps the last decision for every later
+				// conflict.
+				if (File.Exists(text) && !gk)
+				{
+					RalleRo.ReplaceAll replaceAll = new RalleRo.ReplaceAll();
+					replaceAll.labelKomunikat.Text = GetLangText("plikIstniejeOnazwie").Replace("%s1", cel).Replace("%s2", files[i].Replace(zrodlo + "\\", ""));
+					replaceAll.ShowDialog();
+					// Yes replaces this file and No skips it. OK means replace all, and any other
+					// result means skip all. The two "all" answers also set gk.
+					if (replaceAll.DialogResult == DialogResult.Yes)
+					{
+						result = true;
+					}
+					else if (replaceAll.DialogResult == DialogResult.No)
+					{
+						result = false;
+					}
+					else if (replaceAll.DialogResult == DialogResult.OK)
+					{
+						result = true;
+						gk = true;
+					}
+					else
+					{
+						result = false;
+						gk = true;
+					}
+				}
+				if (File.Exists(files[i]))
+				{
+					if (File.Exists(text))
+					{
+						// result is not reset for each file. A conflict that reaches this point
+						// without a prompt therefore follows the previous answer.
+						if (!result)
+						{
+							continue;
+						}
+						File.Delete(text);
+					}
+					if (operacja == 1)
+					{
+						File.Move(files[i], text);
+					}
+					else
+					{
+						File.Copy(files[i], text);
+					}
+				}
+			}
+			string[] directories = Directory.GetDirectories(zrodlo);
+			int j = 0;
+			int length = directories.GetLength(0);
+			while (j < length)
+			{
+				string text = cel + directories[j].Replace(zrodlo, "");
+				if (PathFileExistsW(String2LPCWSTR(text)) == 0)
+				{
+					Directory.CreateDirectory(text);
+				}
+				// The subfolder is created before recursing so the recursive call sees an existing
+				// target. The recursive call then creates no folder of its own.
+				OperacjaNaKatalogu(directories[j], text, operacja);
+				j++;
+			}
+			// UsunKatalog deletes without recursion and without a warning. After a move, the
+			// source folder is removed only if nothing was left in it, such as files that were
+			// skipped.
+			if (operacja == 1)
+			{
+				UsunKatalog(zrodlo, false);
+			}
+			result = true;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Single-file copy or move. An existing cel is deleted and replaced only when zamiana is true;
+	/// otherwise the call returns false and nothing changes. It also returns false when zrodlo does
+	/// not exist.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool OperacjaNaPliku(string zrodlo, string cel, short operacja, [MarshalAs(UnmanagedType.U1)] bool zamiana)
+	{
+		if (File.Exists(zrodlo))
+		{
+			if (File.Exists(cel))
+			{
+				if (!zamiana)
+				{
+					return false;
+				}
+				File.Delete(cel);
+			}
+			if (operacja == 1)
+			{
+				File.Move(zrodlo, cel);
+			}
+			else
+			{
+				File.Copy(zrodlo, cel);
+			}
+			return true;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Deletes an empty folder only. Any failure, such as a non-empty folder, returns false, and a
+	/// message box is shown only when ostrzegaj is true.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool UsunKatalog(string katalog, [MarshalAs(UnmanagedType.U1)] bool ostrzegaj)
+	{
+		if (Directory.Exists(katalog))
+		{
+			try
+			{
+				Directory.Delete(katalog);
+				return true;
+			}
+			catch (Exception)
+			{
+				if (ostrzegaj)
+				{
+					MessageBox.Show(GetLangText("nieMoznaUsunacKatalogu").Replace("%s", katalog), GetLangText("usuwanie"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+			}
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Returns the text after the last backslash. A path with no backslash is returned whole.
+	/// </summary>
+	internal static string NazwaPlikuZpath(string path)
+	{
+		string text = "";
+		int i = path.Length - 1;
+		while (i >= 0 && path[i] != '\\')
+		{
+			i--;
+		}
+		for (i = i + 1; i < path.Length; i++)
+		{
+			text = text + path[i];
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// Always drops the last four characters, so it assumes a dot plus a three-letter extension.
+	/// For example, "C:\x\song.mp3" gives "song".
+	/// </summary>
+	internal static string NazwaPlikuZpathBezRozszerzenia(string path)
+	{
+		string text = "";
+		int i = path.Length - 1;
+		while (i >= 0 && path[i] != '\\')
+		{
+			i--;
+		}
+		for (i = i + 1; i < path.Length - 4; i++)
+		{
+			text = text + path[i];
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// Splits milliseconds into "hh:mm:ss:mmm". Adding num * 4291367296 wraps around in unsigned
+	/// arithmetic, which is the same as subtracting num * 3600000, because 4291367296 = 2^32 -
+	/// 3600000. Likewise 4294907296 = 2^32 - 60000 subtracts the whole minutes. For example,
+	/// 3723004 gives 1 h, then 123004 gives 2 min, then 3004 gives 3 s and 4 ms, so the result is
+	/// "01:02:03:004".
+	/// </summary>
+	internal static string ms2h(uint czas)
+	{
+		uint num = czas / 3600000U;
+		// Keep this as unsigned arithmetic. The wrap-around only yields the remainder when the
+		// multiplication and addition are done in uint.
+		czas = num * 4291367296U + czas;
+		uint num2 = czas / 60000U;
+		czas = num2 * 4294907296U + czas;
+		uint num3 = czas / 1000U;
+		czas -= num3 * 1000U;
+		uint num4 = num3;
+		uint num5 = num2;
+		uint num6 = num;
+		// The "00:" format appends a literal colon to each field. Hours above 99 simply print more
+		// digits.
+		return num6.ToString("00:") + num5.ToString("00:") + num4.ToString("00:") + czas.ToString("000");
+	}
+
+	/// <summary>
+	/// Reverse of ms2h. It reads up to four colon-separated fields, in the order hours, minutes,
+	/// seconds and milliseconds. For example, "01:02:03:004" gives ((1*60+2)*60+3)*1000+4 =
+	/// 3723004.
+	/// </summary>
+	internal static uint h2ms(string czas)
+	{
+		string text = "";
+		string text2 = text;
+		string text3 = text2;
+		string text4 = text3;
+		string text5 = text4;
+		int i = 0;
+		// Missing trailing fields stay empty and count as 0, so "5" is read as 5 hours. Everything
+		// after the third colon, including further colons, goes into the millisecond field.
+		if (i < czas.Length)
+		{
+			while (czas[i] != ':')
+			{
+				text5 += czas[i];
+				i++;
+				if (i >= czas.Length)
+				{
+					break;
+				}
+			}
+		}
+		i++;
+		if (i < czas.Length)
+		{
+			while (czas[i] != ':')
+			{
+				text4 += czas[i];
+				i++;
+				if (i >= czas.Length)
+				{
+					break;
+				}
+			}
+		}
+		i++;
+		if (i < czas.Length)
+		{
+			while (czas[i] != ':')
+			{
+				text3 += czas[i];
+				i++;
+				if (i >= czas.Length)
+				{
+					break;
+				}
+			}
+		}
+		i++;
+		if (i < czas.Length)
+		{
+			do
+			{
+				text2 += czas[i];
+				i++;
+			}
+			while (i < czas.Length);
+		}
+		// Convert.ToUInt32 throws FormatException on non-digit text, and this method does not
+		// catch it.
+		uint num = (!(text5 == "")) ? Convert.ToUInt32(text5) : 0U;
+		uint num2 = (!(text4 == "")) ? Convert.ToUInt32(text4) : 0U;
+		uint num3 = (!(text3 == "")) ? Convert.ToUInt32(text3) : 0U;
+		uint num4 = (!(text2 == "")) ? Convert.ToUInt32(text2) : 0U;
+		return ((num * 60U + num2) * 60U + num3) * 1000U + num4;
+	}
+
+	/// <summary>
+	/// Returns the longest space-separated word of tekst; when lengths tie, the first one wins.
+	/// Text without any space is returned unchanged.
+	/// </summary>
+	internal static string NajdluzszyWyrazStringu(string tekst)
+	{
+		if (tekst == "")
+		{
+			return tekst;
+		}
+		if (tekst.Length == tekst.Replace(" ", "").Length)
+		{
+			return tekst;
+		}
+		int num = 0;
+		int num2 = 0;
+		string text = "";
+		string text2 = text;
+		string result = text2;
+		int i = 0;
+		if (i < tekst.Length)
+		{
+			while (tekst[i] != ' ')
+			{
+				text2 += tekst[i];
+				num2++;
+				i++;
+				if (i >= tekst.Length)
+				{
+					break;
+				}
+			}
+		}
+		if (num < num2)
+		{
+			num = num2;
+			result = text2;
+		}
+		num2 = 0;
+		text2 = "";
+		i++;
+		if (i < tekst.Length)
+		{
+			do
+			{
+				if (i < tekst.Length)
+				{
+					while (tekst[i] != ' ')
+					{
+						text2 += tekst[i];
+						num2++;
+						i++;
+						if (i >= tekst.Length)
+						{
+							break;
+						}
+					}
+				}
+				if (num < num2)
+				{
+					num = num2;
+					result = text2;
+				}
+				num2 = 0;
+				text2 = "";
+				i++;
+			}
+			while (i < tekst.Length);
+		}
+		// A longest word of 0 or 1 characters becomes "XX", and one of up to 4 characters becomes
+		// "XXXX". This holds even if the text had longer content between other separators.
+		if (result.Length <= 1)
+		{
+			return "XX";
+		}
+		if (result.Length <= 4)
+		{
+			return "XXXX";
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Posts message 273, WM_COMMAND, to hwndExe, with kodowanie as wParam and the key number as
+	/// lParam. Only key numbers 0–37 and 40–45 are sent. Other numbers are ignored but still return
+	/// 0.
+	/// </summary>
+	internal unsafe static int WyslijKlikniecie(HWND__* hwndExe, string kodowanie, string nrKey)
+	{
+		try
+		{
+			int wParam = Convert.ToInt32(kodowanie);
+			int num = Convert.ToInt32(nrKey);
+			if ((num >= 0 && num < 38) || (num >= 40 && num <= 45))
+			{
+				SendMessage(hwndExe, 273U, (uint)wParam, num);
+			}
+			return 0;
+		}
+		catch (Exception)
+		{
+			MessageBox.Show(GetLangText("bladWyslaniaArgumentow"), GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+		return -1;
+	}
+
+	internal unsafe static uint FormatMessage(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId, sbyte* lpBuffer, uint nSize, sbyte** Arguments)
+	{
+		return FormatMessageA(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
+	}
+
+	internal static uint ZwrocTrzy()
+	{
+		return 3U;
+	}
+
+	/// <summary>
+	/// Appends a backslash and then nazwaPliku to the null-terminated ANSI text in sciezka. sciezka
+	/// must hold 260 bytes, since the copy always runs to index 259. Each wide char is narrowed to
+	/// its low byte.
+	/// </summary>
+	internal unsafe static sbyte* ZlozSciezke(sbyte* sciezka, char* nazwaPliku)
+	{
+		int i = 0;
+		while (i < 260 && sciezka[i] != 0)
+		{
+			i++;
+		}
+		sciezka[i] = 92;
+		i++;
+		char* ptr = nazwaPliku;
+		while (i < 260)
+		{
+			sciezka[i] = (sbyte)*ptr;
+			ptr++;
+			i++;
+		}
+		return sciezka;
+	}
+
+	internal unsafe static string KonwersjaDoString(sbyte* we_tchar)
+	{
+		return new string(we_tchar);
+	}
+
+	/// <summary>
+	/// The string is copied to unmanaged memory with StringToHGlobalUni. The returned pointer stays
+	/// valid until it is released with Marshal.FreeHGlobal.
+	/// </summary>
+	internal unsafe static char* String2LPCWSTR(string str)
+	{
+		return (char*)((void*)Marshal.StringToHGlobalUni(str));
+	}
+
+	internal unsafe static sbyte* String2LPCTSTR(string str)
+	{
+		return (sbyte*)((void*)Marshal.StringToHGlobalUni(str));
+	}
+
+	/// <summary>
+	/// Removes every listed character, including Polish letters and characters not allowed in
+	/// Windows file names. An empty string is returned as is.
+	/// </summary>
+	internal static string SprawdzPolskieZnaki(string tekst)
+	{
+		string text = "ąĄćĆęĘłŁńŃóÓśŚżŻźŹ€!&*<>?/|;:'\"~`\\";
+		if (tekst != "")
+		{
+			for (int i = 0; i < text.Length; i++)
+			{
+				char c = text[i];
+				tekst = tekst.Replace(c.ToString(), "");
+			}
+		}
+		return tekst;
+	}
+
+	internal static void SprawdzPolskieZnaki(TextBox textBox)
+	{
+		string text = SprawdzPolskieZnaki(textBox.Text);
+		if (textBox.Text != text)
+		{
+			textBox.Text = text;
+			// Moves the caret to the end after the text was rewritten. Without this, the caret
+			// would jump back to the start while typing.
+			textBox.Select(textBox.Text.Length, textBox.Text.Length);
+			ToolTip toolTip = new ToolTip();
+			string @string = new ResourceManager("RalleRo.Lang", Assembly.GetExecutingAssembly()).GetString("nazwaNieMozeZawierac");
+			toolTip.Show(@string + ":\n  ą Ą ć Ć ę Ę ł Ł ń Ń ó Ó ś Ś ż Ż ź Ź € ! & * < > ? / | ; : ' \" ~ ` \\", textBox, 0, 20, 5000);
+		}
+	}
+
+	/// <summary>
+	/// tab must have room for tekst.Length + 1 chars, because a terminator is always written. An
+	/// empty string writes only the terminator.
+	/// </summary>
+	internal unsafe static void String2wchar(char* tab, string tekst)
+	{
+		int i = 0;
+		if (0 < tekst.Length)
+		{
+			do
+			{
+				tab[i] = tekst[i];
+				i++;
+			}
+			while (i < tekst.Length);
+		}
+		tab[i] = '\0';
+	}
+
+	/// <summary>
+	/// Returns the extension including its dot; for example, "a.txt" gives ".txt". Paths of 4
+	/// characters or fewer are returned whole. A longer path with no dot gives "".
+	/// </summary>
+	internal static string PobierzRozszerzenie(string path)
+	{
+		if (path.Length <= 4)
+		{
+			return path;
+		}
+		string text = "";
+		int num = path.Length - 1;
+		while (num >= 0 && path[num] != '.')
+		{
+			num--;
+		}
+		if (num < 0)
+		{
+			return text;
+		}
+		for (; num < path.Length; num++)
+		{
+			text = text + path[num];
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// The settings file starts with a version number. From version 2.66 on, the language code is
+	/// the 60th line, read after skipping 58 lines. Otherwise, or when that line is missing, the
+	/// current culture name is returned.
+	/// </summary>
+	internal static string GetLangFromSettings(string path)
+	{
+		StreamReader streamReader = null;
+		string text = Thread.CurrentThread.CurrentCulture.ToString();
+		if (File.Exists(path))
+		{
+			try
+			{
+				streamReader = File.OpenText(path);
+				double num = Convert.ToDouble(streamReader.ReadLine());
+				if (num >= 2.66)
+				{
+					for (int i = 0; i < 58; i++)
+					{
+						streamReader.ReadLine();
+					}
+					string text2 = Convert.ToString(streamReader.ReadLine());
+					if (text2 != null)
+					{
+						text = text2;
+					}
+				}
+			}
+			catch (Exception)
+			{
+				MessageBox.Show(GetLangText("bladOdczytuOpcjiZpliku") + "!!", GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				if (streamReader != null)
+				{
+					((IDisposable)streamReader).Dispose();
+				}
+			}
+		}
+		return text;
+	}
+
+	/// <summary>
+	/// Only the first two letters matter. Anything other than "pl" falls back to "en". A value
+	/// shorter than 2 characters leaves the UI culture untouched.
+	/// </summary>
+	internal static void SetLang(string lang)
+	{
+		if (lang.Length < 2)
+		{
+			return;
+		}
+		if (lang.Substring(0, 2) != "pl")
+		{
+			lang = "en";
+		}
+		Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang.Substring(0, 2));
+	}
+
+	internal static string GetLangText(string stringName)
+	{
+		return new ResourceManager("RalleRo.Lang", Assembly.GetExecutingAssembly()).GetString(stringName);
+	}
+
+	/// <summary>
+	/// Keys 40–45 map to hotkey ids 0–5. Other keys get nrKlawisza + (kodowanie - 1) * 36 + 10; for
+	/// example, kodowanie 2 and key 5 gives 5 + 36 + 10 = 51. Each coding therefore gets its own
+	/// block of 36 ids, starting at 10.
+	/// </summary>
+	internal static uint IdHotKey(int kodowanie, int nrKlawisza)
+	{
+		int num;
+		if (nrKlawisza >= 40 && nrKlawisza <= 45)
+		{
+			num = nrKlawisza - 40;
+		}
+		else
+		{
+			num = nrKlawisza + (kodowanie - 1) * 36 + 10;
+		}
+		return (uint)num;
+	}
+
+	/// <summary>
+	/// Initialises only the path, the connected flag, the overlapped flag and the device number.
+	/// The path pointer is stored as a 32-bit int, so this layout assumes a 32-bit process.
+	/// </summary>
+	internal unsafe static Transport* UtworzTransport(Transport* transport, string m_path)
+	{
+		byte* pola = (byte*)transport;
+		*(int*)(pola + OffsetSciezka) = (int)String2LPCWSTR(m_path);
+		pola[OffsetPolaczony] = 0;
+		pola[OffsetTrybOverlapped] = 0;
+		*(short*)(pola + OffsetNrUrzadzenia) = 0;
+		return transport;
+	}
+
+	internal unsafe static void ZniszczTransport(Transport* transport)
+	{
+	}
+
+	/// <summary>
+	/// On failure or an exception, the connected flag is cleared. The next SprawdzPolaczenie then
+	/// has to find the device again.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool WyslijKomende(Transport* transport, sbyte komenda)
+	{
+		byte* pola = (byte*)transport;
+		if (pola[OffsetPolaczony] != 0)
+		{
+			try
+			{
+				if (WyslijRaport(transport, komenda))
+				{
+					return true;
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+		pola[OffsetPolaczony] = 0;
+		return false;
+	}
+
+	/// <summary>
+	/// Builds the feature report in place. Byte 0 is 0 as the report id, byte 1 is the command, and
+	/// byte 2 is the first data word minus 1. Bytes 3–4 hold the second word as low byte then high
+	/// byte. From byte 5 on, words 2 to 303 follow, each written low byte first.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool WyslijRaport(Transport* transport, sbyte komenda)
+	{
+		byte* pola = (byte*)transport;
+		ushort pozycja = 5;
+		sbyte* raport = (sbyte*)(pola + OffsetRaport);
+		raport[0] = 0;
+		raport[1] = komenda;
+		raport[2] = (sbyte)(*(ushort*)(pola + OffsetDane) - 1);
+		ushort wartosc = *(ushort*)(pola + OffsetDane + 2);
+		raport[3] = (sbyte)(wartosc % 256);
+		raport[4] = (sbyte)((wartosc >> 8) % 256);
+		ushort nrSlowa = 2;
+		do
+		{
+			byte* slowo = pola + OffsetDane + nrSlowa * 2;
+			raport[pozycja] = (sbyte)(*(ushort*)slowo % 256);
+			pozycja++;
+			raport[pozycja] = (sbyte)(slowo[1] % 256);
+			pozycja++;
+			nrSlowa++;
+		}
+		while (nrSlowa < 304);
+		// A handle equal to uint.MaxValue is INVALID_HANDLE_VALUE. In that case nothing is sent
+		// and the method reports failure.
+		uint uchwyt = *(uint*)(pola + OffsetUchwytUrzadzenia);
+		uint wynik = 0U;
+		if (uchwyt != uint.MaxValue)
+		{
+			// The length sent comes from the stored report length, not from the number of bytes
+			// filled above.
+			wynik = HidD_SetFeature((void*)uchwyt, (void*)raport, *(ushort*)(pola + OffsetDlugoscRaportu));
+		}
+		return wynik != 0U;
+	}
+
+	/// <summary>
+	/// Each of the three handles is closed only when it is not INVALID_HANDLE_VALUE. The stored
+	/// values are not reset afterwards.
+	/// </summary>
+	internal unsafe static void ZamknijUchwyty(Transport* transport)
+	{
+		byte* pola = (byte*)transport;
+		uint uchwyt = *(uint*)(pola + OffsetUchwytUrzadzenia);
+		if (uchwyt != uint.MaxValue)
+		{
+			CloseHandle((void*)uchwyt);
+		}
+		uint uchwyt2 = *(uint*)(pola + OffsetUchwyt2);
+		if (uchwyt2 != uint.MaxValue)
+		{
+			CloseHandle((void*)uchwyt2);
+		}
+		uint uchwyt3 = *(uint*)(pola + OffsetUchwyt3);
+		if (uchwyt3 != uint.MaxValue)
+		{
+			CloseHandle((void*)uchwyt3);
+		}
+	}
+
+	/// <summary>
+	/// Returns 1 when the device has just become connected, 2 when the state changed the other way,
+	/// and 0 when nothing changed. Overlapped mode always returns 2 without probing. The stored
+	/// device number is tried first, then device 0.
+	/// </summary>
+	internal unsafe static short SprawdzPolaczenie(Transport* transport)
+	{
+		byte* pola = (byte*)transport;
+		if (pola[OffsetTrybOverlapped] != 0)
+		{
+			return 2;
+		}
+		bool flag = pola[OffsetPolaczony] != 0;
+		pola[OffsetPolaczony] = (byte)(pe(transport, *(short*)(pola + OffsetNrUrzadzenia)) ? 1 : 0);
+		if (pola[OffsetPolaczony] == 0)
+		{
+			pola[OffsetPolaczony] = (byte)(pe(transport, 0) ? 1 : 0);
+		}
+		if (!flag && pola[OffsetPolaczony] != 0)
+		{
+			return 1;
+		}
+		short result;
+		if ((flag ? 1 : 0) != pola[OffsetPolaczony])
+		{
+			result = 2;
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal unsafe static void WyslijKomendeDomyslna(Transport* transport)
+	{
+		if (((byte*)transport)[OffsetPolaczony] != 0)
+		{
+			WyslijKomende(transport, 32);
+		}
+	}
+
+	internal unsafe static void UstawStan(Transport* transport, [MarshalAs(UnmanagedType.U1)] bool value)
+	{
+		if (((byte*)transport)[OffsetPolaczony] != 0)
+		{
+			if (value)
+			{
+				WyslijKomende(transport, 64);
+				return;
+			}
+			// -128 is the byte 0x80 as a signed value. True sends 64 and false sends 0x80, and
+			// only while connected.
+			WyslijKomende(transport, -128);
+		}
+	}
+
+	/// <summary>
+	/// Copies 303 words into the transport data. A report with command 6 is sent only when words 2
+	/// onward are not all zero; the first two words do not count toward that sum. Returns false
+	/// when pl rejects versionNo or nothing is sent.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ZapiszDane(Transport* transport, ushort* dane, short versionNo)
+	{
+		if (pl(transport, versionNo))
+		{
+			ushort* cel = (ushort*)((byte*)transport + OffsetDane);
+			int suma = 0;
+			for (int i = 0; i < 303; i++)
+			{
+				cel[i] = dane[i];
+				if (i > 1)
+				{
+					suma = (int)dane[i] + suma;
+				}
+			}
+			if (suma > 0)
+			{
+				return WyslijKomende(transport, 6);
+			}
+		}
+		return false;
+	}
+
+	internal unsafe static void UstawTrybOverlapped(Transport* transport, [MarshalAs(UnmanagedType.U1)] bool tryb)
+	{
+		*(bool*)((byte*)transport + OffsetTrybOverlapped) = tryb;
+	}
+
+	internal unsafe static ushort PobierzNrUrzadzenia(Transport* transport)
+	{
+		return (ushort)(*(short*)((byte*)transport + OffsetNrUrzadzenia));
+	}
+}
