@@ -206,30 +206,24 @@ uint32_t FormatMessageA(uint32_t flags, const void *src, uint32_t id, uint32_t l
 	uint32_t size, void *args)
 {
 	(void)lang, (void)args;
-	char text[96];
+	char *text;
 	const char *m = message(id);
-	if ((flags & 0x400) && src)
-		snprintf(text, sizeof text, "%s", (const char *)src);
-	else if (m)
-		snprintf(text, sizeof text, "%s\r\n", m);
-	else
-		snprintf(text, sizeof text, "Unknown error %u.\r\n", id);
-	size_t n = strlen(text);
-	if (!buf) {
-		stub_seterr(87);
+	int k = (flags & 0x400) && src ? asprintf(&text, "%s", (const char *)src)
+		: m ? asprintf(&text, "%s\r\n", m) : asprintf(&text, "Unknown error %u.\r\n", id);
+	if (k < 0 || !buf) {
+		stub_seterr(k < 0 ? 8 : 87);
 		return 0;
 	}
+	size_t n = (size_t)k;
 	if (flags & 0x100) {
-		char *p = malloc(n + 1 > size ? n + 1 : size);
-		memcpy(p, text, n + 1);
-		*(char **)buf = p;
+		*(char **)buf = text = realloc(text, n + 1 > size ? n + 1 : size);
 		return (uint32_t)n;
 	}
-	if (n + 1 > size) {
-		stub_seterr(122);
-		return 0;
-	}
-	memcpy(buf, text, n + 1);
+	if (n + 1 > size)
+		n = 0, stub_seterr(122);
+	else
+		memcpy(buf, text, n + 1);
+	free(text);
 	return (uint32_t)n;
 }
 
@@ -403,25 +397,28 @@ static intptr_t shell_open(char *path, const char *params, const char *dir)
 	int exists = *path && stat(path, &st) == 0;
 	if (!exists && !is_url(path))
 		return 2; /* SE_ERR_FNF */
+	char *full = exists ? realpath(path, NULL) : NULL; /* still valid after chdir(dir) */
+	if (full)
+		path = full;
+	int ok;
 	if (exists && S_ISREG(st.st_mode) && access(path, X_OK) == 0) {
 		char *copy = strdup(params), *save, *tok;
-		char **argv = calloc(strlen(params) / 2 + 2, sizeof *argv);
+		char **argv = calloc((strlen(params) + 1) / 2 + 2, sizeof *argv);
 		int argc = 0;
 		argv[argc++] = path;
 		for (tok = strtok_r(copy, " ", &save); tok; tok = strtok_r(NULL, " ", &save))
 			argv[argc++] = tok;
-		int ok = spawn(argv, dir);
+		ok = spawn(argv, dir);
 		free(argv);
 		free(copy);
-		return ok ? 42 : 8; /* 8 = SE_ERR_OOM */
+	} else {
+		char *xdg = on_path("xdg-open");
+		char *argv[] = { xdg, path, NULL };
+		ok = xdg ? spawn(argv, dir) : -1;
+		free(xdg);
 	}
-	char *xdg = on_path("xdg-open");
-	if (!xdg)
-		return 31; /* SE_ERR_NOASSOC */
-	char *argv[] = { xdg, path, NULL };
-	int ok = spawn(argv, dir);
-	free(xdg);
-	return ok ? 42 : 8;
+	free(full);
+	return ok < 0 ? 31 : ok ? 42 : 8; /* 31 = SE_ERR_NOASSOC, 8 = SE_ERR_OOM */
 }
 
 void *ShellExecuteW(void *hwnd, const WCHAR *verb, const WCHAR *file, const WCHAR *params,
@@ -735,8 +732,9 @@ void *CreateFileA(const char *name, uint32_t access, uint32_t share, void *sa, u
 {
 	(void)access, (void)share, (void)sa, (void)disposition, (void)attrs, (void)tmpl;
 	size_t k = strlen(DEV_PREFIX);
-	int n = name && !strncasecmp(name, DEV_PREFIX, k) ? atoi(name + k) : 0;
-	if (n >= 1 && n <= 255 && is_plugged(n))
+	char *end = NULL;
+	long n = name && !strncasecmp(name, DEV_PREFIX, k) ? strtol(name + k, &end, 10) : 0;
+	if (n >= 1 && n <= 255 && !*end && is_plugged((int)n))
 		return (void *)(uintptr_t)(DEV_HANDLE + n);
 	stub_seterr(2); /* only transmitters can be opened here */
 	return INVALID_HANDLE;
@@ -756,16 +754,18 @@ uint8_t HidD_GetPreparsedData(void *h, void **data)
 	int n = dev_open(h);
 	if (!n || !data)
 		return 0;
-	int *p = malloc(2 * sizeof *p);
-	p[0] = LIST_MAGIC, p[1] = n;
+	int *p = malloc(sizeof *p); /* opaque to the caller: just the device number */
+	*p = n;
 	*data = p;
 	return 1;
 }
 
 uint8_t HidD_FreePreparsedData(void *data)
 {
+	if (!data)
+		return 0;
 	free(data);
-	return data != NULL;
+	return 1;
 }
 
 int HidP_GetCaps(void *data, HIDP_CAPS *caps)
