@@ -74,6 +74,11 @@ namespace RalleRo
 		public WinampPanel()
         {
             bool utworzono = false;
+            // Autoscaling to a font or DPI other than the designer's resizes the form inside
+            // InitializeComponent, before keys[] is filled, so the resize handler is held off
+            // until construction ends.
+            bool blokada = blokowanieResize;
+            blokowanieResize = true;
             try
             {
                 //
@@ -98,6 +103,7 @@ namespace RalleRo
             }
             finally
             {
+                blokowanieResize = blokada;
                 // If InitializeComponent or key setup throws, the part-built form is disposed
                 // before the exception leaves the constructor.
                 if (!utworzono)
@@ -467,8 +473,7 @@ namespace RalleRo
 			liczbaKursorow = 0;
 
 			// Cursor files must be numbered cursor_0, cursor_1, … with no gaps; the first missing
-			// number ends the scan. cursors has 32 slots, so a folder with more files overruns the
-			// array.
+			// number ends the scan. cursors has 32 slots; a 33rd file fails to load and ends it.
 			while (true)
 			{
                 curFileName = m_path + "Cursors\\Cursors_" +nrKursora + "\\cursor_" + liczbaKursorow + ".cur";
@@ -485,12 +490,12 @@ namespace RalleRo
 				}
 				catch (Exception ex)
 				{
-					// When loading fails, liczbaKursorow does not advance, so the same file name
-					// is tried again on the next pass. A file that keeps failing shows the message
-					// box on every pass.
+					// A file that fails to load ends the scan after one message box; the frames
+					// loaded before it stay in use.
 					error = ex;
 					MessageBox.Show("Błąd ładowania kursora:\n" + curFileName.Replace("\\\\","\\")
 						+ "\n\nSZCZEGÓŁY: (Executor)\n"+error,Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Error) ;
+					break;
 				}//CATCH
 			}//WHILE
 
