@@ -165,6 +165,7 @@ namespace RalleRo.Tests
                 zamykanie.Stop();
                 WinampPanel.m_path = "";
                 WinampPanel.AutomatyczneKlikniecieEnabled = true;
+                if (Directory.Exists(katalog)) Directory.Delete(katalog, true);
             }
             Assert.Equal(1, komunikaty);
             Assert.Equal((short)32, typeof(WinampPanel).GetField("liczbaKursorow", Prywatne).GetValue(null));
