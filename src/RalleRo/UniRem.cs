@@ -241,9 +241,9 @@ namespace RalleRo
 				UstawKolorDuzyPanel(DpColors[aktualnieWybranyMp], 1);
 				UstawKolorDuzyPanel(DpColors[aktualnieWybranyMp + 4], 2);
 				UstawKolorDuzyPanel(DpColors[aktualnieWybranyMp + 8], 3);
-				// The array is sized before WczytajTabliceKolorowKlaw fills it. Entries are only
+				// Every entry starts as SystemColors.Control (no colour of its own). Entries are only
 				// overwritten when KeysColors.ini exists.
-				tablicaKolorKlawiszyFunk = new Color[154];
+				InicjalizacjaTabIndKol();
 				WczytajTabliceKolorowKlaw();
 				// The default Unified Remote folder is tried first. If it is missing, the generate
 				// button stays disabled until the user picks a folder.

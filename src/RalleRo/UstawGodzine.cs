@@ -257,8 +257,8 @@ namespace RalleRo
             else
             {
                 this.info(Module1.GetLangText("blad"), "Nie odnaleziono pliku makra o podanej nazwie. Przeładowano listę.");
-                // Reloading drops the vanished file from the list; Apply keeps whatever enabled
-                // state it had.
+                // Reloading drops the vanished file from the list and leaves nothing selected.
+                buttonZastosuj.Enabled = false;
                 this.WczytajMakra();
             }
 
