@@ -19,7 +19,7 @@ namespace RalleRo
             this.buttonNie = new Button();
             this.buttonNie.Anchor = AnchorStyles.Bottom;
             this.buttonNie.DialogResult = DialogResult.No;
-            this.buttonNie.Location = new Point(188, 128);
+            this.buttonNie.Location = new Point(188, this.buttonOK.Top);
             this.buttonNie.Name = "buttonNie";
             this.buttonNie.Size = new Size(88, 30);
             this.buttonNie.Text = Module1.GetLangText("nie");

@@ -208,8 +208,9 @@ namespace RalleRo
                 for (int x = 0; x < iloscPlikow; x++)
                 {
                     // Replace removes every occurrence, not just the prefix; a name containing
-                    // ".irm" elsewhere would lose that part too.
-                    pliki[x] = pliki[x].Replace(commandsPath + "\\Macro\\", "");
+                    // ".irm" elsewhere would lose that part too. Mono joins with '/', so both
+                    // separators are read as '\'.
+                    pliki[x] = pliki[x].Replace('/', '\\').Replace(commandsPath.Replace('/', '\\') + "\\Macro\\", "");
                     pliki[x] = pliki[x].Replace(".irm", "");
                     comboBoxMacro.Items.Add(pliki[x]);
                 }
