@@ -246,4 +246,21 @@ internal partial class Module1
 		SetupDiDestroyDeviceInfoList(info);
 		return znaleziony;
 	}
+
+	/// <summary>
+	/// Opens transmitter nrUrzadzenia (512 + n; 0 = the first found) for KeySettings: its handle,
+	/// or INVALID_HANDLE_VALUE, and the feature report length from its caps.
+	/// </summary>
+	internal unsafe static void* OtworzNadajnik(short nrUrzadzenia, ushort* dlugoscRaportu)
+	{
+		byte* pola = (byte*)@new(1948U);
+		void* uchwyt = (void*)(-1);
+		if (SzukajNadajnikow((Transport*)pola, nrUrzadzenia, null))
+		{
+			uchwyt = (void*)*(uint*)(pola + OffsetUchwytUrzadzenia);
+			*dlugoscRaportu = *(ushort*)(pola + OffsetDlugoscRaportu);
+		}
+		delete(pola);
+		return uchwyt;
+	}
 }

@@ -123,6 +123,10 @@ namespace RalleRo
 			{
 				this.InitializeComponent();
 				this.comboBoxGeneratory.SelectedIndex = prevStandard;
+				// Reselecting the stored protocol does not apply its preset, so it is applied here;
+				// the custom protocol keeps the first carrier.
+				this.comboBoxNosna.SelectedIndex = 0;
+				this.ZmienGenerator(false, false);
 				this.NazwyKlawiszy = new string[50];
 				this.InicjalizacjaDataGrid();
 				this.ListaNadajnikow = new ArrayList();
@@ -1497,14 +1501,17 @@ namespace RalleRo
 			if ((IntPtr)Module1.gx != (IntPtr)(-1))
 			{
 				Module1.CloseHandle(Module1.gx);
+				Module1.gx = (void*)(-1);
 			}
 			if ((IntPtr)Module1.gr != (IntPtr)(-1))
 			{
 				Module1.CloseHandle(Module1.gr);
+				Module1.gr = (void*)(-1);
 			}
 			if ((IntPtr)Module1.gq != (IntPtr)(-1))
 			{
 				Module1.CloseHandle(Module1.gq);
+				Module1.gq = (void*)(-1);
 			}
 		}
 
@@ -1529,8 +1536,8 @@ namespace RalleRo
 
 		private int PobierzNrNadajnika()
 		{
-			// SelectedItem must not be null here; with nothing selected ToString throws.
-			if (this.comboBoxNrNadajnika.SelectedItem.ToString() == Module1.GetLangText("nadajnikDomyslny"))
+			// With nothing selected (the list not filled yet) the default transmitter is used.
+			if (this.comboBoxNrNadajnika.SelectedItem == null || this.comboBoxNrNadajnika.SelectedItem.ToString() == Module1.GetLangText("nadajnikDomyslny"))
 			{
 				return 0;
 			}
@@ -1880,11 +1887,8 @@ namespace RalleRo
 
 		private void buttonZerujBuforWuC_Click(object sender, EventArgs e)
 		{
-			sbyte b = 0;
-			if (this.checkBoxCleanUC.Checked)
-			{
-				b += 8;
-			}
+			// This button always clears; "Zeruj automatycznie" is about the receive button.
+			sbyte b = 8;
 			if (this.checkBoxDetekcjaRamki.Checked)
 			{
 				b += 16;
@@ -1920,7 +1924,7 @@ namespace RalleRo
 				this.NazwyKlawiszy[this.KeyNr] = this.textBoxKeyName.Text;
 				this.ZapiszNazwy();
 			}
-			this.textBoxKeyName.Text = this.DekodujSkrot(KeySettings.LastKeys);
+			this.textBoxKey.Text = this.DekodujSkrot(KeySettings.LastKeys);
 		}
 
 		private void WypiszDlugoscRamki()
