@@ -253,14 +253,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* OtworzNadajnik(short nrUrzadzenia, ushort* dlugoscRaportu)
 	{
-		byte* pola = (byte*)@new(1948U);
+		byte* pola = stackalloc byte[1948];
 		void* uchwyt = (void*)(-1);
 		if (SzukajNadajnikow((Transport*)pola, nrUrzadzenia, null))
 		{
 			uchwyt = (void*)*(uint*)(pola + OffsetUchwytUrzadzenia);
 			*dlugoscRaportu = *(ushort*)(pola + OffsetDlugoscRaportu);
 		}
-		delete(pola);
 		return uchwyt;
 	}
 }

@@ -527,7 +527,7 @@ internal partial class Module1
 	{
 		string text = "";
 		int i = path.Length - 1;
-		while (i >= 0 && path[i] != '\\')
+		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
 			i--;
 		}
