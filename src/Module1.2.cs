@@ -109,9 +109,17 @@ internal partial class Module1
 		CoUninitialize();
 	}
 
+	/// <summary>
+	/// Zeroed like new Transport(): WyslijRaport also sends the word after the 303 it is given.
+	/// </summary>
 	internal unsafe static void* @new(uint size)
 	{
-		return malloc(size);
+		byte* pamiec = (byte*)malloc(size);
+		for (uint i = 0; i < size; i++)
+		{
+			pamiec[i] = 0;
+		}
+		return pamiec;
 	}
 
 	internal unsafe static void delete(void* p)
@@ -245,5 +253,21 @@ internal partial class Module1
 		}
 		SetupDiDestroyDeviceInfoList(info);
 		return znaleziony;
+	}
+
+	/// <summary>
+	/// Opens transmitter nrUrzadzenia (512 + n; 0 = the first found) for KeySettings: its handle,
+	/// or INVALID_HANDLE_VALUE, and the feature report length from its caps.
+	/// </summary>
+	internal unsafe static void* OtworzNadajnik(short nrUrzadzenia, ushort* dlugoscRaportu)
+	{
+		byte* pola = stackalloc byte[1948];
+		void* uchwyt = (void*)(-1);
+		if (SzukajNadajnikow((Transport*)pola, nrUrzadzenia, null))
+		{
+			uchwyt = (void*)*(uint*)(pola + OffsetUchwytUrzadzenia);
+			*dlugoscRaportu = *(ushort*)(pola + OffsetDlugoscRaportu);
+		}
+		return uchwyt;
 	}
 }

@@ -502,13 +502,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the text after the last backslash. A path with no backslash is returned whole.
+	/// Returns the text after the last backslash or slash. A path with neither is returned whole.
 	/// </summary>
 	internal static string NazwaPlikuZpath(string path)
 	{
 		string text = "";
 		int i = path.Length - 1;
-		while (i >= 0 && path[i] != '\\')
+		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
 			i--;
 		}
@@ -527,7 +527,7 @@ internal partial class Module1
 	{
 		string text = "";
 		int i = path.Length - 1;
-		while (i >= 0 && path[i] != '\\')
+		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
 			i--;
 		}
