@@ -246,4 +246,19 @@ internal partial class Module1
 		SetupDiDestroyDeviceInfoList(info);
 		return znaleziony;
 	}
+
+	/// <summary>
+	/// Copies one boot loader block (words 0 to 303, as FrameworkUp builds it) into the transport
+	/// data and writes it with KomendaZapiszBlok.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ZapiszBlok(Transport* transport, ushort* dane)
+	{
+		ushort* cel = (ushort*)((byte*)transport + OffsetDane);
+		for (int i = 0; i < 304; i++)
+		{
+			cel[i] = dane[i];
+		}
+		return WyslijKomende(transport, KomendaZapiszBlok);
+	}
 }

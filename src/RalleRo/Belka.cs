@@ -218,7 +218,7 @@ namespace RalleRo
                 case 1:
                     if (Belka.uzyjAnimacji)
                     {
-                        for (int i = 6; i < 39; i++)
+                        for (int i = 6; i <= 39; i++)
                         {
                             this.Height = i;
                         }
@@ -233,7 +233,7 @@ namespace RalleRo
                 case 2:
                     if (Belka.uzyjAnimacji)
                     {
-                        for (int i = 3; i < 36; i++)
+                        for (int i = 4; i <= 36; i++)
                         {
                             // The strip moves left and widens by one pixel per step, so its right
                             // side stays put while it grows by 33 pixels.
@@ -283,7 +283,7 @@ namespace RalleRo
                 case 1:
                     if (Belka.uzyjAnimacji)
                     {
-                        for (int i = 39; i > 6; i--)
+                        for (int i = 39; i >= 6; i--)
                         {
                             this.Height = i;
                         }
@@ -298,7 +298,7 @@ namespace RalleRo
                 case 2:
                     if (Belka.uzyjAnimacji)
                     {
-                        for (int i = 36; i > 3; i--)
+                        for (int i = 35; i >= 3; i--)
                         {
                             // This mirrors the hover loop: the strip moves right while narrowing,
                             // keeping its right side fixed.
@@ -317,7 +317,7 @@ namespace RalleRo
                 default:
                     if (Belka.uzyjAnimacji)
                     {
-                        for (int i = 39; i > 6; i--)
+                        for (int i = 39; i >= 6; i--)
                         {
                             this.Width = i;
                         }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace RalleRo
@@ -206,6 +208,98 @@ namespace RalleRo
                 textBoxHexFile.Text = openFileHex.FileName;
                 dodajTekstEnter(Module1.GetLangText("wczytanoPlikHex"));
             }
+        }
+
+        /// <summary>
+        /// Sends the hex file block by block to the transmitter in boot mode. A file that does not
+        /// read whole sends nothing; a block that fails stops the load.
+        /// </summary>
+        private void buttonLaduj_Click(object sender, EventArgs e)
+        {
+            List<ushort[]> bloki;
+            try
+            {
+                bloki = WczytajHex(textBoxHexFile.Text);
+            }
+            catch (Exception ex)
+            {
+                dodajTekstEnter(Module1.GetLangText("blad") + ": " + ex.Message);
+                return;
+            }
+            foreach (ushort[] blok in bloki)
+            {
+                if (!nadajnik.ZapiszBlok(blok))
+                {
+                    dodajTekstEnter(Module1.GetLangText("blad") + ": 0x" + blok[1].ToString("X4"));
+                    return;
+                }
+            }
+            dodajTekstEnter(Module1.GetLangText("zapisanoBloki") + " " + bloki.Count);
+        }
+
+        /// <summary>
+        /// Reads an Intel HEX file into the loader's blocks of 304 words: word 0 = number of data
+        /// words (at most 128), word 1 = start address, words 2.. = the data bytes in pairs, low
+        /// byte first (an odd last byte padded with 0xFF). Contiguous data shares a block. The
+        /// address is one word, so data above 0xFFFF (records 02/04, e.g. configuration words) is
+        /// not sent. A line that is not a record or fails its checksum, an unknown record type or
+        /// a missing end record throws FormatException.
+        /// </summary>
+        internal static List<ushort[]> WczytajHex(string plik)
+        {
+            List<ushort[]> bloki = new List<ushort[]>();
+            ushort[] blok = null;
+            int bajty = 0, gora = 0;
+            string[] linie = File.ReadAllLines(plik);
+            for (int nr = 0; nr < linie.Length; nr++)
+            {
+                string linia = linie[nr].Trim();
+                if (linia.Length == 0)
+                    continue;
+                byte[] r = new byte[(linia.Length - 1) / 2];
+                int suma = 0;
+                for (int i = 0; i < r.Length; i++)
+                {
+                    r[i] = Convert.ToByte(linia.Substring(1 + 2 * i, 2), 16);
+                    suma += r[i];
+                }
+                if (linia[0] != ':' || linia.Length % 2 == 0 || r.Length < 5 || r.Length != r[0] + 5 || suma % 256 != 0)
+                    throw new FormatException(plik + ": " + (nr + 1));
+                int adres = gora + (r[1] << 8 | r[2]);
+                switch (r[3])
+                {
+                    case 0:
+                        for (int i = 0; i < r[0] && adres + i <= 0xFFFF; i++)
+                        {
+                            if (blok == null || bajty == 256 || blok[1] + bajty != adres + i)
+                            {
+                                blok = new ushort[304];
+                                blok[1] = (ushort)(adres + i);
+                                bajty = 0;
+                                bloki.Add(blok);
+                            }
+                            int k = 2 + bajty / 2;
+                            blok[k] = (ushort)(bajty % 2 == 0 ? 0xFF00 | r[4 + i] : (blok[k] & 0xFF) | r[4 + i] << 8);
+                            bajty++;
+                            blok[0] = (ushort)((bajty + 1) / 2);
+                        }
+                        break;
+                    case 1:
+                        return bloki;
+                    case 2:
+                        gora = (r[4] << 8 | r[5]) << 4;
+                        break;
+                    case 4:
+                        gora = (r[4] << 8 | r[5]) << 16;
+                        break;
+                    case 3:
+                    case 5:
+                        break;
+                    default:
+                        throw new FormatException(plik + ": " + (nr + 1));
+                }
+            }
+            throw new FormatException(plik);
         }
 
         private void buttonPrzelacz_Click(object sender, EventArgs e)

@@ -72,6 +72,17 @@ namespace RalleRo
             Module1.WyslijKomende(transport, Module1.KomendaDoBoot);
         }
 
+        /// <summary>
+        /// Writes one block of 304 words to the transmitter in boot mode.
+        /// </summary>
+        public bool ZapiszBlok(ushort[] blok)
+        {
+            fixed (ushort* dane = blok)
+            {
+                return Module1.ZapiszBlok(transport, dane);
+            }
+        }
+
         public string GetFullType()
         {
             return "RalleRo T/2/" + (Module1.PobierzNrUrzadzenia(transport) - 512);

@@ -45,14 +45,14 @@ namespace RalleRo
 			ListaNadajnikow = new ArrayList();
 			PriorytetowaListaNadajnikow = new ArrayList();
 			
-			Text = RalleRo.Module1.GetLangText("Nadawaj") + "...";
-			Nadajnik.HeaderText = RalleRo.Module1.GetLangText("Nadajnik");
-			Aktywuj.HeaderText = RalleRo.Module1.GetLangText("Aktywuj");
-			radioButtonPriorytet1.Text = RalleRo.Module1.GetLangText("radioButtonPriorytet1");
-			radioButtonPriorytet2.Text = RalleRo.Module1.GetLangText("radioButtonPriorytet2");
-			radioButtonPriorytet3.Text = RalleRo.Module1.GetLangText("radioButtonPriorytet3");
-			checkBoxAll.Text = RalleRo.Module1.GetLangText("checkBoxAll");
-			checkBoxSekwencyjnie.Text = RalleRo.Module1.GetLangText("nadawajSekwencyjnie");
+			Text = Module1.GetLangText("Nadawaj") + "...";
+			Nadajnik.HeaderText = Module1.GetLangText("Nadajnik");
+			Aktywuj.HeaderText = Module1.GetLangText("Aktywuj");
+			radioButtonPriorytet1.Text = Module1.GetLangText("radioButtonPriorytet1");
+			radioButtonPriorytet2.Text = Module1.GetLangText("radioButtonPriorytet2");
+			radioButtonPriorytet3.Text = Module1.GetLangText("radioButtonPriorytet3");
+			checkBoxAll.Text = Module1.GetLangText("checkBoxAll");
+			checkBoxSekwencyjnie.Text = Module1.GetLangText("nadawajSekwencyjnie");
 			
 			ZmianaUrzadzeniaUSB();
 		}
@@ -341,7 +341,7 @@ namespace RalleRo
 			int liczba = lista.Count;
 			
 			// The checkbox label carries the count of connected transmitters, for example "(3)".
-			checkBoxAll.Text = RalleRo.Module1.GetLangText("checkBoxAll") + " (" + liczba + ")";
+			checkBoxAll.Text = Module1.GetLangText("checkBoxAll") + " (" + liczba + ")";
 
 			OdswiezPriorytet();
 		}
@@ -371,7 +371,7 @@ namespace RalleRo
 					dgvNadajniki.Rows[indeks].Cells["Aktywuj"].Value = dgvNadajniki.Rows[indeks_wyzej].Cells["Aktywuj"].Value;
 					dgvNadajniki.Rows[indeks_wyzej].Cells["Nadajnik"].Value = nadajnik;
 					dgvNadajniki.Rows[indeks_wyzej].Cells["Aktywuj"].Value = aktywuj;
-					dgvNadajniki.Rows[indeks_wyzej].Cells["Nadajnik"].Selected = true;
+					dgvNadajniki.CurrentCell = dgvNadajniki.Rows[indeks_wyzej].Cells["Nadajnik"];
 				}
 			}
 		}
@@ -391,7 +391,7 @@ namespace RalleRo
 					dgvNadajniki.Rows[indeks].Cells["Aktywuj"].Value = dgvNadajniki.Rows[indeks_nizej].Cells["Aktywuj"].Value;
 					dgvNadajniki.Rows[indeks_nizej].Cells["Nadajnik"].Value = nadajnik;
 					dgvNadajniki.Rows[indeks_nizej].Cells["Aktywuj"].Value = aktywuj;
-					dgvNadajniki.Rows[indeks_nizej].Cells["Nadajnik"].Selected = true;
+					dgvNadajniki.CurrentCell = dgvNadajniki.Rows[indeks_nizej].Cells["Nadajnik"];
 				}
 			}
 		}
