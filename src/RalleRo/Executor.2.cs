@@ -391,8 +391,8 @@ namespace RalleRo
                 sw.WriteLine(blokadaRozmiaru);
                 sw.WriteLine(blokadaPolozenia);
                 sw.WriteLine(Opacity);
-                sw.WriteLine(MinimizeBox);
-                sw.WriteLine(ControlBox);
+                sw.WriteLine(dostepnoscMinimalizacjiOkna);
+                sw.WriteLine(dostepnoscControlBox);
                 sw.WriteLine(ShowInTaskbar);
                 sw.WriteLine(opoznienieWysylania);
                 sw.WriteLine(potwierdzZamkniecie);
@@ -632,14 +632,14 @@ namespace RalleRo
                             // ZapiszUstawienia.
                             changeLanguage(Convert.ToString(sr.ReadLine()));
                         }
+                        else
+                        {
+                            changeLanguage("");
+                        }
 
                         if (wersja >= 2.67)
                         {
                             NadawajSekwencyjnie = Convert.ToBoolean(sr.ReadLine());
-                        }
-                        else
-                        {
-                            changeLanguage("");
                         }
                     }
                 }

@@ -33,7 +33,7 @@ namespace RalleRo
         private static int ArgumentStartowyNrKlawisza;
         private static string ArgumentStartowaKomenda;
         private static UInt16 ArgumentNrNadajnikaNadpisujacy;
-        private static bool trybNadawania;
+        private static bool trybNadawania = true;
         #endregion
         #region Tablice domyślnych nazw klawiszy, pól klawiszy, grup, kursorów
         /// <summary>
@@ -151,7 +151,7 @@ namespace RalleRo
         #endregion
 
         #region WEB SERWER
-        public delegate void VoidDelegate();
+        public delegate bool VoidDelegate();
 
         private static bool UseWebServ = false;
         private static UInt16 WebServPort;
