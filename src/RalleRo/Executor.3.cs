@@ -236,7 +236,7 @@ namespace RalleRo
 		         		// Entries keep their path relative to the Macro folder, including
 		         		// subfolders. tscbMacro_SelectedIndexChanged rebuilds the full path from
 		         		// them.
-		         		Pliki[ i ] = Pliki[ i ].Replace( commandsPath + "\\Macro\\", "" );
+		         		Pliki[ i ] = Pliki[ i ].Replace( '/', '\\' ).Replace( commandsPath.Replace( '/', '\\' ) + "\\Macro\\", "" );
 						Pliki[ i ] = Pliki[ i ].Replace( ".irm", "" );
 		         		
 		         		tscbMacro.Items.Add( Pliki[ i ] );

@@ -233,6 +233,7 @@ namespace RalleRo.Tests
             Assert.True(Module1.h2ms(makro[4].Split('\t')[0]) >= 300);
             Assert.EndsWith("\t0\t40", makro[4]);
             Assert.Equal("}", makro[5]);
+            Assert.Equal("Wieczor", ((ToolStripComboBox)Wartosc(ex, "tscbMacro")).SelectedItem);
             Czekaj(() => Stub.Lines("SetFeature").Length >= 3);
             Stub.Devices("1");
             Wywolaj(ex, "ZakolejkujMakroZPliku", Polecenia + "/Macro/Wieczor.irm");
@@ -306,6 +307,26 @@ namespace RalleRo.Tests
             Czekaj(() => !(bool)Wartosc(null, "ukryty"));
             Assert.True(ukrytePrzyBelce);
             Assert.True(ex.Visible);
+            // With the slide: the window leaves towards the top edge and comes back.
+            Point miejsce = ex.Location;
+            Pole("uzyjAnimacji").SetValue(null, true);
+            int proby = 0;
+            Action<Belka> klik = null;
+            klik = b =>
+            {
+                // The bar is clicked once the window has slid off (or after 5 s).
+                if (ex.Top >= 0 && ++proby < 100) Odpowiedz(klik);
+                else
+                {
+                    ukrytePrzyBelce = ex.Top < 0;
+                    b.DialogResult = DialogResult.OK;
+                }
+            };
+            Odpowiedz(klik);
+            Kliknij(ex, "buttonUkryj");
+            Czekaj(() => !(bool)Wartosc(null, "ukryty"));
+            Assert.True(ukrytePrzyBelce);
+            Assert.Equal(miejsce, ex.Location);
             ex.Close();
         }
 
