@@ -28,6 +28,13 @@ namespace RalleRo
         public void tekst(string tekst)
         {
             this.labelInfo.Text = tekst;
+            // A longer text (the shortcut list) makes the box taller.
+            int wysokosc = TextRenderer.MeasureText(tekst, this.labelInfo.Font).Height + 24;
+            if (wysokosc > this.labelInfo.Height)
+            {
+                this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + wysokosc - this.labelInfo.Height);
+                this.labelInfo.Height = wysokosc;
+            }
         }
 
         protected override void Dispose(bool disposing)
