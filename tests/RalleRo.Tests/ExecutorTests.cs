@@ -80,7 +80,7 @@ namespace RalleRo.Tests
             Wywolaj(ex, "key0_Click", Wartosc(ex, kontrolka), EventArgs.Empty);
         }
 
-        private static void Czekaj(Func<bool> warunek, int ms = 5000)
+        internal static void Czekaj(Func<bool> warunek, int ms = 5000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!warunek() && sw.ElapsedMilliseconds < ms)
@@ -93,7 +93,7 @@ namespace RalleRo.Tests
         /// <summary>
         /// Answers the next modal window of type T as the user would.
         /// </summary>
-        private static void Odpowiedz<T>(Action<T> akcja) where T : Form
+        internal static void Odpowiedz<T>(Action<T> akcja) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 50;
