@@ -16,7 +16,7 @@ namespace RalleRo.Tests
     /// </summary>
     public class ExecutorTests
     {
-        private static readonly string Sciezka = Module1.GetAppPath().Replace("\\\\", "\\");
+        internal static readonly string Sciezka = Module1.GetAppPath().Replace("\\\\", "\\");
         private static readonly string Polecenia = Sciezka + "Commands";
 
         private static void Ramka(string plik, int powtorzenia, int nadajnik)
@@ -28,7 +28,7 @@ namespace RalleRo.Tests
             File.WriteAllLines(plik, l);
         }
 
-        private static Executor Start(params string[] argumenty)
+        internal static Executor Start(params string[] argumenty)
         {
             if (Directory.Exists(Polecenia)) Directory.Delete(Polecenia, true);
             File.Delete(Sciezka + "Settings.ini");
@@ -57,17 +57,17 @@ namespace RalleRo.Tests
             return ex;
         }
 
-        private static FieldInfo Pole(string nazwa)
+        internal static FieldInfo Pole(string nazwa)
         {
             return typeof(Executor).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
         }
 
-        private static object Wartosc(Executor ex, string nazwa)
+        internal static object Wartosc(Executor ex, string nazwa)
         {
             return Pole(nazwa).GetValue(ex);
         }
 
-        private static object Wywolaj(Executor ex, string nazwa, params object[] argumenty)
+        internal static object Wywolaj(Executor ex, string nazwa, params object[] argumenty)
         {
             foreach (MethodInfo m in typeof(Executor).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
                 if (m.Name == nazwa && m.GetParameters().Length == argumenty.Length)
@@ -75,12 +75,12 @@ namespace RalleRo.Tests
             throw new MissingMethodException(nazwa);
         }
 
-        private static void Kliknij(Executor ex, string kontrolka)
+        internal static void Kliknij(Executor ex, string kontrolka)
         {
             Wywolaj(ex, "key0_Click", Wartosc(ex, kontrolka), EventArgs.Empty);
         }
 
-        private static void Czekaj(Func<bool> warunek, int ms = 5000)
+        internal static void Czekaj(Func<bool> warunek, int ms = 5000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!warunek() && sw.ElapsedMilliseconds < ms)
@@ -93,7 +93,7 @@ namespace RalleRo.Tests
         /// <summary>
         /// Answers the next modal window of type T as the user would.
         /// </summary>
-        private static void Odpowiedz<T>(Action<T> akcja) where T : Form
+        internal static void Odpowiedz<T>(Action<T> akcja) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 50;
