@@ -16,7 +16,7 @@ namespace RalleRo.Tests
     /// </summary>
     public class ExecutorTests
     {
-        private static readonly string Sciezka = Module1.GetAppPath().Replace("\\\\", "\\");
+        internal static readonly string Sciezka = Module1.GetAppPath().Replace("\\\\", "\\");
         private static readonly string Polecenia = Sciezka + "Commands";
 
         private static void Ramka(string plik, int powtorzenia, int nadajnik)
@@ -28,7 +28,7 @@ namespace RalleRo.Tests
             File.WriteAllLines(plik, l);
         }
 
-        private static Executor Start(params string[] argumenty)
+        internal static Executor Start(params string[] argumenty)
         {
             if (Directory.Exists(Polecenia)) Directory.Delete(Polecenia, true);
             File.Delete(Sciezka + "Settings.ini");
@@ -57,17 +57,17 @@ namespace RalleRo.Tests
             return ex;
         }
 
-        private static FieldInfo Pole(string nazwa)
+        internal static FieldInfo Pole(string nazwa)
         {
             return typeof(Executor).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
         }
 
-        private static object Wartosc(Executor ex, string nazwa)
+        internal static object Wartosc(Executor ex, string nazwa)
         {
             return Pole(nazwa).GetValue(ex);
         }
 
-        private static object Wywolaj(Executor ex, string nazwa, params object[] argumenty)
+        internal static object Wywolaj(Executor ex, string nazwa, params object[] argumenty)
         {
             foreach (MethodInfo m in typeof(Executor).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
                 if (m.Name == nazwa && m.GetParameters().Length == argumenty.Length)
@@ -75,7 +75,7 @@ namespace RalleRo.Tests
             throw new MissingMethodException(nazwa);
         }
 
-        private static void Kliknij(Executor ex, string kontrolka)
+        internal static void Kliknij(Executor ex, string kontrolka)
         {
             Wywolaj(ex, "key0_Click", Wartosc(ex, kontrolka), EventArgs.Empty);
         }
