@@ -2093,7 +2093,7 @@ namespace RalleRo
 			{
 				// Items keep any subfolder path relative to the Macro folder, so
 				// UstawAktualneMakro must be given the same relative form.
-				files[i] = files[i].Replace(KeySettings.commandsPath + "\\Macro\\", "");
+				files[i] = files[i].Replace('/', '\\').Replace(KeySettings.commandsPath.Replace('/', '\\') + "\\Macro\\", "");
 				files[i] = files[i].Replace(".irm", "");
 				this.comboBoxMacro.Items.Add(files[i]);
 			}
