@@ -388,6 +388,7 @@ namespace RalleRo
 				// The worker gets a MacroEvent snapshot, so later changes to the form do not alter
 				// the scheduled run.
 				bwZaplanowaneMacro.RunWorkerAsync( me );
+				ZezwolenieUkrywania = true;
 				return true;
 			}
 			ZezwolenieUkrywania = true;
@@ -449,9 +450,10 @@ namespace RalleRo
 					
 					// Importing a file onto itself must be refused, because the overwrite branch
 					// deletes cel before copying and would destroy the only copy.
-					if(o.FileName == cel)
+					if(o.FileName.Replace( '/', '\\' ) == cel.Replace( '/', '\\' ))
 					{
 						info(rm.GetString("ostrzezenie"),rm.GetString("otwarcieMakraZfolderuMakr"));
+						ZezwolenieUkrywania = true;
 						return;
 					}
 					else
@@ -646,7 +648,7 @@ namespace RalleRo
 							InfoBox info = new InfoBox();
 							info.Text = rm.GetString("BrakPlikuMakro") + "!";
 							info.labelInfo.TextAlign = ContentAlignment.MiddleLeft;
-							info.tekst( rm.GetString("BrakPlikuMakro") + ":\n" + macroPath + "\n" + rm.GetString("operacjaPrzerwana") + "!" );
+							info.tekst( rm.GetString("BrakPlikuMakro") + ":\n" + sciezka + "\n" + rm.GetString("operacjaPrzerwana") + "!" );
 							info.ShowDialog();
 							return;
 						}

@@ -14,7 +14,7 @@ namespace RalleRo.Tests
     /// <summary>
     /// The main window as Main starts it, on a prepared Commands folder beside the exe.
     /// </summary>
-    public class ExecutorTests
+    public partial class ExecutorTests
     {
         private static readonly string Sciezka = Module1.GetAppPath().Replace("\\\\", "\\");
         private static readonly string Polecenia = Sciezka + "Commands";
