@@ -10,7 +10,7 @@ namespace RalleRo.Tests
 {
     public class KeySettingsTests
     {
-        private const int NEC = 5, RC5 = 0;
+        private const int NEC = 5, RC5 = 0, WLASNY = 11;
 
         /// <summary>
         /// Opens the window for remote 1, key 5 on a fresh commands folder, with transmitter 1 plugged.
@@ -250,6 +250,38 @@ namespace RalleRo.Tests
             // The protocol carried over has its preset applied by the new window.
             Assert.Equal("S|A8L|~A8L|C8L|~C8L|0", ks.Struktura.Text);
             ks.Dispose();
+        }
+
+        [Fact]
+        public void MainWindowKeepsTheGeneratorFromOneKeyWindowToTheNext()
+        {
+            Stub.Devices("1");
+            Executor ex = ExecutorTests.Start();
+            ExecutorTests.Odpowiedz<KeySettings>(ks =>
+            {
+                ks.comboBoxGeneratory.SelectedIndex = WLASNY;
+                ks.Struktura.Text = "S|A4L|C4L";
+                ks.Adr.Value = 5;
+                ks.Cmd.Value = 9;
+                ks.StartA.Value = 3001;
+                ks.T1b.Value = 1201;
+                ks.Close();
+            });
+            ExecutorTests.Wywolaj(ex, "menuAnalizujRamke_Click", null, EventArgs.Empty);
+            string generator = null;
+            ushort[] ramka = null;
+            ExecutorTests.Odpowiedz<KeySettings>(ks =>
+            {
+                generator = string.Join(" ", ks.comboBoxGeneratory.SelectedIndex, ks.Struktura.Text, ks.Adr.Value, ks.Cmd.Value, ks.StartA.Value, ks.T1b.Value);
+                ramka = Siatka();
+                ks.Close();
+            });
+            ExecutorTests.Pole("klawiszMenu").SetValue(ex, 0);
+            ExecutorTests.Wywolaj(ex, "zaprogramujToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(WLASNY + " S|A4L|C4L 5 9 3001 1201", generator);
+            // Putting the values back does not regenerate over key 0's own frame.
+            Assert.Equal(new ushort[] { 901, 600 }, ramka);
+            ex.Close();
         }
     }
 }
