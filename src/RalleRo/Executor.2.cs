@@ -711,7 +711,8 @@ namespace RalleRo
             string path = PathKey(key, kodowanie);
             if (File.Exists(path) == true)
             {
-                WczytajRamke(path);
+                // Under the sending loop's lock: a frame being sent keeps its words.
+                lock (ramka) WczytajRamke(path);
                 buforNazwyKlawisza = NazwyKlawiszy[key];
                 buforNrKlawisza = key;
                 buforNrKodowania = kodowanie;
@@ -775,6 +776,7 @@ namespace RalleRo
             if (trybBoot == false)
             {
                 nadajnik.ZmianaUrzadzeniaUSB();
+                nadajniki.ZmianaUrzadzeniaUSB();
                 WyliczNadajniki();
             }
        

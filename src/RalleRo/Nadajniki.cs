@@ -85,6 +85,21 @@ namespace RalleRo
             }
         }
 
+        /// <summary>
+        /// On WM_DEVICECHANGE: each transport looks for its transmitter again, so that no frame
+        /// goes to the handle of one that was unplugged.
+        /// </summary>
+        public void ZmianaUrzadzeniaUSB()
+        {
+            lock (transporty.SyncRoot)
+            {
+                foreach (IntPtr t in transporty.Values)
+                {
+                    Module1.SprawdzPolaczenie((Transport*)t);
+                }
+            }
+        }
+
         private Transport* TransportNadajnika(short nr)
         {
             lock (transporty.SyncRoot)

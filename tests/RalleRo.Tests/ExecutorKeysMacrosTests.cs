@@ -169,5 +169,35 @@ namespace RalleRo.Tests
             Assert.Equal(new[] { "30", "40", "700", "400" }, new[] { l[13], l[14], l[15], l[16] });
             ex.Close();
         }
+
+        [Fact]
+        public void AKeyPressedAfterTheQueueIsClearedMidSendIsSent()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            Ramka(Polecenia + "/Pilot_1/key0.fir", 20, 0);
+            Kliknij(ex, "key0");
+            Czekaj(() => Stub.Lines("SetFeature").Length >= 1);
+            Wywolaj(ex, "tsmiWyczyscKolejkeKomend_Click", null, EventArgs.Empty);
+            Kliknij(ex, "key1");
+            Czekaj(() => Stub.Lines("SetFeature").Length >= 21);
+            Assert.Equal(21, Stub.Lines("SetFeature").Length);
+            ex.Close();
+        }
+
+        [Fact]
+        public void PastingOrSwappingAKeyOntoItselfChangesNothing()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            string ramka = File.ReadAllText(Polecenia + "/Pilot_1/key0.fir");
+            Pole("klawiszMenu").SetValue(ex, 0);
+            Wywolaj(ex, "kopiujToolStripMenuItem_Click", null, EventArgs.Empty);
+            Wywolaj(ex, "wklejToolStripMenuItem_Click", null, EventArgs.Empty);
+            Wywolaj(ex, "zamienToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(ramka, File.ReadAllText(Polecenia + "/Pilot_1/key0.fir"));
+            Assert.Equal("Jeden", File.ReadAllLines(Polecenia + "/Pilot_1/KeysNames.txt")[0]);
+            ex.Close();
+        }
     }
 }

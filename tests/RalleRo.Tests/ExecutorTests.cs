@@ -342,6 +342,17 @@ namespace RalleRo.Tests
             Assert.Contains(l, s => s.StartsWith("SetFeature T/2/3"));
             ex.Close();
         }
+
+        [Fact]
+        public void AWebRequestWithAKeyThatIsNoNumberPressesNothing()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            Wywolaj(ex, "ZapytanieWebServ", "GET /?pilot=1&key=x HTTP/1.0");
+            Czekaj(() => false, 500);
+            Assert.Empty(Stub.Lines("SetFeature"));
+            ex.Close();
+        }
     }
 
     internal static class Porzadek
