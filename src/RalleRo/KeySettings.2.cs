@@ -49,7 +49,7 @@ namespace RalleRo
 			{
 				this.UstawAktualneMakro(KeySettings.macroPath);
 			}
-			this.textBoxKey.Text = this.DekodujSkrot(KeySettings.LastKeys);
+			this.textBoxKey.Text = KeySettings.DekodujSkrot(KeySettings.LastKeys);
 			this.WypiszRamke();
 			this.aktualizacjaPowtarzania();
 		}

@@ -1924,7 +1924,7 @@ namespace RalleRo
 				this.NazwyKlawiszy[this.KeyNr] = this.textBoxKeyName.Text;
 				this.ZapiszNazwy();
 			}
-			this.textBoxKey.Text = this.DekodujSkrot(KeySettings.LastKeys);
+			this.textBoxKey.Text = KeySettings.DekodujSkrot(KeySettings.LastKeys);
 		}
 
 		private void WypiszDlugoscRamki()
@@ -2005,7 +2005,7 @@ namespace RalleRo
 			this.textBoxKey.Text = str;
 		}
 
-		private string DekodujSkrot(uint k)
+		internal static string DekodujSkrot(uint k)
 		{
 			if (k == 0u)
 			{
@@ -2056,7 +2056,7 @@ namespace RalleRo
 
 		private void textBoxKey_Click(object sender, EventArgs e)
 		{
-			this.textBoxKey.Text = this.DekodujSkrot(KeySettings.LastKeys);
+			this.textBoxKey.Text = KeySettings.DekodujSkrot(KeySettings.LastKeys);
 		}
 
 		private void info(string tekstInfo)

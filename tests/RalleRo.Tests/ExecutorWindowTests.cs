@@ -109,6 +109,27 @@ namespace RalleRo.Tests
         }
 
         [Fact]
+        public void TheHideKeyPressedInTheOptionsWindowReplacesTheOldOneAndIsSaved()
+        {
+            Stub.Devices("1");
+            Executor ex = Okno();
+            Pole("HideKey").SetValue(null, (uint)Keys.F7);
+            string tekst = null;
+            ExecutorTests.Odpowiedz<Ustawienia>(u =>
+            {
+                typeof(Ustawienia).GetMethod("textBoxSkrotUkrywania_KeyDown", Wszystkie).Invoke(u, new object[] { null, new KeyEventArgs(Keys.Control | Keys.F8) });
+                tekst = u.textBoxSkrotUkrywania.Text;
+                u.Close();
+            });
+            Wywolaj(ex, "MenuUstawienia_Click");
+            Assert.Equal("Ctrl + F8", tekst);
+            Assert.Equal(new[] { "UnregisterHotKey 1000", "RegisterHotKey 1000 2 " + (int)Keys.F8 }, Stub.Lines("").Where(l => l.Contains("HotKey 1000")));
+            Assert.Equal((0x20000 | (uint)Keys.F8).ToString(), File.ReadAllLines(Sciezka + "Settings.ini")[43]);
+            ex.Close();
+            Pole("HideKey").SetValue(null, 0u);
+        }
+
+        [Fact]
         public void HelpListsTheShortcutsAndOpensTheGuideAndThePage()
         {
             Stub.Devices("1");
