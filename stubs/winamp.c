@@ -1,8 +1,9 @@
 /* winamp.c: stands in for the Winamp player (DESIGN.md 3b) that RalleRo's WinampPanel drives
- * through user32's FindWindowA/W, SendMessageA/W and GetWindowTextW. The player lives inside this
+ * through user32's FindWindowW, SendMessageA/W and GetWindowTextW. The player lives inside this
  * library. Its window (class "Winamp v1.x") exists while it runs: from the start when IRSTUB_WINAMP=1
  * (checked once, at the first call here), or after ShellExecuteW was asked for winamp.exe; WM_COMMAND
- * 40001 closes it. Every message to it is logged (IRSTUB_LOG, see winstub.c). */
+ * 40001 closes it. Every message to it is logged (IRSTUB_LOG, see winstub.c). Other windows are
+ * found and sent to on the X server (winstub.c). */
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -13,6 +14,8 @@
 #define HIDDEN __attribute__((visibility("hidden")))
 HIDDEN void stub_log(const char *fmt, ...); /* winstub.c */
 HIDDEN void stub_seterr(uint32_t code);
+HIDDEN int x_post(void *hwnd, uint32_t msg, uint32_t wp, int32_t lp);
+HIDDEN void *x_find(const char *name);
 
 #define PLAYER ((void *)(uintptr_t)0x57A0)
 #define CLASS "Winamp v1.x"
@@ -74,16 +77,17 @@ static int32_t send(void *h, uint32_t msg, uint32_t wp, int32_t lp)
 	int32_t r = 0;
 	pthread_mutex_lock(&lock);
 	init();
-	if (h == PLAYER && running) {
+	int player = h == PLAYER && running;
+	if (player) {
 		stub_log("Winamp %u %u %d", msg, wp, lp);
 		if (msg == WM_USER) /* IPC query in lParam */
 			r = lp == 104 ? playing : lp == 250 ? shuffle : lp == 251 ? repeat : 0;
 		else if (msg == WM_COMMAND)
 			command(wp & 0xFFFF);
-	} else {
-		stub_seterr(1400); /* no such window */
 	}
 	pthread_mutex_unlock(&lock);
+	if (!player && (h == PLAYER || !x_post(h, msg, wp, lp))) /* another program's window: posted */
+		stub_seterr(1400); /* no such window */
 	return r;
 }
 
@@ -117,12 +121,11 @@ static const char *narrow(const uint16_t *w, char *buf, size_t size)
 	return buf;
 }
 
-void *FindWindowA(const char *cls, const char *name) { return find(cls, name); }
-
 void *FindWindowW(const uint16_t *cls, const uint16_t *name)
 {
 	char c[64], n[64];
-	return find(narrow(cls, c, sizeof c), narrow(name, n, sizeof n));
+	void *h = find(narrow(cls, c, sizeof c), narrow(name, n, sizeof n));
+	return h || cls || !name ? h : x_find(n); /* else another program's window by its title */
 }
 
 /* The player's title names the track, e.g. "3. Track 3 - Winamp"; other windows have none. */

@@ -9,6 +9,7 @@
 #include <ctype.h>
 #include <dlfcn.h>
 #include <errno.h>
+#include <poll.h>
 #include <pthread.h>
 #include <pwd.h>
 #include <signal.h>
@@ -31,10 +32,8 @@ HIDDEN void winamp_launch(void); /* winamp.c */
 
 /* ---------- shared helpers: last error, log, strings ---------- */
 
-static _Thread_local uint32_t last_error;
-
-/* Also sets errno, which Mono's SetLastError=true hands to Marshal.GetLastWin32Error. */
-HIDDEN void stub_seterr(uint32_t code) { last_error = code; errno = (int)code; }
+/* Sets errno, which Mono's SetLastError=true hands to Marshal.GetLastWin32Error. */
+HIDDEN void stub_seterr(uint32_t code) { errno = (int)code; }
 
 static pthread_mutex_t log_lock = PTHREAD_MUTEX_INITIALIZER;
 
@@ -96,35 +95,6 @@ static char *u8(const WCHAR *w, int slash)
 	return s;
 }
 
-/* ANSI path -> malloc'd copy with '/' separators. */
-static char *slashed(const char *a)
-{
-	char *s = strdup(a ? a : "");
-	for (char *p = s; *p; p++)
-		if (*p == '\\')
-			*p = '/';
-	return s;
-}
-
-/* Decodes one UTF-8 sequence of at most n bytes into *c (U+FFFD if invalid); returns its length. */
-static int u8dec(const unsigned char *s, size_t n, uint32_t *c)
-{
-	int len = s[0] < 0x80 ? 1 : s[0] >= 0xC2 && s[0] < 0xE0 ? 2 : s[0] >= 0xE0 && s[0] < 0xF0 ? 3
-		: s[0] >= 0xF0 && s[0] < 0xF5 ? 4 : 0;
-	*c = 0xFFFD;
-	if (!len || (size_t)len > n)
-		return 1;
-	uint32_t v = len == 1 ? s[0] : s[0] & (0x7Fu >> len);
-	for (int i = 1; i < len; i++) {
-		if ((s[i] & 0xC0) != 0x80)
-			return i;
-		v = v << 6 | (s[i] & 63);
-	}
-	if (!((len == 3 && v < 0x800) || (len == 4 && (v < 0x10000 || v > 0x10FFFF)) || (v >= 0xD800 && v < 0xE000)))
-		*c = v;
-	return len;
-}
-
 /* ---------- kernel32 ---------- */
 
 void Sleep(uint32_t ms)
@@ -134,139 +104,7 @@ void Sleep(uint32_t ms)
 		; /* Mono's GC signals interrupt sleeps: sleep the rest */
 }
 
-uint32_t GetLastError(void) { return last_error; }
-
-uint32_t WaitForSingleObject(void *h, uint32_t ms) { (void)h; (void)ms; return 0; }
-
 int CloseHandle(void *h) { (void)h; return 1; }
-
-int lstrlenA(const char *s) { return s ? (int)strlen(s) : 0; }
-
-void *LocalFree(void *p) { free(p); return NULL; }
-
-void *GetModuleHandleA(const char *name) { (void)name; return (void *)(uintptr_t)0x400000; }
-
-uint32_t GetModuleFileNameA(void *module, char *buf, uint32_t size)
-{
-	(void)module;
-	char path[4096];
-	ssize_t n = readlink("/proc/self/exe", path, sizeof path - 1);
-	if (n < 0) {
-		stub_seterr(2);
-		return 0;
-	}
-	if (!buf || !size) {
-		stub_seterr(122);
-		return 0;
-	}
-	if ((uint32_t)n >= size) { /* truncated, as Windows does */
-		memcpy(buf, path, size - 1);
-		buf[size - 1] = 0;
-		stub_seterr(122);
-		return size;
-	}
-	memcpy(buf, path, (size_t)n);
-	buf[n] = 0;
-	return (uint32_t)n;
-}
-
-typedef struct { uint32_t size, major, minor, build, platform; char csd[128]; } OSVERSIONINFOA;
-
-int GetVersionExA(OSVERSIONINFOA *v)
-{
-	if (!v) {
-		stub_seterr(87);
-		return 0;
-	}
-	v->major = 6, v->minor = 1, v->build = 7601, v->platform = 2; /* Windows 7 SP1, NT */
-	strcpy(v->csd, "Service Pack 1");
-	return 1;
-}
-
-static const char *message(uint32_t code)
-{
-	switch (code) {
-	case 0: return "The operation completed successfully.";
-	case 2: return "The system cannot find the file specified.";
-	case 3: return "The system cannot find the path specified.";
-	case 5: return "Access is denied.";
-	case 6: return "The handle is invalid.";
-	case 87: return "The parameter is incorrect.";
-	case 122: return "The data area passed to a system call is too small.";
-	case 259: return "No more data is available.";
-	case 1167: return "The device is not connected.";
-	case 1400: return "Invalid window handle.";
-	}
-	return NULL;
-}
-
-/* System messages only (FROM_STRING copies the source as is, no inserts). 0x100 = allocate:
- * buf is then really a char** that gets a malloc'd text, freed by LocalFree. */
-uint32_t FormatMessageA(uint32_t flags, const void *src, uint32_t id, uint32_t lang, char *buf,
-	uint32_t size, void *args)
-{
-	(void)lang, (void)args;
-	char *text;
-	const char *m = message(id);
-	int k = (flags & 0x400) && src ? asprintf(&text, "%s", (const char *)src)
-		: m ? asprintf(&text, "%s\r\n", m) : asprintf(&text, "Unknown error %u.\r\n", id);
-	if (k < 0 || !buf) {
-		stub_seterr(k < 0 ? 8 : 87);
-		return 0;
-	}
-	size_t n = (size_t)k;
-	if (flags & 0x100) {
-		*(char **)buf = text = realloc(text, n + 1 > size ? n + 1 : size);
-		return (uint32_t)n;
-	}
-	if (n + 1 > size)
-		n = 0, stub_seterr(122);
-	else
-		memcpy(buf, text, n + 1);
-	free(text);
-	return (uint32_t)n;
-}
-
-/* Code page ignored: ANSI text here is UTF-8. cb -1 = NUL-terminated (counted); no output = size query. */
-int MultiByteToWideChar(uint32_t cp, uint32_t flags, const char *src, int cb, WCHAR *dst, int cch)
-{
-	(void)cp, (void)flags;
-	if (!src || cb == 0 || cb < -1 || cch < 0) {
-		stub_seterr(87);
-		return 0;
-	}
-	size_t n = cb == -1 ? strlen(src) + 1 : (size_t)cb;
-	int out = 0;
-	for (size_t i = 0; i < n;) {
-		uint32_t c;
-		i += (size_t)u8dec((const unsigned char *)src + i, n - i, &c);
-		int k = c >= 0x10000 ? 2 : 1;
-		if (dst && cch) {
-			if (out + k > cch) {
-				stub_seterr(122);
-				return 0;
-			}
-			if (k == 2) {
-				dst[out] = (WCHAR)(0xD800 + ((c - 0x10000) >> 10));
-				dst[out + 1] = (WCHAR)(0xDC00 + ((c - 0x10000) & 0x3FF));
-			} else {
-				dst[out] = (WCHAR)c;
-			}
-		}
-		out += k;
-	}
-	return out;
-}
-
-int DeleteFileA(const char *name)
-{
-	char *path = slashed(name);
-	int ok = *path && unlink(path) == 0;
-	if (!ok)
-		stub_seterr(!*path || errno == ENOENT ? 2 : errno == ENOTDIR ? 3 : 5);
-	free(path);
-	return ok;
-}
 
 /* ---------- shlwapi ---------- */
 
@@ -278,40 +116,6 @@ int PathFileExistsW(const WCHAR *name)
 		stub_seterr(2);
 	free(path);
 	return ok;
-}
-
-/* Where PathRemoveFileSpec cuts: at the last separator, but a root ("\", "C:\", "C:") stays. */
-static size_t spec_cut(const void *s, int wide, size_t *len)
-{
-#define AT(i) (wide ? ((const WCHAR *)s)[i] : ((const unsigned char *)s)[i])
-	size_t n = 0, sep = (size_t)-1;
-	for (; AT(n); n++)
-		if (AT(n) == '\\' || AT(n) == '/')
-			sep = n;
-	size_t drive = n >= 2 && AT(1) == ':' ? 2 : 0;
-	*len = n;
-	if (sep == (size_t)-1)
-		return drive;
-	return sep == 0 || sep == drive ? sep + 1 : sep;
-#undef AT
-}
-
-int PathRemoveFileSpecA(char *s)
-{
-	size_t n, k = s ? spec_cut(s, 0, &n) : 0;
-	if (!s || k >= n)
-		return 0;
-	s[k] = 0;
-	return 1;
-}
-
-int PathRemoveFileSpecW(WCHAR *s)
-{
-	size_t n, k = s ? spec_cut(s, 1, &n) : 0;
-	if (!s || k >= n)
-		return 0;
-	s[k] = 0;
-	return 1;
 }
 
 /* ---------- shell32 ---------- */
@@ -438,48 +242,99 @@ int CoInitializeEx(void *reserved, uint32_t mode) { (void)reserved, (void)mode; 
 
 void CoUninitialize(void) {}
 
-int CoCreateInstance(const void *clsid, void *outer, uint32_t ctx, const void *iid, void **ppv)
-{
-	(void)clsid, (void)outer, (void)ctx, (void)iid;
-	if (!ppv)
-		return (int)0x80004003; /* E_POINTER */
-	*ppv = NULL;
-	return (int)0x80040154; /* REGDB_E_CLASSNOTREG */
-}
-
-/* ---------- user32: window manager (plain), hotkeys, mouse through XTest ---------- */
+/* ---------- user32: window manager on the X server, hotkeys, mouse through XTest ---------- */
 
 typedef struct { int32_t left, top, right, bottom; } RECT;
 typedef struct { uint32_t cbSize; RECT rcMonitor, rcWork; uint32_t dwFlags; } MONITORINFO;
 #define MONITOR ((void *)(uintptr_t)0x10001)
+#define WM_HOTKEY 0x312
+
+typedef unsigned long XID; /* Window, Atom, KeySym, Time */
+/* The parts of Xlib's XEvent used here (a union of 24 longs). */
+typedef union {
+	int type;
+	struct { int type; unsigned long serial; int send_event; void *display; XID window, root, subwindow, time;
+		int x, y, x_root, y_root; unsigned state, keycode; int same_screen; } key;
+	struct { int type; unsigned long serial; int send_event; void *display; XID window, message_type;
+		int format; long l[5]; } client;
+	long pad[24];
+} XEvent;
+typedef int (*XErrorHandler)(void *, void *);
+
+/* The libX11 calls used here, loaded by the names in x_names (same order). */
+static struct {
+	void *(*OpenDisplay)(const char *);
+	int (*DefaultScreen)(void *);
+	int (*DisplayWidth)(void *, int);
+	int (*DisplayHeight)(void *, int);
+	XID (*DefaultRootWindow)(void *);
+	int (*ConnectionNumber)(void *);
+	int (*Flush)(void *);
+	int (*Sync)(void *, int);
+	XErrorHandler (*SetErrorHandler)(XErrorHandler);
+	int (*QueryTree)(void *, XID, XID *, XID *, XID **, unsigned *);
+	int (*FetchName)(void *, XID, char **);
+	int (*Free)(void *);
+	int (*GetGeometry)(void *, XID, XID *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
+	int (*MoveWindow)(void *, XID, int, int);
+	int (*ResizeWindow)(void *, XID, unsigned, unsigned);
+	int (*MoveResizeWindow)(void *, XID, int, int, unsigned, unsigned);
+	XID (*InternAtom)(void *, const char *, int);
+	int (*SendEvent)(void *, XID, int, long, XEvent *);
+	uint8_t (*KeysymToKeycode)(void *, XID);
+	int (*GrabKey)(void *, int, unsigned, XID, int, int, int);
+	int (*UngrabKey)(void *, int, unsigned, XID);
+	int (*Pending)(void *);
+	int (*NextEvent)(void *, XEvent *);
+} X;
+static const char *const x_names[] = { "XOpenDisplay", "XDefaultScreen", "XDisplayWidth", "XDisplayHeight",
+	"XDefaultRootWindow", "XConnectionNumber", "XFlush", "XSync", "XSetErrorHandler", "XQueryTree", "XFetchName",
+	"XFree", "XGetGeometry", "XMoveWindow", "XResizeWindow", "XMoveResizeWindow", "XInternAtom", "XSendEvent",
+	"XKeysymToKeycode", "XGrabKey", "XUngrabKey", "XPending", "XNextEvent" };
 
 static pthread_mutex_t x_lock = PTHREAD_MUTEX_INITIALIZER;
 static void *x_dpy;
-static int x_tried, x_width = 1024, x_height = 768;
-static int (*x_flush)(void *);
+static XID x_root, x_post_atom;
+static int x_tried, x_failed, x_width = 1024, x_height = 768;
+static XErrorHandler x_prev;
 static int (*x_button)(void *, unsigned, int, unsigned long);
 
-/* Opens $DISPLAY once through dlopen (no X headers); NULL when there is none. Call under x_lock. */
+/* An X error on our display (a window gone, a key another program grabbed) sets x_failed; those
+ * of other displays (Mono's) go to the handler that was there before. */
+static int x_error(void *d, void *e)
+{
+	if (d != x_dpy)
+		return x_prev ? x_prev(d, e) : 0;
+	x_failed = 1;
+	return 0;
+}
+
+/* Opens $DISPLAY once through dlopen (no X headers); NULL when there is none. Call under x_lock.
+ * Takes the error handler back each time (Mono sets its own when its first window comes). */
 static void *x_display(void)
 {
-	if (x_tried)
-		return x_dpy;
-	x_tried = 1;
-	void *x11 = dlopen("libX11.so.6", RTLD_NOW | RTLD_LOCAL);
-	if (!x11)
-		return NULL;
-	void *(*open)(const char *) = (void *(*)(const char *))dlsym(x11, "XOpenDisplay");
-	int (*screen)(void *) = (int (*)(void *))dlsym(x11, "XDefaultScreen");
-	int (*width)(void *, int) = (int (*)(void *, int))dlsym(x11, "XDisplayWidth");
-	int (*height)(void *, int) = (int (*)(void *, int))dlsym(x11, "XDisplayHeight");
-	x_flush = (int (*)(void *))dlsym(x11, "XFlush");
-	if (!open || !screen || !width || !height || !x_flush || !(x_dpy = open(NULL)))
-		return NULL;
-	x_width = width(x_dpy, screen(x_dpy));
-	x_height = height(x_dpy, screen(x_dpy));
-	void *xtst = dlopen("libXtst.so.6", RTLD_NOW | RTLD_LOCAL);
-	if (xtst)
-		x_button = (int (*)(void *, unsigned, int, unsigned long))dlsym(xtst, "XTestFakeButtonEvent");
+	if (!x_tried) {
+		x_tried = 1;
+		void *x11 = dlopen("libX11.so.6", RTLD_NOW | RTLD_LOCAL);
+		for (size_t i = 0; i < sizeof x_names / sizeof *x_names; i++) {
+			void *f = x11 ? dlsym(x11, x_names[i]) : NULL;
+			if (!f)
+				return NULL;
+			memcpy((char *)&X + i * sizeof f, &f, sizeof f);
+		}
+		if (!(x_dpy = X.OpenDisplay(NULL)))
+			return NULL;
+		x_root = X.DefaultRootWindow(x_dpy);
+		x_width = X.DisplayWidth(x_dpy, X.DefaultScreen(x_dpy));
+		x_height = X.DisplayHeight(x_dpy, X.DefaultScreen(x_dpy));
+		x_post_atom = X.InternAtom(x_dpy, "_SWF_PostMessageAtom", 0); /* Mono's posted messages */
+		void *xtst = dlopen("libXtst.so.6", RTLD_NOW | RTLD_LOCAL);
+		if (xtst)
+			x_button = (int (*)(void *, unsigned, int, unsigned long))dlsym(xtst, "XTestFakeButtonEvent");
+	}
+	XErrorHandler h = x_dpy ? X.SetErrorHandler(x_error) : x_error;
+	if (h != x_error)
+		x_prev = h;
 	return x_dpy;
 }
 
@@ -489,6 +344,76 @@ static void screen_size(int *w, int *h)
 	x_display();
 	*w = x_width, *h = x_height;
 	pthread_mutex_unlock(&x_lock);
+}
+
+/* Posts a message to a Windows Forms window as Mono's X11 driver posts its own: a ClientMessage
+ * "_SWF_PostMessageAtom" with hwnd, message, wParam, lParam; it reaches the Form's WndProc.
+ * Under x_lock, with the display open. */
+static void post(XID hwnd, uint32_t msg, long wp, long lp)
+{
+	XEvent e;
+	memset(&e, 0, sizeof e);
+	e.client.type = 33; /* ClientMessage */
+	e.client.window = hwnd;
+	e.client.message_type = x_post_atom;
+	e.client.format = 32;
+	e.client.l[0] = (long)hwnd, e.client.l[1] = msg, e.client.l[2] = wp, e.client.l[3] = lp;
+	X.SendEvent(x_dpy, hwnd, 0, 0, &e);
+	stub_log("PostMessage %#lx %u %ld %ld", hwnd, msg, wp, lp);
+}
+
+/* SendMessageA/W to a window that is not the player's (winamp.c): posted; 0 when there is none. */
+HIDDEN int x_post(void *hwnd, uint32_t msg, uint32_t wp, int32_t lp)
+{
+	pthread_mutex_lock(&x_lock);
+	void *d = x_display();
+	x_failed = !d || !hwnd;
+	if (!x_failed) {
+		post((uintptr_t)hwnd, msg, wp, lp);
+		X.Sync(d, 0);
+	}
+	int ok = !x_failed;
+	pthread_mutex_unlock(&x_lock);
+	return ok;
+}
+
+/* FindWindowW by title among the other programs (winamp.c): a top-level window so titled. A
+ * Windows Forms window under Mono is answered by its only child, the client window that is the
+ * Form's Handle (the hwnd its WndProc is given). */
+HIDDEN void *x_find(const char *name)
+{
+	XID found = 0, unused, *top = NULL, *kids;
+	unsigned n = 0, k;
+	pthread_mutex_lock(&x_lock);
+	void *d = x_display();
+	if (d && X.QueryTree(d, x_root, &unused, &unused, &top, &n)) {
+		for (unsigned i = 0; i < n && !found; i++) {
+			char *t = NULL;
+			if (X.FetchName(d, top[i], &t) && t && !strcmp(t, name)) {
+				kids = NULL;
+				found = X.QueryTree(d, top[i], &unused, &unused, &kids, &k) && k == 1 ? kids[0] : top[i];
+				X.Free(kids);
+			}
+			X.Free(t);
+		}
+		X.Free(top);
+	}
+	pthread_mutex_unlock(&x_lock);
+	return (void *)(uintptr_t)found;
+}
+
+/* The top-level window (a child of the root) that holds w, or 0. Under x_lock. */
+static XID x_top(XID w)
+{
+	XID root, parent, *kids;
+	unsigned n;
+	while (w && X.QueryTree(x_dpy, w, &root, &parent, &kids, &n)) {
+		X.Free(kids);
+		if (parent == root)
+			return w;
+		w = parent;
+	}
+	return 0;
 }
 
 void mouse_event(uint32_t flags, uint32_t dx, uint32_t dy, uint32_t data, uint32_t extra)
@@ -504,22 +429,28 @@ void mouse_event(uint32_t flags, uint32_t dx, uint32_t dy, uint32_t data, uint32
 		for (size_t i = 0; i < sizeof map / sizeof *map; i++)
 			if (flags & map[i].flag)
 				x_button(d, map[i].button, map[i].press, 0);
-		x_flush(d);
+		X.Flush(d);
 	}
 	pthread_mutex_unlock(&x_lock);
 }
 
+/* The rectangle of the window's top-level X window on the screen. */
 int GetWindowRect(void *hwnd, RECT *r)
 {
-	(void)hwnd;
-	if (!r) {
-		stub_seterr(87);
+	XID root;
+	int x, y;
+	unsigned cx, cy, border, depth;
+	pthread_mutex_lock(&x_lock);
+	XID w = x_display() && r ? x_top((uintptr_t)hwnd) : 0;
+	int ok = w && X.GetGeometry(x_dpy, w, &root, &x, &y, &cx, &cy, &border, &depth);
+	pthread_mutex_unlock(&x_lock);
+	if (!ok) {
+		stub_seterr(r ? 1400 : 87);
 		return 0;
 	}
-	*r = (RECT){ 0, 0, 100, 100 }; /* a nominal 100x100 window at 0,0 */
+	*r = (RECT){ x, y, x + (int)cx, y + (int)cy };
 	return 1;
 }
-
 /* One monitor, the X screen. flags 0 = NULL when off screen, else nearest/primary = it. */
 void *MonitorFromRect(const RECT *r, uint32_t flags)
 {
@@ -547,24 +478,148 @@ int GetMonitorInfoA(void *monitor, MONITORINFO *mi)
 	return 1;
 }
 
+/* Moves and sizes the top-level X window (Mono learns it from the ConfigureNotify). The Z order is
+ * left as it is. */
 int SetWindowPos(void *hwnd, void *after, int x, int y, int cx, int cy, uint32_t flags)
 {
-	(void)hwnd, (void)after, (void)x, (void)y, (void)cx, (void)cy, (void)flags;
-	return 1;
+	(void)after;
+	pthread_mutex_lock(&x_lock);
+	XID w = x_display() ? x_top((uintptr_t)hwnd) : 0;
+	if (w && !(flags & 3)) /* neither SWP_NOSIZE (1) nor SWP_NOMOVE (2) */
+		X.MoveResizeWindow(x_dpy, w, x, y, (unsigned)cx, (unsigned)cy);
+	else if (w && !(flags & 2))
+		X.MoveWindow(x_dpy, w, x, y);
+	else if (w && !(flags & 1))
+		X.ResizeWindow(x_dpy, w, (unsigned)cx, (unsigned)cy);
+	if (w)
+		X.Flush(x_dpy);
+	pthread_mutex_unlock(&x_lock);
+	if (!w)
+		stub_seterr(1400);
+	return w != 0;
 }
 
+/* Hotkeys: grabbed on the root window; a thread waits for their presses. */
+typedef struct { XID hwnd; int id, keycode; unsigned mods; } HotKey;
+static HotKey hotkeys[1024];
+static int hotkey_count, pump_started;
+
+/* Windows virtual key -> X keysym (0 = none). */
+static XID keysym(uint32_t vk)
+{
+	static const uint32_t named[][2] = {
+		{ 0x08, 0xFF08 }, { 0x09, 0xFF09 }, { 0x0D, 0xFF0D }, { 0x13, 0xFF13 }, { 0x1B, 0xFF1B }, { 0x20, 0x20 },
+		{ 0x21, 0xFF55 }, { 0x22, 0xFF56 }, { 0x23, 0xFF57 }, { 0x24, 0xFF50 }, { 0x25, 0xFF51 }, { 0x26, 0xFF52 },
+		{ 0x27, 0xFF53 }, { 0x28, 0xFF54 }, { 0x2D, 0xFF63 }, { 0x2E, 0xFFFF }, { 0x6A, 0xFFAA }, { 0x6B, 0xFFAB },
+		{ 0x6D, 0xFFAD }, { 0x6E, 0xFFAE }, { 0x6F, 0xFFAF }, { 0xAD, 0x1008FF12 }, { 0xAE, 0x1008FF11 },
+		{ 0xAF, 0x1008FF13 }, { 0xB0, 0x1008FF17 }, { 0xB1, 0x1008FF16 }, { 0xB2, 0x1008FF15 }, { 0xB3, 0x1008FF14 },
+		{ 0xBA, ';' }, { 0xBB, '=' }, { 0xBC, ',' }, { 0xBD, '-' }, { 0xBE, '.' }, { 0xBF, '/' }, { 0xC0, '`' },
+		{ 0xDB, '[' }, { 0xDC, '\\' }, { 0xDD, ']' }, { 0xDE, '\'' },
+	};
+	if ((vk >= '0' && vk <= '9') || (vk >= 'A' && vk <= 'Z'))
+		return vk; /* XK_0.., XK_A.. */
+	if (vk >= 0x60 && vk <= 0x69)
+		return 0xFFB0 + vk - 0x60; /* numpad digits, XK_KP_0.. */
+	if (vk >= 0x70 && vk <= 0x87)
+		return 0xFFBE + vk - 0x70; /* F1..F24, XK_F1.. */
+	for (size_t i = 0; i < sizeof named / sizeof *named; i++)
+		if (named[i][0] == vk)
+			return named[i][1];
+	return 0;
+}
+
+/* Grabs (on) or lets go of the key with these modifiers, whatever Caps Lock and Num Lock are. */
+static void grab(int keycode, unsigned mods, int on)
+{
+	for (unsigned v = 0; v < 4; v++) {
+		unsigned m = mods | (v & 1 ? 2 : 0) | (v & 2 ? 16 : 0); /* LockMask, Mod2Mask */
+		if (on)
+			X.GrabKey(x_dpy, keycode, m, x_root, 0, 1, 1); /* GrabModeAsync */
+		else
+			X.UngrabKey(x_dpy, keycode, m, x_root);
+	}
+}
+
+/* A press of a grabbed key posts WM_HOTKEY (wParam = id) to the window that registered it. Polls,
+ * since the other calls may have read events off the connection already. Runs until the process
+ * ends. */
+static void *hotkey_pump(void *fd)
+{
+	struct pollfd p = { (int)(intptr_t)fd, POLLIN, 0 };
+	for (;;) {
+		poll(&p, 1, 100);
+		pthread_mutex_lock(&x_lock);
+		x_display();
+		while (X.Pending(x_dpy)) {
+			XEvent e;
+			X.NextEvent(x_dpy, &e);
+			unsigned mods = e.key.state & (1 | 4 | 8); /* Shift, Control, Mod1 (Alt) */
+			for (int i = 0; e.type == 2 && i < hotkey_count; i++) /* KeyPress */
+				if (hotkeys[i].keycode == (int)e.key.keycode && hotkeys[i].mods == mods) {
+					post(hotkeys[i].hwnd, WM_HOTKEY, hotkeys[i].id, 0);
+					break;
+				}
+		}
+		X.Flush(x_dpy);
+		pthread_mutex_unlock(&x_lock);
+	}
+	return NULL;
+}
+
+/* modifiers: MOD_ALT 1, MOD_CONTROL 2, MOD_SHIFT 4. Fails when the combination is taken. */
 int RegisterHotKey(void *hwnd, int id, uint32_t modifiers, uint32_t vk)
 {
-	(void)hwnd;
 	stub_log("RegisterHotKey %d %u %u", id, modifiers, vk);
-	return 1;
+	unsigned mods = (modifiers & 1 ? 8 : 0) | (modifiers & 2 ? 4 : 0) | (modifiers & 4 ? 1 : 0);
+	pthread_mutex_lock(&x_lock);
+	void *d = x_display();
+	XID sym = keysym(vk);
+	int code = d && sym ? X.KeysymToKeycode(d, sym) : 0, ok = code && hotkey_count < 1024;
+	for (int i = 0; ok && i < hotkey_count; i++)
+		ok = hotkeys[i].keycode != code || hotkeys[i].mods != mods;
+	if (ok) {
+		x_failed = 0;
+		grab(code, mods, 1);
+		X.Sync(d, 0);
+		if ((ok = !x_failed)) /* else another program holds it */
+			hotkeys[hotkey_count++] = (HotKey){ (uintptr_t)hwnd, id, code, mods };
+		else
+			grab(code, mods, 0), X.Flush(d);
+	}
+	if (ok && !pump_started) {
+		/* The thread takes no signals: they are Mono's, for its own threads. */
+		sigset_t all, old;
+		pthread_t t;
+		sigfillset(&all);
+		pthread_sigmask(SIG_SETMASK, &all, &old);
+		if ((pump_started = !pthread_create(&t, NULL, hotkey_pump, (void *)(intptr_t)X.ConnectionNumber(d))))
+			pthread_detach(t);
+		pthread_sigmask(SIG_SETMASK, &old, NULL);
+	}
+	pthread_mutex_unlock(&x_lock);
+	if (!ok)
+		stub_seterr(1409); /* ERROR_HOTKEY_ALREADY_REGISTERED */
+	return ok;
 }
 
 int UnregisterHotKey(void *hwnd, int id)
 {
-	(void)hwnd;
 	stub_log("UnregisterHotKey %d", id);
-	return 1;
+	pthread_mutex_lock(&x_lock);
+	x_display();
+	int i = 0;
+	while (i < hotkey_count && (hotkeys[i].hwnd != (uintptr_t)hwnd || hotkeys[i].id != id))
+		i++;
+	int ok = i < hotkey_count;
+	if (ok) {
+		grab(hotkeys[i].keycode, hotkeys[i].mods, 0);
+		X.Flush(x_dpy);
+		hotkeys[i] = hotkeys[--hotkey_count];
+	}
+	pthread_mutex_unlock(&x_lock);
+	if (!ok)
+		stub_seterr(1419); /* ERROR_HOTKEY_NOT_REGISTERED */
+	return ok;
 }
 
 void *LoadCursorFromFileW(const WCHAR *name)

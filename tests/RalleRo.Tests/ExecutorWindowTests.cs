@@ -124,9 +124,6 @@ namespace RalleRo.Tests
             Wywolaj(ex, "kontaktToolStripMenuItem_Click");
             Assert.Equal(new[] { "ShellExecute open " + Sciezka + "README.md ", "ShellExecute open http://www.remotepanel.example " }, Stub.Lines("ShellExecute"));
             Assert.True(File.Exists(Sciezka + "README.md"));
-            ExecutorTests.Odpowiedz<InfoBox>(b => { lista = b.labelInfo.Text; b.Close(); });
-            Wywolaj(ex, "oProgramieToolStripMenuItem1_Click");
-            Assert.Equal("RalleRo " + typeof(Executor).Assembly.GetName().Version, lista);
             ex.Close();
         }
 

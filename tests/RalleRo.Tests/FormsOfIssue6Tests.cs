@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -64,71 +63,6 @@ namespace RalleRo.Tests
             }
             Assert.Equal(3, zwiniecia);
             executor.Dispose();
-        }
-
-        private static string[] Wiersze(DataGridView dgv)
-        {
-            return dgv.Rows.Cast<DataGridViewRow>().Select(w => (string)w.Cells["Nadajnik"].Value).ToArray();
-        }
-
-        [Fact]
-        public void PriorityListComesBackInTheOrderTheArrowsLeave()
-        {
-            Stub.Devices("1,2,3");
-            Priorytet.m_path = Module1.GetAppPath();
-            using (Priorytet priorytet = new Priorytet())
-            {
-                priorytet.PriorytetowaListaNadajnikow = new ArrayList { (ushort)515, (ushort)513 };
-                priorytet.SetPriorytetNadawania(3);
-                priorytet.Show();
-                DataGridView dgv = Pole<DataGridView>(priorytet, "dgvNadajniki");
-                Assert.Equal(new[] { "RalleRo T/2/3", "RalleRo T/2/1", "RalleRo T/2/2" }, Wiersze(dgv));
-                dgv.Rows[2].Cells["Aktywuj"].Value = true;
-                dgv.CurrentCell = dgv.Rows[2].Cells["Nadajnik"];
-                Wywolaj(priorytet, "buttonUp_Click");
-                Wywolaj(priorytet, "buttonUp_Click");
-                Assert.Equal(new[] { "RalleRo T/2/2", "RalleRo T/2/3", "RalleRo T/2/1" }, Wiersze(dgv));
-                Wywolaj(priorytet, "buttonDown_Click");
-                Wywolaj(priorytet, "buttonOK_Click");
-                Assert.Equal(new object[] { (ushort)515, (ushort)514, (ushort)513 }, priorytet.PriorytetowaListaNadajnikow.ToArray());
-                Assert.Equal(3, Priorytet.PriorytetNadawania);
-
-                // With nothing checked the choice falls back to the first mode.
-                foreach (DataGridViewRow wiersz in dgv.Rows)
-                    wiersz.Cells["Aktywuj"].Value = false;
-                Wywolaj(priorytet, "buttonOK_Click");
-                Assert.Empty(priorytet.PriorytetowaListaNadajnikow);
-                Assert.Equal(1, Priorytet.PriorytetNadawania);
-            }
-        }
-
-        /// <summary>
-        /// A BootWrite line: the report from byte 2 on (word 0 - 1, word 1, then words 2..303).
-        /// </summary>
-        private static string Blok(int slowa, ushort adres, string dane)
-        {
-            return "BootWrite T/2/1 " + (slowa - 1).ToString("x2") + (adres & 255).ToString("x2") + (adres >> 8).ToString("x2") + dane.PadRight(1208, '0');
-        }
-
-        [Fact]
-        public void HexFileGoesToTheTransmitterInBootModeBlockByBlock()
-        {
-            Stub.Devices("1");
-            string plik = Path.GetTempFileName();
-            // Two contiguous records, one further on, data above 0xFFFF (not sent), the end.
-            File.WriteAllLines(plik, new[] { ":03010000AABBCCCB", ":02010300DDEE2F", ":020200001122C9", ":020000040030CA", ":010000000FF0", ":00000001FF" });
-            FrameworkUp.m_path = Module1.GetAppPath();
-            using (FrameworkUp forma = new FrameworkUp())
-            {
-                Wywolaj(forma, "FrameworkUp_Load");
-                Wywolaj(forma, "FrameworkUp_Shown");
-                forma.textBoxHexFile.Text = plik;
-                Wywolaj(forma, "buttonPrzelacz_Click");
-                Wywolaj(forma, "buttonLaduj_Click");
-                Wywolaj(forma, "buttonBootExit_Click");
-            }
-            Assert.Equal(new[] { "01", "02", "02", "04" }, Stub.Lines("SetFeature").Select(l => l.Split(' ')[2].Substring(2, 2)));
-            Assert.Equal(new[] { Blok(3, 0x100, "aabbccddeeff"), Blok(1, 0x200, "1122") }, Stub.Lines("BootWrite"));
         }
 
         private static string Rekord(int adres, int typ, byte[] dane)

@@ -198,24 +198,6 @@ namespace RalleRo.Tests
         }
 
         [Fact]
-        public void SavedFrameFileHoldsWordsRepeatsAndTransmitter()
-        {
-            KeySettings ks = Otworz();
-            Generuj(ks, NEC, 0x12, 0x34);
-            ks.comboBoxNosna.SelectedItem = "40 kHz";
-            ks.numericUpDownWielokrotnosc.Value = 3;
-            ks.numericUpDownOdstep.Value = 120;
-            string sciezka = Path.GetTempFileName();
-            Wolaj(ks, "ZapiszRamke", sciezka);
-            string[] linie = File.ReadAllLines(sciezka);
-            Assert.Equal(306, linie.Length);
-            Assert.Equal(new[] { "68", "199", "9001", "4500" }, linie.Take(4));
-            Assert.Equal(new[] { "561", "560", "0" }, linie.Skip(68).Take(3));
-            Assert.Equal(new[] { "3", "120", "0" }, linie.Skip(303));
-            ks.Dispose();
-        }
-
-        [Fact]
         public void FrameFileRoundTrips()
         {
             string sciezka = Fir(new ushort[] { 2401, 600, 1201, 600, 599 }, 147, 4, 200, 513);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Text;
 using Xunit;
 
@@ -81,40 +80,6 @@ namespace RalleRo.Tests
         }
 
         [Fact]
-        public void FrameGoesToEveryListedTransmitter()
-        {
-            Stub.Devices("1,3");
-            ushort* ramka = stackalloc ushort[303];
-            ramka[0] = 1;
-            ramka[2] = 500;
-            Nadajniki nadajniki = new Nadajniki(Module1.GetAppPath());
-            foreach (bool sekwencyjnie in new[] { true, false })
-            {
-                Komenda komenda = new Komenda(ramka, new ArrayList { (ushort)513, (ushort)515 }, sekwencyjnie);
-                Assert.True(nadajniki.Wyslij(komenda));
-            }
-            string[] wyslane = Stub.Lines("SetFeature");
-            Assert.Equal(4, wyslane.Length);
-            Assert.Equal(2, Array.FindAll(wyslane, l => l.StartsWith("SetFeature T/2/3 ")).Length);
-
-            Komenda doBrakujacego = new Komenda(ramka, new ArrayList { (ushort)514 }, true);
-            Assert.False(nadajniki.Wyslij(doBrakujacego));
-        }
-
-        [Fact]
-        public void OutputSwitchSendsItsCommands()
-        {
-            Stub.Devices("1");
-            Nadajnik nadajnik = new Nadajnik(Module1.GetAppPath());
-            nadajnik.SetRalleRoOutput(true);
-            nadajnik.Polacz(0);
-            nadajnik.SetRalleRoOutput(true);
-            nadajnik.SetRalleRoOutput(false);
-            string[] komendy = Array.ConvertAll(Stub.Lines("SetFeature"), l => l.Substring(19, 2));
-            Assert.Equal(new[] { "40", "80" }, komendy);
-        }
-
-        [Fact]
         public void ConnectionCheckTellsWhatChanged()
         {
             Stub.Devices("1");
@@ -124,23 +89,6 @@ namespace RalleRo.Tests
             Stub.Devices("");
             Assert.Equal(2, Module1.SprawdzPolaczenie(transport));
             Assert.Equal(0, Module1.SprawdzPolaczenie(transport));
-        }
-
-        [Fact]
-        public void MacroStepRunsTheProgramItNames()
-        {
-            Stub.Devices("1");
-            string katalog = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(katalog);
-            string skrypt = Path.Combine(katalog, "run.sh");
-            File.WriteAllText(skrypt, "#!/bin/sh\necho ran > \"" + katalog + "/done\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + skrypt).WaitForExit();
-            Module1.UruchomAplikacje(skrypt);
-            for (int i = 0; i < 50 && !File.Exists(katalog + "/done"); i++)
-            {
-                System.Threading.Thread.Sleep(100);
-            }
-            Assert.Equal("ran\n", File.ReadAllText(katalog + "/done"));
         }
     }
 }

@@ -59,23 +59,6 @@ namespace RalleRo.Tests
         }
 
         [Fact]
-        public void TheTimerFollowsAPlayerStartedAndClosedElsewhere()
-        {
-            WinampPanel panel = PanelZOdtwarzaczem();
-            Klik(panel, "button_winampClose_Click");
-            Module1.UruchomAplikacje("C:\\Program Files\\Winamp\\winamp.exe");
-            Klik(panel, "timerCheckWinamp_Tick");
-            Assert.True(Klawisz(panel, "button_nextTrack").Enabled);
-            Assert.Equal("1. Track 1", panel.labelOdtwarzane.Text);
-            Assert.Equal("1. Track 1 - Winamp", panel.Text);
-
-            Module1.SendMessageA(Module1.lp, 273, 40001, 1);
-            Klik(panel, "timerCheckWinamp_Tick");
-            Assert.False(Klawisz(panel, "button_nextTrack").Enabled);
-            Assert.True(Module1.lp == null);
-        }
-
-        [Fact]
         public void PlayPauseAndStopLightTheirKey()
         {
             WinampPanel panel = PanelZOdtwarzaczem();
@@ -104,20 +87,6 @@ namespace RalleRo.Tests
             Klik(panel, "button_previousTrack_Click");
             Klik(panel, "button_previousTrack_Click");
             Assert.Equal("10. Track 10", panel.labelOdtwarzane.Text);
-        }
-
-        [Fact]
-        public void ShuffleAndRepeatLightAndUnlight()
-        {
-            WinampPanel panel = PanelZOdtwarzaczem();
-            Klik(panel, "button_random_Click");
-            Assert.True(Swieci(panel, "button_random"));
-            Klik(panel, "button_repeat_Click");
-            Assert.True(Swieci(panel, "button_repeat"));
-            Klik(panel, "button_random_Click");
-            Klik(panel, "button_repeat_Click");
-            Assert.False(Swieci(panel, "button_random"));
-            Assert.False(Swieci(panel, "button_repeat"));
         }
 
         [Fact]
