@@ -19,7 +19,8 @@ namespace RalleRo
                 okno = Module1.FindWindowW(null, tytul);
             if (okno != null)
             {
-                if (args.Length >= 2) Module1.WyslijKlikniecie(okno, args[0], args[1]);
+                // Remote 0 with key 0 means no key, as at a first start (SprawdzKomendeStartowa).
+                if (args.Length >= 2 && (args[0] != "0" || args[1] != "0")) Module1.WyslijKlikniecie(okno, args[0], args[1]);
                 return;
             }
             string[] a = new string[4];

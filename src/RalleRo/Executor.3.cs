@@ -458,6 +458,7 @@ namespace RalleRo
 					}
 					else
 					{
+						System.IO.Directory.CreateDirectory( commandsPath + "\\Macro" );
 						if(System.IO.File.Exists(cel))
 						{
 							// The default button is No, so pressing Enter keeps the existing file.

@@ -136,6 +136,7 @@ namespace RalleRo
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Baza pilotów";
             this.Load += new EventHandler(this.SetCommandsPath_Load);
+            this.FormClosing += new FormClosingEventHandler(this.SetCommandsPath_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -146,6 +147,14 @@ namespace RalleRo
             string sciezka = commandsPath.Replace("\\\\", "\\");
             this.labelInfo.Text = Module1.GetLangText("SetCommandsPathInfo").Replace("%s", sciezka);
             this.textBoxCommandsPath.Text = sciezka;
+        }
+
+        /// <summary>
+        /// Create here with a blank path is not taken: the dialog stays open.
+        /// </summary>
+        private void SetCommandsPath_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.DialogResult == DialogResult.No && this.textBoxCommandsPath.Text.Trim() == "") e.Cancel = true;
         }
 
         /// <summary>

@@ -169,5 +169,38 @@ namespace RalleRo.Tests
             Assert.Equal(new[] { "30", "40", "700", "400" }, new[] { l[13], l[14], l[15], l[16] });
             ex.Close();
         }
+
+        [Fact]
+        public void AMacroLoadedFromAFileGetsTheMacroFolderMadeFirst()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            Directory.Delete(Polecenia + "/Macro", true);
+            string plik = Path.GetTempPath() + "Rano.irm";
+            File.WriteAllText(plik, "RalleRo\n{\n}\n");
+            // The file dialog is answered as typed: the name, then Open.
+            Odpowiedz<Form>(d => { d.ActiveControl.Text = plik; Czekaj(() => false, 100); ((Button)d.AcceptButton).PerformClick(); });
+            Wywolaj(ex, "tsmiZpliku_Click", null, EventArgs.Empty);
+            Assert.Equal("RalleRo\n{\n}\n", File.ReadAllText(Polecenia + "/Macro/Rano.irm"));
+            ex.Close();
+        }
+
+        [Fact]
+        public void RecordingUnderAnExistingNameAsksAndNoKeepsTheMacro()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            Makro("Wieczor", "0\t1\t0\n");
+            Odpowiedz<GetName>(g =>
+            {
+                Odpowiedz<Form>(q => q.DialogResult = DialogResult.No);
+                g.textBoxName.Text = "Wieczor";
+                g.DialogResult = DialogResult.OK;
+            });
+            Wywolaj(ex, "tsmiNoweMakro_Click", null, EventArgs.Empty);
+            Assert.False((bool)Wartosc(null, "macroStart"));
+            Assert.Equal("RalleRo\n{\n0\t1\t0\n}\n", File.ReadAllText(Polecenia + "/Macro/Wieczor.irm"));
+            ex.Close();
+        }
     }
 }

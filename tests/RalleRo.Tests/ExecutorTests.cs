@@ -100,7 +100,7 @@ namespace RalleRo.Tests
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible)
+                    if (f is T && f.Visible && f.Modal)
                     {
                         t.Stop();
                         akcja((T)f);
@@ -340,6 +340,22 @@ namespace RalleRo.Tests
             string[] l = Stub.Lines("SetFeature");
             Assert.Equal(3, l.Length);
             Assert.Contains(l, s => s.StartsWith("SetFeature T/2/3"));
+            ex.Close();
+        }
+
+        [Fact]
+        public void ASecondStartWithAMacroAndNoKeyPressesNoKey()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            File.WriteAllText(Path.GetTempPath() + "pusty.irm", "RalleRo\n{\n}\n");
+            // Started as the README starts it: it hands over to this window and ends, or, where the
+            // stand-in does not find this window, runs its own and is ended here.
+            Process drugi = Process.Start("mono", "\"" + Sciezka + "RalleRo.exe\" 0 0 \"" + Path.GetTempPath() + "pusty.irm\"");
+            Czekaj(() => drugi.HasExited, 8000);
+            if (!drugi.HasExited) drugi.Kill();
+            Czekaj(() => false, 500);
+            Assert.Empty(Stub.Lines("SetFeature"));
             ex.Close();
         }
     }

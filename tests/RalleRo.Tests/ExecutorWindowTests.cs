@@ -183,5 +183,24 @@ namespace RalleRo.Tests
             Assert.Equal("False", File.ReadAllLines(Sciezka + "Settings.ini")[1]);
             ex.Close();
         }
+
+        [Fact]
+        public void AFirstRunRestoreCancelledInTheFileDialogEndsTheFirstRun()
+        {
+            Stub.Devices("1");
+            Okno().Close();
+            string[] l = File.ReadAllLines(Sciezka + "Settings.ini");
+            l[1] = "True";
+            File.WriteAllLines(Sciezka + "Settings.ini", l);
+            ExecutorTests.Odpowiedz<FirstPlay>(f =>
+            {
+                ExecutorTests.Odpowiedz<Form>(d => d.DialogResult = DialogResult.Cancel);
+                f.DialogResult = DialogResult.Yes;
+            });
+            Executor ex = new Executor();
+            ex.Show();
+            Assert.Equal("False", File.ReadAllLines(Sciezka + "Settings.ini")[1]);
+            ex.Close();
+        }
     }
 }
