@@ -186,6 +186,21 @@ namespace RalleRo.Tests
         }
 
         [Fact]
+        public void AMacroLoadedFromAFileGetsTheMacroFolderMadeFirst()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            Directory.Delete(Polecenia + "/Macro", true);
+            string plik = Path.GetTempPath() + "Rano.irm";
+            File.WriteAllText(plik, "RalleRo\n{\n}\n");
+            // The file dialog is answered as typed: the name, then Open.
+            Odpowiedz<Form>(d => { d.ActiveControl.Text = plik; Czekaj(() => false, 100); ((Button)d.AcceptButton).PerformClick(); });
+            Wywolaj(ex, "tsmiZpliku_Click", null, EventArgs.Empty);
+            Assert.Equal("RalleRo\n{\n}\n", File.ReadAllText(Polecenia + "/Macro/Rano.irm"));
+            ex.Close();
+        }
+
+        [Fact]
         public void PastingOrSwappingAKeyOntoItselfChangesNothing()
         {
             Stub.Devices("1");
@@ -197,6 +212,24 @@ namespace RalleRo.Tests
             Wywolaj(ex, "zamienToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(ramka, File.ReadAllText(Polecenia + "/Pilot_1/key0.fir"));
             Assert.Equal("Jeden", File.ReadAllLines(Polecenia + "/Pilot_1/KeysNames.txt")[0]);
+            ex.Close();
+        }
+
+        [Fact]
+        public void RecordingUnderAnExistingNameAsksAndNoKeepsTheMacro()
+        {
+            Stub.Devices("1");
+            Executor ex = Start();
+            Makro("Wieczor", "0\t1\t0\n");
+            Odpowiedz<GetName>(g =>
+            {
+                Odpowiedz<Form>(q => q.DialogResult = DialogResult.No);
+                g.textBoxName.Text = "Wieczor";
+                g.DialogResult = DialogResult.OK;
+            });
+            Wywolaj(ex, "tsmiNoweMakro_Click", null, EventArgs.Empty);
+            Assert.False((bool)Wartosc(null, "macroStart"));
+            Assert.Equal("RalleRo\n{\n0\t1\t0\n}\n", File.ReadAllText(Polecenia + "/Macro/Wieczor.irm"));
             ex.Close();
         }
     }
