@@ -360,8 +360,7 @@ namespace RalleRo.Tests
             Stub.Devices("1");
             Executor ex = Start();
             File.WriteAllText(Path.GetTempPath() + "pusty.irm", "RalleRo\n{\n}\n");
-            // Started as the README starts it: it hands over to this window and ends, or, where the
-            // stand-in does not find this window, runs its own and is ended here.
+            // Started as the README starts it: it hands over to this window and ends (else it is ended here).
             Process drugi = Process.Start("mono", "\"" + Sciezka + "RalleRo.exe\" 0 0 \"" + Path.GetTempPath() + "pusty.irm\"");
             Czekaj(() => drugi.HasExited, 8000);
             if (!drugi.HasExited) drugi.Kill();
