@@ -286,11 +286,12 @@ static struct {
 	int (*UngrabKey)(void *, int, unsigned, XID);
 	int (*Pending)(void *);
 	int (*NextEvent)(void *, XEvent *);
+	int (*UngrabKeyboard)(void *, XID);
 } X;
 static const char *const x_names[] = { "XOpenDisplay", "XDefaultScreen", "XDisplayWidth", "XDisplayHeight",
 	"XDefaultRootWindow", "XConnectionNumber", "XFlush", "XSync", "XSetErrorHandler", "XQueryTree", "XFetchName",
 	"XFree", "XGetGeometry", "XMoveWindow", "XResizeWindow", "XMoveResizeWindow", "XInternAtom", "XSendEvent",
-	"XKeysymToKeycode", "XGrabKey", "XUngrabKey", "XPending", "XNextEvent" };
+	"XKeysymToKeycode", "XGrabKey", "XUngrabKey", "XPending", "XNextEvent", "XUngrabKeyboard" };
 
 static pthread_mutex_t x_lock = PTHREAD_MUTEX_INITIALIZER;
 static void *x_dpy;
@@ -528,19 +529,22 @@ static XID keysym(uint32_t vk)
 	return 0;
 }
 
-/* Grabs (on) or lets go of the key with these modifiers, whatever Caps Lock and Num Lock are. */
+/* Grabs (on) or lets go of the key with these modifiers, whatever Caps Lock and Num Lock are. The
+ * keyboard is grabbed in synchronous mode: the server holds the events after the press until
+ * hotkey_pump lets go, then hands them (the modifiers' releases too) to the focused window. */
 static void grab(int keycode, unsigned mods, int on)
 {
 	for (unsigned v = 0; v < 4; v++) {
 		unsigned m = mods | (v & 1 ? 2 : 0) | (v & 2 ? 16 : 0); /* LockMask, Mod2Mask */
 		if (on)
-			X.GrabKey(x_dpy, keycode, m, x_root, 0, 1, 1); /* GrabModeAsync */
+			X.GrabKey(x_dpy, keycode, m, x_root, 0, 1, 0); /* pointer GrabModeAsync, keyboard GrabModeSync */
 		else
 			X.UngrabKey(x_dpy, keycode, m, x_root);
 	}
 }
 
-/* A press of a grabbed key posts WM_HOTKEY (wParam = id) to the window that registered it. Polls,
+/* A press of a grabbed key posts WM_HOTKEY (wParam = id) to the window that registered it and lets
+ * go of the keyboard at once (on Windows a hotkey takes only the press). Polls,
  * since the other calls may have read events off the connection already. Runs until the process
  * ends. */
 static void *hotkey_pump(void *fd)
@@ -559,6 +563,8 @@ static void *hotkey_pump(void *fd)
 					post(hotkeys[i].hwnd, WM_HOTKEY, hotkeys[i].id, 0);
 					break;
 				}
+			if (e.type == 2)
+				X.UngrabKeyboard(x_dpy, e.key.time);
 		}
 		X.Flush(x_dpy);
 		pthread_mutex_unlock(&x_lock);
