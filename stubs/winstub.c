@@ -287,11 +287,13 @@ static struct {
 	int (*Pending)(void *);
 	int (*NextEvent)(void *, XEvent *);
 	int (*UngrabKeyboard)(void *, XID);
+	int (*QueryPointer)(void *, XID, XID *, XID *, int *, int *, int *, int *, unsigned *);
 } X;
 static const char *const x_names[] = { "XOpenDisplay", "XDefaultScreen", "XDisplayWidth", "XDisplayHeight",
 	"XDefaultRootWindow", "XConnectionNumber", "XFlush", "XSync", "XSetErrorHandler", "XQueryTree", "XFetchName",
 	"XFree", "XGetGeometry", "XMoveWindow", "XResizeWindow", "XMoveResizeWindow", "XInternAtom", "XSendEvent",
-	"XKeysymToKeycode", "XGrabKey", "XUngrabKey", "XPending", "XNextEvent", "XUngrabKeyboard" };
+	"XKeysymToKeycode", "XGrabKey", "XUngrabKey", "XPending", "XNextEvent", "XUngrabKeyboard",
+	"XQueryPointer" };
 
 static pthread_mutex_t x_lock = PTHREAD_MUTEX_INITIALIZER;
 static void *x_dpy;
@@ -543,8 +545,25 @@ static void grab(int keycode, unsigned mods, int on)
 	}
 }
 
-/* A press of a grabbed key posts WM_HOTKEY (wParam = id) to the window that registered it and lets
- * go of the keyboard at once (on Windows a hotkey takes only the press). Polls,
+/* Waits, a second at most, until the modifiers in mods are up, the keyboard let go of before. Their
+ * releases must reach the window under the pointer before WM_HOTKEY can hide it: one that comes
+ * later goes elsewhere, and Mono keeps a key whose release it missed as held. */
+static void modifiers_up(unsigned mods)
+{
+	XID root, child;
+	int rx, ry, wx, wy;
+	unsigned mask;
+	for (int n = 0; n < 100; n++) {
+		if (!X.QueryPointer(x_dpy, x_root, &root, &child, &rx, &ry, &wx, &wy, &mask) || !(mask & mods))
+			return;
+		X.Flush(x_dpy);
+		Sleep(10);
+	}
+}
+
+/* A press of a grabbed key lets go of the keyboard at once (on Windows a hotkey takes only the press)
+ * and, once the press's modifiers are up, posts WM_HOTKEY (wParam = id) to the window that
+ * registered it. Polls,
  * since the other calls may have read events off the connection already. Runs until the process
  * ends. */
 static void *hotkey_pump(void *fd)
@@ -558,13 +577,14 @@ static void *hotkey_pump(void *fd)
 			XEvent e;
 			X.NextEvent(x_dpy, &e);
 			unsigned mods = e.key.state & (1 | 4 | 8); /* Shift, Control, Mod1 (Alt) */
-			for (int i = 0; e.type == 2 && i < hotkey_count; i++) /* KeyPress */
+			if (e.type == 2) /* KeyPress */
+				X.UngrabKeyboard(x_dpy, e.key.time);
+			for (int i = 0; e.type == 2 && i < hotkey_count; i++)
 				if (hotkeys[i].keycode == (int)e.key.keycode && hotkeys[i].mods == mods) {
+					modifiers_up(mods);
 					post(hotkeys[i].hwnd, WM_HOTKEY, hotkeys[i].id, 0);
 					break;
 				}
-			if (e.type == 2)
-				X.UngrabKeyboard(x_dpy, e.key.time);
 		}
 		X.Flush(x_dpy);
 		pthread_mutex_unlock(&x_lock);
