@@ -563,9 +563,8 @@ static void modifiers_up(unsigned mods)
 
 /* A press of a grabbed key lets go of the keyboard at once (on Windows a hotkey takes only the press)
  * and, once the press's modifiers are up, posts WM_HOTKEY (wParam = id) to the window that
- * registered it. Polls,
- * since the other calls may have read events off the connection already. Runs until the process
- * ends. */
+ * registered it. Polls, since the other calls may have read events off the connection already. Runs
+ * until the process ends. */
 static void *hotkey_pump(void *fd)
 {
 	struct pollfd p = { (int)(intptr_t)fd, POLLIN, 0 };
