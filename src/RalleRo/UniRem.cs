@@ -2657,9 +2657,9 @@ namespace RalleRo
 						{
 							m_getcol = "";
 						}
-						// The key name is inserted without escaping, so a quote or angle bracket
-						// in the name ends up in the XML as is.
-						tekst = tekst.Replace("<button id=\"b_" + pilot + "_" + nrWiersza + "\"/>", "<button id=\"b_" + pilot + "_" + nrWiersza + "\" onTap=\"PressButton," + pilot + "," + nrWiersza + "\" text=\"" + line + "\"" + m_getcol + " />");
+						// The key name is escaped, so a quote, ampersand or angle bracket in the
+						// name keeps the XML well formed.
+						tekst = tekst.Replace("<button id=\"b_" + pilot + "_" + nrWiersza + "\"/>", "<button id=\"b_" + pilot + "_" + nrWiersza + "\" onTap=\"PressButton," + pilot + "," + nrWiersza + "\" text=\"" + System.Security.SecurityElement.Escape(line) + "\"" + m_getcol + " />");
 					} // fi empty line
 				} // for
 			}
@@ -2708,7 +2708,7 @@ namespace RalleRo
 						{
 							m_getcol = "";
 						}
-						tekst = tekst.Replace("<button id=\"b_" + nrWiersza + "\"/>", "<button id=\"b_" + nrWiersza + "\" onTap=\"PressButton,0," + nrWiersza + "\" text=\"" + line + "\"" + m_getcol + " />");
+						tekst = tekst.Replace("<button id=\"b_" + nrWiersza + "\"/>", "<button id=\"b_" + nrWiersza + "\" onTap=\"PressButton,0," + nrWiersza + "\" text=\"" + System.Security.SecurityElement.Escape(line) + "\"" + m_getcol + " />");
 					} // nazwa szary klawisz
 				} // for
 				// Pilot Tabs
@@ -2716,7 +2716,7 @@ namespace RalleRo
 				{					
 					// The tab captions come from the lines right after the six global keys, so the
 					// line order in the file matters.
-					tekst = tekst.Replace("<tab id=\"p_" + pilot + "\">", "<tab id=\"p_" + pilot + "\" text=\"" + file.ReadLine() + "\">");
+					tekst = tekst.Replace("<tab id=\"p_" + pilot + "\">", "<tab id=\"p_" + pilot + "\" text=\"" + System.Security.SecurityElement.Escape(file.ReadLine()) + "\">");
 		    	}
 				// Others from translation section.
 				tekst = tekst.Replace("<button id=\"b_hide\"/>","<button id=\"b_hide\" onTap=\"PressButton,0,36\" text=\"" + Module1.GetLangText("buttonUkryj") + "\"/>");
@@ -2752,6 +2752,8 @@ namespace RalleRo
 				MessageBox.Show(Module1.GetLangText("bladOdczytuPliku") + ":\n" + path,
 					Module1.GetLangText("blad"),
 					MessageBoxButtons.OK, MessageBoxIcon.Error);				
+				// The caller stops, so nothing is written from a template that was not read.
+				throw;
 			}
 			finally
 			{
@@ -2948,8 +2950,10 @@ namespace RalleRo
 					for (i = 0; i < 154; i++)
 					{
 						// A line that cannot be converted stops the loop, and entries already read
-						// are kept.
-						tablicaKolorKlawiszyFunk[i] = (Color)colConv.ConvertFromString(file.ReadLine());
+						// are kept. A blank line leaves the key without a colour of its own.
+						String linia = file.ReadLine();
+						if (linia != "")
+							tablicaKolorKlawiszyFunk[i] = (Color)colConv.ConvertFromString(linia);
 					}
 				}
 				catch (System.Exception)
