@@ -334,6 +334,9 @@ namespace RalleRo
 				
 			//wyszukanie nadajników i wstawienie ich do tabeli:
 			ArrayList lista = Module1.pf(tr);
+			// The search leaves nothing open in the transport, so its block is freed once the list
+			// is read.
+			Module1.delete((void*) pamiec);
 			// The list is replaced by a new object, so the Clear above only empties the list it
 			// replaces.
 			ListaNadajnikow = lista;
