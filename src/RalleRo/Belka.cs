@@ -254,7 +254,7 @@ namespace RalleRo
                     {
                         for (uint i = 33; i > 0; i--)
                         {
-                            this.Width = 39;
+                            this.Width = 40 - (int)i;
                         }
                     }
                     else

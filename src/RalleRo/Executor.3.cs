@@ -23,7 +23,7 @@ namespace RalleRo
 			// The path is read once, so picking another macro during playback does not change what
 			// plays, even across loop passes.
 			string sciezka = (string)Invoke(new GetStringDelegate( GetMacroPath ), null );
-			if( Invoke(new GetBooleanDelegate( GetOdtworzMakroChecked ), null ) != null )
+			if( (bool)Invoke(new GetBooleanDelegate( GetOdtworzMakroChecked ), null ) )
 			{
 				do
 				{
@@ -32,11 +32,12 @@ namespace RalleRo
 						InfoBox info = new InfoBox();
 						info.Text = rm.GetString("BrakPlikuMakro") + "!";
 						info.labelInfo.TextAlign = ContentAlignment.MiddleLeft;
-						info.tekst( rm.GetString("BrakPlikuMakro") + ":\n" + macroPath + "\n" + rm.GetString("operacjaPrzerwana") + "!" );
+						info.tekst( rm.GetString("BrakPlikuMakro") + ":\n" + sciezka + "\n" + rm.GetString("operacjaPrzerwana") + "!" );
 						info.ShowDialog();
 						return;
 					}
-					StreamReader tekst = System.IO.File.OpenText( sciezka );
+					// Read whole at once, so an early end or a bad line leaves no file open.
+					StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
 					string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 					for( int i = 0; i < 100; ++i ) {
 						lancuch = tekst.ReadLine();
@@ -237,7 +238,7 @@ namespace RalleRo
 		         		// subfolders. tscbMacro_SelectedIndexChanged rebuilds the full path from
 		         		// them.
 		         		Pliki[ i ] = Pliki[ i ].Replace( '/', '\\' ).Replace( commandsPath.Replace( '/', '\\' ) + "\\Macro\\", "" );
-						Pliki[ i ] = Pliki[ i ].Replace( ".irm", "" );
+						Pliki[ i ] = Pliki[ i ].Substring( 0, Pliki[ i ].Length - 4 );
 		         		
 		         		tscbMacro.Items.Add( Pliki[ i ] );
 		         	}
@@ -261,7 +262,7 @@ namespace RalleRo
         		// The path is reduced to the same relative form as the list entries so the two can
         		// be compared.
         		makroPath = makroPath.Replace( commandsPath + "\\Macro\\", "" );
-				makroPath = makroPath.Replace( ".irm", "" );
+				makroPath = makroPath.Substring( 0, makroPath.Length - 4 );
 				
 				int ile = tscbMacro.Items.Count;
 				
@@ -281,6 +282,7 @@ namespace RalleRo
 		/// </summary>
 		void tscbMacro_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if( tscbMacro.SelectedItem == null ) return;
 			string makroPath = tscbMacro.SelectedItem.ToString();
 			makroPath = commandsPath + "\\Macro\\" + makroPath + ".irm";
 			
@@ -481,9 +483,16 @@ namespace RalleRo
 						}
 						else
 						{
-							System.IO.File.Copy( o.FileName, cel);
-							WczytajMakra();
-							UstawAktualneMakro(macroPath);
+							try
+							{
+								System.IO.File.Copy( o.FileName, cel);
+								WczytajMakra();
+								UstawAktualneMakro(macroPath);
+							}
+							catch(Exception)
+							{
+								MessageBox.Show( rm.GetString("operacjaWczytaniaBlad")+"!!", rm.GetString("blad"), MessageBoxButtons.OK, MessageBoxIcon.Error );
+							}
 						}
 					}
 				}
@@ -534,7 +543,8 @@ namespace RalleRo
 					{
 						if( System.IO.File.Exists( sciezka ) )
 						{
-							StreamReader tekst2 = System.IO.File.OpenText( sciezka );
+							// Read whole at once, so an early end or a bad line leaves no file open.
+							StreamReader tekst2 = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
 							string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 							for( int i = 0; i < 100; ++i ) {
 								lancuch = tekst2.ReadLine();
@@ -832,7 +842,8 @@ namespace RalleRo
 			string macroPath = (string)e.Argument;
 			if( System.IO.File.Exists( macroPath ) )
 			{
-				StreamReader tekst = System.IO.File.OpenText( macroPath );
+				// Read whole at once, so an early end or a bad line leaves no file open.
+				StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( macroPath ) ) );
 				string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 				for( int i = 0; i < 100; ++i )
 				{

@@ -366,10 +366,9 @@ namespace RalleRo
                     ArgumentStartowyNrKlawisza = Convert.ToInt32(nrKlaw);
                 if (path != "")
                     ArgumentStartowaKomenda = path;
-                // Parsed as Int16 and then cast, so only -32768..32767 is accepted. A negative
-                // number wraps, so "-1" becomes 65535.
+                // Parsed as UInt16, so 0..65535 is accepted; a negative number is a bad argument.
                 if (nrNadajnika != "")
-                    ArgumentNrNadajnikaNadpisujacy = (UInt16)Convert.ToInt16(nrNadajnika);
+                    ArgumentNrNadajnikaNadpisujacy = Convert.ToUInt16(nrNadajnika);
             }
             catch
             {

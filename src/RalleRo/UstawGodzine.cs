@@ -207,11 +207,11 @@ namespace RalleRo
             {
                 for (int x = 0; x < iloscPlikow; x++)
                 {
-                    // Replace removes every occurrence, not just the prefix; a name containing
-                    // ".irm" elsewhere would lose that part too. Mono joins with '/', so both
+                    // Only the last four characters are the extension, so a name containing ".irm"
+                    // or an upper-case ".IRM" maps back to its file. Mono joins with '/', so both
                     // separators are read as '\'.
                     pliki[x] = pliki[x].Replace('/', '\\').Replace(commandsPath.Replace('/', '\\') + "\\Macro\\", "");
-                    pliki[x] = pliki[x].Replace(".irm", "");
+                    pliki[x] = pliki[x].Substring(0, pliki[x].Length - 4);
                     comboBoxMacro.Items.Add(pliki[x]);
                 }
                 return true;
@@ -230,7 +230,7 @@ namespace RalleRo
                 // Turns a full path into the list form, e.g. commandsPath + "\Macro\a\b.irm"
                 // becomes "a\b".
                 makroPath = makroPath.Replace(commandsPath + "\\Macro\\", "");
-                makroPath = makroPath.Replace(".irm", "");
+                makroPath = makroPath.Substring(0, makroPath.Length - 4);
                 for (int x = 0; x < comboBoxMacro.Items.Count; x++ )
                 {
                     if (comboBoxMacro.Items[x].ToString() == makroPath)
@@ -246,6 +246,7 @@ namespace RalleRo
         private void comboBoxMacro_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Called also when WczytajMakra clears the list, in which case SelectedItem is null.
+            if (comboBoxMacro.SelectedItem == null) return;
             string path = comboBoxMacro.SelectedItem.ToString();
             // Rebuilds the full path from the list text, the reverse of the trimming in
             // WczytajMakra.

@@ -197,6 +197,22 @@ namespace RalleRo.Tests
             Odpowiedz<Form>(d => { d.ActiveControl.Text = plik; Czekaj(() => false, 100); ((Button)d.AcceptButton).PerformClick(); });
             Wywolaj(ex, "tsmiZpliku_Click", null, EventArgs.Empty);
             Assert.Equal("RalleRo\n{\n}\n", File.ReadAllText(Polecenia + "/Macro/Rano.irm"));
+            // A new macro that cannot be copied (its file is locked) is reported and hiding is allowed again.
+            string zablokowany = Path.GetTempPath() + "Wieczor.irm", tytul = null;
+            File.WriteAllText(zablokowany, "RalleRo\n{\n}\n");
+            using (new FileStream(zablokowany, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Odpowiedz<Form>(d =>
+                {
+                    d.ActiveControl.Text = zablokowany;
+                    Czekaj(() => false, 100);
+                    ((Button)d.AcceptButton).PerformClick();
+                    Odpowiedz<Form>(m => { tytul = m.Text; m.Close(); });
+                });
+                Wywolaj(ex, "tsmiZpliku_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(Module1.GetLangText("blad"), tytul);
+            Assert.True((bool)Wartosc(null, "ZezwolenieUkrywania"));
             ex.Close();
         }
 
