@@ -38,6 +38,11 @@ internal partial class Module1
 	/// </summary>
 	internal static bool gk;
 
+	/// <summary>
+	/// The answer chosen for all remaining files while gk is set: true replaces, false skips.
+	/// </summary>
+	internal static bool zamienWszystkie;
+
 	private unsafe static sbyte* katalogMyDocuments;
 
 	/// <summary>

@@ -354,9 +354,15 @@ internal partial class Module1
 	internal unsafe static bool OperacjaNaKatalogu(string zrodlo, string cel, short operacja)
 	{
 		bool result = false;
-		if (PathFileExistsW(String2LPCWSTR(zrodlo)) != 0)
+		char* sciezka = String2LPCWSTR(zrodlo);
+		int jest = PathFileExistsW(sciezka);
+		Marshal.FreeHGlobal((IntPtr)sciezka);
+		if (jest != 0)
 		{
-			if (PathFileExistsW(String2LPCWSTR(cel)) == 0)
+			sciezka = String2LPCWSTR(cel);
+			jest = PathFileExistsW(sciezka);
+			Marshal.FreeHGlobal((IntPtr)sciezka);
+			if (jest == 0)
 			{
 				Directory.CreateDirectory(cel);
 			}
@@ -368,8 +374,8 @@ internal partial class Module1
 				// "D:\b\x.txt".
 				string text = cel + files[i].Replace(zrodlo, "");
 				// gk is a shared flag meaning an answer was chosen for all remaining files. While
-				// it is set, no dialog appears, and result keeps the last decision for every later
-				// conflict.
+				// it is set, no dialog appears, and every later conflict, in subfolders too,
+				// follows zamienWszystkie.
 				if (File.Exists(text) && !gk)
 				{
 					RalleRo.ReplaceAll replaceAll = new RalleRo.ReplaceAll();
@@ -387,12 +393,12 @@ internal partial class Module1
 					}
 					else if (replaceAll.DialogResult == DialogResult.OK)
 					{
-						result = true;
+						result = zamienWszystkie = true;
 						gk = true;
 					}
 					else
 					{
-						result = false;
+						result = zamienWszystkie = false;
 						gk = true;
 					}
 				}
@@ -400,9 +406,9 @@ internal partial class Module1
 				{
 					if (File.Exists(text))
 					{
-						// result is not reset for each file. A conflict that reaches this point
-						// without a prompt therefore follows the previous answer.
-						if (!result)
+						// A conflict that reaches this point without a prompt follows the answer
+						// chosen for all.
+						if (gk ? !zamienWszystkie : !result)
 						{
 							continue;
 						}
@@ -424,7 +430,10 @@ internal partial class Module1
 			while (j < length)
 			{
 				string text = cel + directories[j].Replace(zrodlo, "");
-				if (PathFileExistsW(String2LPCWSTR(text)) == 0)
+				sciezka = String2LPCWSTR(text);
+				jest = PathFileExistsW(sciezka);
+				Marshal.FreeHGlobal((IntPtr)sciezka);
+				if (jest == 0)
 				{
 					Directory.CreateDirectory(text);
 				}

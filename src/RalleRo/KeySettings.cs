@@ -1601,8 +1601,8 @@ namespace RalleRo
 
 		/// <summary>
 		/// Names 0 to 39 go to the per-remote file and 40 to 49 to the global file. The shared
-		/// counter i carries on from the first loop into the second. If the first write fails
-		/// partway, the second file gets only the names from that point onward.
+		/// counter i carries on from the first loop into the second; a failed first write sets it
+		/// to 40, so the global file still gets only names 40 to 49.
 		/// </summary>
 		private void ZapiszNazwy()
 		{
@@ -1627,6 +1627,7 @@ namespace RalleRo
 			catch (Exception)
 			{
 				MessageBox.Show(Module1.GetLangText("bladZapisuNazwKlawiszyFunkDoPliku") + "!!", Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				i = 40;
 			}
 			try
 			{

@@ -33,8 +33,8 @@ namespace RalleRo
         {
             int i;
             string[] Pola = Struktura.Text.Split('|');
-            string PoleValid = @"([~]?)([ACE]{1})(\d+)([ML]{1})";
-            string PoleLengthValid = @"(\d+);(\d+)";
+            string PoleValid = @"^([~]?)([ACE]{1})(\d+)([ML]{1})$";
+            string PoleLengthValid = @"^(\d+);(\d+)$";
             // Stops at the first invalid field; empty text or a trailing pipe gives an empty
             // field, which fails.
             for (i = 0; i < Pola.Length; i++)

@@ -144,6 +144,20 @@ namespace RalleRo.Tests
         }
 
         [Fact]
+        public void StructureTakesOnlyWholeFields()
+        {
+            using (var sg = new StrukturaGeneratora())
+            {
+                sg.Struktura.Text = "S|~A8L|100;201|0";
+                Assert.True(sg.buttonZastosuj.Enabled);
+                sg.Struktura.Text = "S|xA8Lz|0";
+                Assert.False(sg.buttonZastosuj.Enabled);
+                sg.Struktura.Text = "S|100;201;3";
+                Assert.False(sg.buttonZastosuj.Enabled);
+            }
+        }
+
+        [Fact]
         public void LanguageSwitchReachesTheCaptions()
         {
             CultureInfo bylo = Thread.CurrentThread.CurrentUICulture;

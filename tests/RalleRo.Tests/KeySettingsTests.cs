@@ -235,6 +235,25 @@ namespace RalleRo.Tests
         }
 
         [Fact]
+        public void ApplyWithoutTheRemoteNamesFileKeepsTheGlobalNames()
+        {
+            KeySettings ks = Otworz();
+            string globalne = Path.Combine(KeySettings.commandsPath, "Global", "KeysNamesGlobal.txt");
+            string[] nazwy = Enumerable.Range(40, 10).Select(i => "G" + i).ToArray();
+            File.WriteAllLines(globalne, nazwy);
+            ks.Dispose();
+            ks = Otworz(KeySettings.commandsPath);
+            // The remote's names file cannot be created: a folder stands in its place.
+            string pilot = Path.Combine(KeySettings.commandsPath, "Pilot_1", "KeysNames.txt");
+            File.Delete(pilot);
+            Directory.CreateDirectory(pilot);
+            ExecutorTests.Odpowiedz<Form>(f => f.Close());
+            Klik(ks, "buttonZastosuj_Click");
+            Assert.Equal(nazwy, File.ReadAllLines(globalne));
+            ks.Dispose();
+        }
+
+        [Fact]
         public void MainWindowKeepsTheGeneratorFromOneKeyWindowToTheNext()
         {
             Stub.Devices("1");

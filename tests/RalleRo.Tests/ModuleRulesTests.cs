@@ -1,4 +1,6 @@
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace RalleRo.Tests
@@ -43,6 +45,26 @@ namespace RalleRo.Tests
             Assert.Equal("a", File.ReadAllText(Path.Combine(cel2, "a.txt")));
             Assert.False(Directory.Exists(zrodlo));
             Assert.False(Module1.OperacjaNaKatalogu(zrodlo, cel, 0));
+        }
+
+        [Fact]
+        public void FolderCopyReplaceAllReachesSubfolders()
+        {
+            string zrodlo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string cel = zrodlo + "_cel";
+            foreach (string k in new[] { zrodlo, cel })
+            {
+                Directory.CreateDirectory(Path.Combine(k, "Pilot_1"));
+                File.WriteAllText(Path.Combine(k, "a.txt"), k);
+                File.WriteAllText(Path.Combine(k, "Pilot_1", "key5.fir"), k);
+            }
+            Module1.gk = false;
+            // The first conflict (a.txt) is answered with "replace all".
+            ExecutorTests.Odpowiedz<ReplaceAll>(r => ((Button)typeof(ReplaceAll).GetField("buttonZamienWszystkie",
+                BindingFlags.NonPublic | BindingFlags.Instance).GetValue(r)).PerformClick());
+            Assert.True(Module1.OperacjaNaKatalogu(zrodlo, cel, 0));
+            Assert.Equal(zrodlo, File.ReadAllText(Path.Combine(cel, "a.txt")));
+            Assert.Equal(zrodlo, File.ReadAllText(Path.Combine(cel, "Pilot_1", "key5.fir")));
         }
 
         [Fact]
