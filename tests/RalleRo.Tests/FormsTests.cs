@@ -98,39 +98,26 @@ namespace RalleRo.Tests
             Assert.True(File.Exists(Path.Combine(panele, "RalleRo_C", "layout.xml")));
         }
 
-        static string UniRemMalyLayout(string cmd)
+        [Fact]
+        public void UniRemLayoutColoursOnlyOwnColoursAndStaysWellFormed()
         {
-            string wyjscie = Katalog();
+            string cmd = BazaPilotow(), wyjscie = Katalog();
+            // A blank line is a key without a colour of its own, as the main window reads the file.
+            var kolory = Enumerable.Repeat("", 154).ToArray();
+            kolory[Module1.IdHotKey(3, 7)] = "Red";
+            File.WriteAllLines(Path.Combine(cmd, "KeysColors.ini"), kolory);
+            string klawisze = Path.Combine(cmd, "Pilot_1", "KeysNames.txt"), globalne = Path.Combine(cmd, "Global", "KeysNamesGlobal.txt");
+            File.WriteAllLines(klawisze, File.ReadAllLines(klawisze).Select((n, k) => k == 1 ? "Vol <\"+\">" : n));
+            File.WriteAllLines(globalne, File.ReadAllLines(globalne).Select((n, k) => k == 6 ? "TV & 'Sat'" : n));
             using (var ur = new UniRem(Module1.GetAppPath(), cmd))
             {
                 ur.textBoxUniRemPath.Text = wyjscie;
                 Zamykajac(ur, () => Klik(ur, "buttonPolacz_Click"));
             }
-            return Path.Combine(wyjscie, "RalleRo Remotes", "RalleRo_S", "layout.xml");
-        }
-
-        [Fact]
-        public void UniRemColoursOnlyTheKeysWithAColourOfTheirOwn()
-        {
-            string cmd = BazaPilotow();
-            // A blank line is a key without a colour of its own, as the main window reads the file.
-            var kolory = Enumerable.Repeat("", 154).ToArray();
-            kolory[Module1.IdHotKey(3, 7)] = "Red";
-            File.WriteAllLines(Path.Combine(cmd, "KeysColors.ini"), kolory);
-            string layout = File.ReadAllText(UniRemMalyLayout(cmd));
+            string plik = Path.Combine(wyjscie, "RalleRo Remotes", "RalleRo_S", "layout.xml"), layout = File.ReadAllText(plik);
             Assert.Contains("text=\"P3K7\" color=\"#FF0000\" />", layout);
             Assert.Contains("text=\"P3K8\" />", layout);
-        }
-
-        [Fact]
-        public void UniRemWritesNamesWithQuotesAndBracketsAsWellFormedXml()
-        {
-            string cmd = BazaPilotow();
-            string klawisze = Path.Combine(cmd, "Pilot_1", "KeysNames.txt"), globalne = Path.Combine(cmd, "Global", "KeysNamesGlobal.txt");
-            File.WriteAllLines(klawisze, File.ReadAllLines(klawisze).Select((n, k) => k == 1 ? "Vol <\"+\">" : n));
-            File.WriteAllLines(globalne, File.ReadAllLines(globalne).Select((n, k) => k == 6 ? "TV & 'Sat'" : n));
-            var xml = System.Xml.Linq.XDocument.Load(UniRemMalyLayout(cmd));
-            var teksty = xml.Descendants().Select(e => (string)e.Attribute("text")).ToList();
+            var teksty = System.Xml.Linq.XDocument.Load(plik).Descendants().Select(e => (string)e.Attribute("text")).ToList();
             Assert.Contains("Vol <\"+\">", teksty);
             Assert.Contains("TV & 'Sat'", teksty);
         }
