@@ -11,7 +11,7 @@ using Xunit;
 namespace RalleRo.Tests
 {
     /// <summary>
-    /// The dialogs of issue 3, driven through their own handlers (never ShowDialog).
+    /// The dialogs, driven through their own handlers (never ShowDialog).
     /// </summary>
     public class FormsTests
     {

@@ -9,9 +9,9 @@ using Xunit;
 namespace RalleRo.Tests
 {
     /// <summary>
-    /// Belka, Priorytet and FrameworkUp: the forms that issue 6's main window opens.
+    /// Belka, Priorytet and FrameworkUp: the forms that the main window opens.
     /// </summary>
-    public class FormsOfIssue6Tests
+    public class MainWindowFormsTests
     {
         private const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
 
