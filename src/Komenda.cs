@@ -6,7 +6,7 @@ class Komenda : IDisposable
 {
     public unsafe ushort* Dane;
     public short VersionNo;
-    public unsafe Transport* mt;
+    public unsafe Transport* Transport;
     public bool NadawajSekwencyjnie;
     public ArrayList ListaNadajnikow;
     public int Pilot;
@@ -38,11 +38,11 @@ class Komenda : IDisposable
     public unsafe Komenda(ushort* dane, short versionNo, Transport* transport)
     {
         VersionNo = versionNo;
-        mt = transport;
+        Transport = transport;
         Dane = dane;
     }
 
-    void ss()
+    void ZwolnijZasoby()
     {
     }
 
@@ -66,11 +66,11 @@ class Komenda : IDisposable
         return false;
     }
 
-    protected virtual void Dispose(bool e)
+    protected virtual void Dispose(bool disposing)
     {
-        if (e)
+        if (disposing)
         {
-            ss();
+            ZwolnijZasoby();
         }
     }
 

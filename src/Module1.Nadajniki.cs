@@ -20,26 +20,28 @@ internal partial class Module1
 	/// <summary>
 	/// Winamp's main window, found by WinampPanel.
 	/// </summary>
-	internal unsafe static HWND__* lp;
+	internal unsafe static HWND__* uchwytWinampa;
 
 	/// <summary>
-	/// KeySettings' own device: gs marks it open, gx, gr and gq are its handles.
+	/// KeySettings' own device: nadajnikOtwarty marks it open, uchwytNadajnika, uchwytNadajnika2
+	/// and uchwytNadajnika3 are its handles.
 	/// </summary>
-	internal static bool gs;
+	internal static bool nadajnikOtwarty;
 
-	internal unsafe static void* gx = (void*)(-1);
+	internal unsafe static void* uchwytNadajnika = (void*)(-1);
 
-	internal unsafe static void* gr = (void*)(-1);
+	internal unsafe static void* uchwytNadajnika2 = (void*)(-1);
 
-	internal unsafe static void* gq = (void*)(-1);
+	internal unsafe static void* uchwytNadajnika3 = (void*)(-1);
 
 	/// <summary>
 	/// Set by OperacjaNaKatalogu once an answer was chosen for all remaining files.
 	/// </summary>
-	internal static bool gk;
+	internal static bool odpowiedzDlaWszystkich;
 
 	/// <summary>
-	/// The answer chosen for all remaining files while gk is set: true replaces, false skips.
+	/// The answer chosen for all remaining files while odpowiedzDlaWszystkich is set: true
+	/// replaces, false skips.
 	/// </summary>
 	internal static bool zamienWszystkie;
 
@@ -132,17 +134,12 @@ internal partial class Module1
 		free(p);
 	}
 
-	internal unsafe static Transport* pc(Transport* transport, string m_path)
-	{
-		return UtworzTransport(transport, m_path);
-	}
-
 	/// <summary>
 	/// Opens transmitter nrUrzadzenia (its VersionNumber, 512 + n; 0 = the first found) into the
 	/// transport. A transport that was connected is closed first.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool pe(Transport* transport, short nrUrzadzenia)
+	internal unsafe static bool PolaczZNadajnikiem(Transport* transport, short nrUrzadzenia)
 	{
 		byte* pola = (byte*)transport;
 		if (pola[OffsetPolaczony] != 0)
@@ -160,21 +157,21 @@ internal partial class Module1
 	/// written to it.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool pl(Transport* transport, short versionNo)
+	internal unsafe static bool ZapewnijPolaczenie(Transport* transport, short versionNo)
 	{
 		byte* pola = (byte*)transport;
 		if (pola[OffsetPolaczony] != 0 && (versionNo == 0 || PobierzNrUrzadzenia(transport) == (ushort)versionNo))
 		{
 			return true;
 		}
-		pola[OffsetPolaczony] = (byte)(pe(transport, versionNo) ? 1 : 0);
+		pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, versionNo) ? 1 : 0);
 		return pola[OffsetPolaczony] != 0;
 	}
 
 	/// <summary>
 	/// The numbers (512 + n) of every connected transmitter.
 	/// </summary>
-	internal unsafe static ArrayList pf(Transport* transport)
+	internal unsafe static ArrayList PobierzListeNadajnikow(Transport* transport)
 	{
 		ArrayList lista = new ArrayList();
 		SzukajNadajnikow(transport, 0, lista);
@@ -186,8 +183,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void BootExit(string m_path)
 	{
-		Transport* transport = pc((Transport*)@new(1948U), m_path);
-		if (pe(transport, 0))
+		Transport* transport = UtworzTransport((Transport*)@new(1948U), m_path);
+		if (PolaczZNadajnikiem(transport, 0))
 		{
 			((byte*)transport)[OffsetPolaczony] = 1;
 			WyslijKomende(transport, KomendaWyjdzZBoot);

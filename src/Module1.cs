@@ -373,16 +373,16 @@ internal partial class Module1
 				// path. For example, source "C:\a\x.txt" with zrodlo "C:\a" and cel "D:\b" gives
 				// "D:\b\x.txt".
 				string text = cel + files[i].Replace(zrodlo, "");
-				// gk is a shared flag meaning an answer was chosen for all remaining files. While
-				// it is set, no dialog appears, and every later conflict, in subfolders too,
-				// follows zamienWszystkie.
-				if (File.Exists(text) && !gk)
+				// odpowiedzDlaWszystkich is a shared flag meaning an answer was chosen for all
+				// remaining files. While it is set, no dialog appears, and every later conflict, in
+				// subfolders too, follows zamienWszystkie.
+				if (File.Exists(text) && !odpowiedzDlaWszystkich)
 				{
 					RalleRo.ReplaceAll replaceAll = new RalleRo.ReplaceAll();
 					replaceAll.labelKomunikat.Text = GetLangText("plikIstniejeOnazwie").Replace("%s1", cel).Replace("%s2", files[i].Replace(zrodlo + "\\", ""));
 					replaceAll.ShowDialog();
 					// Yes replaces this file and No skips it. OK means replace all, and any other
-					// result means skip all. The two "all" answers also set gk.
+					// result means skip all. The two "all" answers also set odpowiedzDlaWszystkich.
 					if (replaceAll.DialogResult == DialogResult.Yes)
 					{
 						result = true;
@@ -394,12 +394,12 @@ internal partial class Module1
 					else if (replaceAll.DialogResult == DialogResult.OK)
 					{
 						result = zamienWszystkie = true;
-						gk = true;
+						odpowiedzDlaWszystkich = true;
 					}
 					else
 					{
 						result = zamienWszystkie = false;
-						gk = true;
+						odpowiedzDlaWszystkich = true;
 					}
 				}
 				if (File.Exists(files[i]))
@@ -408,7 +408,7 @@ internal partial class Module1
 					{
 						// A conflict that reaches this point without a prompt follows the answer
 						// chosen for all.
-						if (gk ? !zamienWszystkie : !result)
+						if (odpowiedzDlaWszystkich ? !zamienWszystkie : !result)
 						{
 							continue;
 						}
@@ -1087,10 +1087,10 @@ internal partial class Module1
 			return 2;
 		}
 		bool flag = pola[OffsetPolaczony] != 0;
-		pola[OffsetPolaczony] = (byte)(pe(transport, *(short*)(pola + OffsetNrUrzadzenia)) ? 1 : 0);
+		pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, *(short*)(pola + OffsetNrUrzadzenia)) ? 1 : 0);
 		if (pola[OffsetPolaczony] == 0)
 		{
-			pola[OffsetPolaczony] = (byte)(pe(transport, 0) ? 1 : 0);
+			pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, 0) ? 1 : 0);
 		}
 		if (!flag && pola[OffsetPolaczony] != 0)
 		{
@@ -1134,12 +1134,12 @@ internal partial class Module1
 	/// <summary>
 	/// Copies 303 words into the transport data. A report with command 6 is sent only when words 2
 	/// onward are not all zero; the first two words do not count toward that sum. Returns false
-	/// when pl rejects versionNo or nothing is sent.
+	/// when ZapewnijPolaczenie rejects versionNo or nothing is sent.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ZapiszDane(Transport* transport, ushort* dane, short versionNo)
 	{
-		if (pl(transport, versionNo))
+		if (ZapewnijPolaczenie(transport, versionNo))
 		{
 			ushort* cel = (ushort*)((byte*)transport + OffsetDane);
 			int suma = 0;

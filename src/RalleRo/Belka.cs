@@ -60,7 +60,7 @@ namespace RalleRo
             }
         }
 
-        private void sn()
+        private void ZwolnijZasoby()
         {
             if (components != null)
             {
@@ -76,7 +76,7 @@ namespace RalleRo
                 // throws.
                 try
                 {
-                    sn();
+                    ZwolnijZasoby();
                 }
                 finally
                 {

@@ -453,7 +453,7 @@ namespace RalleRo
         }
         #endregion    
 
-        private void st()
+        private void ZwolnijZasoby()
         {
             // Hotkeys are released first, while the form and its fields are still intact. The
             // components container is null if InitializeComponent never created it.

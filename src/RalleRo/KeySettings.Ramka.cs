@@ -20,7 +20,7 @@ namespace RalleRo
 		private ushort[] ramka = new ushort[303];
 
 		/// <summary>
-		/// Feature report length of the device open in Module1.gx, from its caps.
+		/// Feature report length of the device open in Module1.uchwytNadajnika, from its caps.
 		/// </summary>
 		private static ushort dlugoscRaportu;
 
@@ -56,22 +56,22 @@ namespace RalleRo
 
 		/// <summary>
 		/// Opens transmitter nrNadajnika (512 + n; 0 and 10, all, open the first found) into
-		/// Module1.gx after closing the one open before, and shows the outcome in the status.
+		/// Module1.uchwytNadajnika after closing the one open before, and shows the outcome in the status.
 		/// </summary>
 		private unsafe bool FindTheHID(short nrNadajnika)
 		{
 			this.CloseHandles();
 			ushort dlugosc = 0;
-			Module1.gx = Module1.OtworzNadajnik((short)((nrNadajnika > 20) ? nrNadajnika : 0), &dlugosc);
+			Module1.uchwytNadajnika = Module1.OtworzNadajnik((short)((nrNadajnika > 20) ? nrNadajnika : 0), &dlugosc);
 			KeySettings.dlugoscRaportu = dlugosc;
-			Module1.gs = ((IntPtr)Module1.gx != (IntPtr)(-1));
+			Module1.nadajnikOtwarty = ((IntPtr)Module1.uchwytNadajnika != (IntPtr)(-1));
 			this.AktualizacjaStatusu();
-			return Module1.gs;
+			return Module1.nadajnikOtwarty;
 		}
 
 		private unsafe void FindTheHIDAll()
 		{
-			this.ListaNadajnikow.AddRange(Module1.pf(null));
+			this.ListaNadajnikow.AddRange(Module1.PobierzListeNadajnikow(null));
 		}
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace RalleRo
 			byte[] raport = new byte[KeySettings.dlugoscRaportu];
 			fixed (byte* p = raport)
 			{
-				if (Module1.HidD_GetFeature(Module1.gx, p, (uint)raport.Length) == 0)
+				if (Module1.HidD_GetFeature(Module1.uchwytNadajnika, p, (uint)raport.Length) == 0)
 				{
 					throw new Win32Exception();
 				}
@@ -107,7 +107,7 @@ namespace RalleRo
 			}
 			fixed (byte* p = raport)
 			{
-				if (Module1.HidD_SetFeature(Module1.gx, p, (uint)raport.Length) == 0)
+				if (Module1.HidD_SetFeature(Module1.uchwytNadajnika, p, (uint)raport.Length) == 0)
 				{
 					throw new Win32Exception();
 				}

@@ -141,7 +141,7 @@ namespace RalleRo
 			}
 		}
 
-		private void sv()
+		private void ZwolnijZasoby()
 		{
 			if (this.components != null)
 			{
@@ -1452,13 +1452,13 @@ namespace RalleRo
 
 		private void ReadAndWriteToDevice(sbyte komenda)
 		{
-			if (!Module1.gs)
+			if (!Module1.nadajnikOtwarty)
 			{
-				// Module1.gs marks an open device. A failed transfer clears it, so the next
+				// Module1.nadajnikOtwarty marks an open device. A failed transfer clears it, so the next
 				// attempt searches for the device again.
-				Module1.gs = this.FindTheHID((short)this.PobierzNrNadajnika());
+				Module1.nadajnikOtwarty = this.FindTheHID((short)this.PobierzNrNadajnika());
 			}
-			if (Module1.gs)
+			if (Module1.nadajnikOtwarty)
 			{
 				try
 				{
@@ -1469,7 +1469,7 @@ namespace RalleRo
 				catch (Exception e)
 				{
 					MessageBox.Show("BŁĄD ZAPISU LUB ODCZYTU Z URZĄDZENIA!!\n\nSZCZEGÓŁY:\n" + e, Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					Module1.gs = false;
+					Module1.nadajnikOtwarty = false;
 					this.AktualizacjaStatusu();
 				}
 			}
@@ -1477,11 +1477,11 @@ namespace RalleRo
 
 		private void WriteToDevice(sbyte komenda)
 		{
-			if (!Module1.gs)
+			if (!Module1.nadajnikOtwarty)
 			{
-				Module1.gs = this.FindTheHID((short)this.PobierzNrNadajnika());
+				Module1.nadajnikOtwarty = this.FindTheHID((short)this.PobierzNrNadajnika());
 			}
-			if (Module1.gs)
+			if (Module1.nadajnikOtwarty)
 			{
 				try
 				{
@@ -1490,7 +1490,7 @@ namespace RalleRo
 				catch (Exception)
 				{
 					MessageBox.Show(Module1.GetLangText("nieMoznaZapisacDoUrzadzenia") + "!!", Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					Module1.gs = false;
+					Module1.nadajnikOtwarty = false;
 					this.AktualizacjaStatusu();
 				}
 			}
@@ -1498,26 +1498,26 @@ namespace RalleRo
 
 		private unsafe void CloseHandles()
 		{
-			if ((IntPtr)Module1.gx != (IntPtr)(-1))
+			if ((IntPtr)Module1.uchwytNadajnika != (IntPtr)(-1))
 			{
-				Module1.CloseHandle(Module1.gx);
-				Module1.gx = (void*)(-1);
+				Module1.CloseHandle(Module1.uchwytNadajnika);
+				Module1.uchwytNadajnika = (void*)(-1);
 			}
-			if ((IntPtr)Module1.gr != (IntPtr)(-1))
+			if ((IntPtr)Module1.uchwytNadajnika2 != (IntPtr)(-1))
 			{
-				Module1.CloseHandle(Module1.gr);
-				Module1.gr = (void*)(-1);
+				Module1.CloseHandle(Module1.uchwytNadajnika2);
+				Module1.uchwytNadajnika2 = (void*)(-1);
 			}
-			if ((IntPtr)Module1.gq != (IntPtr)(-1))
+			if ((IntPtr)Module1.uchwytNadajnika3 != (IntPtr)(-1))
 			{
-				Module1.CloseHandle(Module1.gq);
-				Module1.gq = (void*)(-1);
+				Module1.CloseHandle(Module1.uchwytNadajnika3);
+				Module1.uchwytNadajnika3 = (void*)(-1);
 			}
 		}
 
 		private void AktualizacjaStatusu()
 		{
-			if (Module1.gs)
+			if (Module1.nadajnikOtwarty)
 			{
 				this.statusDevice.Text = Module1.GetLangText("urzadzeniePodlaczone");
 				Color foreColor = SystemColors.ControlText;
@@ -2708,7 +2708,7 @@ namespace RalleRo
 			{
 				try
 				{
-					this.sv();
+					this.ZwolnijZasoby();
 				}
 				finally
 				{

@@ -17,7 +17,7 @@ namespace RalleRo
 
         public Nadajnik(string m_path)
         {
-            transport = Module1.pc((Transport*)Module1.@new(1948U), m_path);
+            transport = Module1.UtworzTransport((Transport*)Module1.@new(1948U), m_path);
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace RalleRo
         /// </summary>
         public void Polacz(short nr)
         {
-            polaczony = Module1.pl(transport, nr);
+            polaczony = Module1.ZapewnijPolaczenie(transport, nr);
             ZglosStan();
         }
 

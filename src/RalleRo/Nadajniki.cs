@@ -17,7 +17,7 @@ namespace RalleRo
         public Nadajniki(string m_path)
         {
             this.m_path = m_path;
-            transport = Module1.pc((Transport*)Module1.@new(1948U), m_path);
+            transport = Module1.UtworzTransport((Transport*)Module1.@new(1948U), m_path);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace RalleRo
         /// </summary>
         public ArrayList WyliczNadajniki(ArrayList priorytetowaLista, ushort priorytetNadawania)
         {
-            ArrayList podlaczone = Module1.pf(transport);
+            ArrayList podlaczone = Module1.PobierzListeNadajnikow(transport);
             if (priorytetNadawania != 3 || priorytetowaLista == null)
             {
                 return podlaczone;
@@ -76,7 +76,7 @@ namespace RalleRo
 
         private static void Wyslij(Komenda komenda, ArrayList wyslane)
         {
-            if (Module1.ZapiszDane(komenda.mt, komenda.Dane, komenda.VersionNo))
+            if (Module1.ZapiszDane(komenda.Transport, komenda.Dane, komenda.VersionNo))
             {
                 lock (wyslane.SyncRoot)
                 {
@@ -106,7 +106,7 @@ namespace RalleRo
             {
                 if (!transporty.ContainsKey(nr))
                 {
-                    transporty[nr] = (IntPtr)Module1.pc((Transport*)Module1.@new(1948U), m_path);
+                    transporty[nr] = (IntPtr)Module1.UtworzTransport((Transport*)Module1.@new(1948U), m_path);
                 }
                 return (Transport*)(IntPtr)transporty[nr];
             }

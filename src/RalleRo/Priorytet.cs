@@ -320,10 +320,10 @@ namespace RalleRo
 		private unsafe void ZmianaUrzadzeniaUSB()
 		{
 			Transport*	tr;
-			// If pc throws, the block from @new is freed here before the exception is passed on.
+			// If UtworzTransport throws, the block from @new is freed here before the exception is passed on.
 			Transport*	pamiec = (Transport*) Module1.@new(1948u);
 			try {
-				tr = pamiec != null ? Module1.pc(pamiec, m_path) : null;
+				tr = pamiec != null ? Module1.UtworzTransport(pamiec, m_path) : null;
 			}
 			catch {
 				Module1.delete((void*) pamiec);
@@ -333,7 +333,7 @@ namespace RalleRo
 			ListaNadajnikow.Clear();
 				
 			//wyszukanie nadajników i wstawienie ich do tabeli:
-			ArrayList lista = Module1.pf(tr);
+			ArrayList lista = Module1.PobierzListeNadajnikow(tr);
 			// The search leaves nothing open in the transport, so its block is freed once the list
 			// is read.
 			Module1.delete((void*) pamiec);

@@ -7,14 +7,14 @@ namespace RalleRo
 		//Klasa głównego okna Winampa:
 		private const string WINAMP_KLASA = "Winamp v1.x";
 
-		//Metoda szuka okna Winampa i zapamiętuje jego uchwyt w Module1.lp:
+		//Metoda szuka okna Winampa i zapamiętuje jego uchwyt w Module1.uchwytWinampa:
 		private bool SprawdzWinampa()
 		{
 			fixed(char* klasa = WINAMP_KLASA)
 			{
-				Module1.lp = Module1.FindWindowW(klasa, null);
+				Module1.uchwytWinampa = Module1.FindWindowW(klasa, null);
 			}
-			return Module1.lp != null;
+			return Module1.uchwytWinampa != null;
 		}
 
 		//Metoda wyświetla aktualnie odtwarzany utwór, odczytany z tytułu okna Winampa
@@ -22,7 +22,7 @@ namespace RalleRo
 		private void UstawAktualnieOdtwarzany()
 		{
 			char* tytul = stackalloc char[512];
-			Module1.GetWindowTextW(Module1.lp, tytul, 512);
+			Module1.GetWindowTextW(Module1.uchwytWinampa, tytul, 512);
 			string utwor = new string(tytul);
 			int koniec = utwor.LastIndexOf(" - Winamp");
 			if( koniec >= 0 ) utwor = utwor.Substring(0, koniec);

@@ -554,8 +554,8 @@ namespace RalleRo
 				}//if(button_winampOn.Enabled == true)
 									
 				//dla zmiennej c o wartosci 0, zmienia kolor klawsza STOP:
-				if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) != 1
-					&& Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) != 3
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 1
+					&& Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 3
 					&& button_stop.UseVisualStyleBackColor)
 				{
 					//Gdy UseVisualStyleBackColor=true, nastepnie jesli koloruje sie na nowy
@@ -566,8 +566,8 @@ namespace RalleRo
                     // records whether a button is highlighted.
                     ZmianaKoloruKlawisza(0, true, kolor);	
 				}						
-				else if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) == 1
-					|| Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) == 3)
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 1
+					|| Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 3)
 				{
 					// Going back to normal resets BackColor to Control and turns visual styles on
 					// again, which restores the themed look.
@@ -579,14 +579,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 1, zmienia kolor klawisza PLAY:
-				if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) == 1 && button_play.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 1 && button_play.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(1, true, kolor);	
 				}						
-				else if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) != 1
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 1
 					&& !button_play.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -594,14 +594,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 2, zmienia kolor klawisza PAUSE:
-				if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) == 3 && button_pause.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 3 && button_pause.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(2, true, kolor); //2
 				}						
-				else if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_ISPLAYING) != 3
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 3
 					&& !button_pause.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -609,14 +609,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 13, zmienia kolor klawisza RANDOM:
-				if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_GET_SHUFFLE) == 1 && button_random.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_SHUFFLE) == 1 && button_random.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(13, true, kolor); //13
 				}						
-				else if( Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_GET_SHUFFLE) != 1
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_SHUFFLE) != 1
 					&& !button_random.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -624,14 +624,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 12, zmienia kolor klawisza REPEAT:
-				if(Module1.SendMessageW(Module1.lp,WM_USER,(uint)0,IPC_GET_REPEAT) == 1 && button_repeat.UseVisualStyleBackColor )
+				if(Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_REPEAT) == 1 && button_repeat.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(12, true, kolor); //12
 				}
-                else if (Module1.SendMessageW(Module1.lp, WM_USER, (uint)0, IPC_GET_REPEAT) != 1
+                else if (Module1.SendMessageW(Module1.uchwytWinampa, WM_USER, (uint)0, IPC_GET_REPEAT) != 1
 					&& !button_repeat.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -752,7 +752,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_WINAMP_CLOSE,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_WINAMP_CLOSE,1);
 				labelOdtwarzane.Text = "";
 				this.Text = "Panel sterowania Winamp'em";
 				OdswiezKlawisze();
@@ -769,7 +769,7 @@ namespace RalleRo
 				// zero after the third send.
 				uint wsk = 3;
 				do {
-					Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_VOLUME_UP,1);
+					Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_VOLUME_UP,1);
 				}while(--wsk > 0);
 				ResetujKursor();
 			}
@@ -783,7 +783,7 @@ namespace RalleRo
 			{
 				uint wsk = 3;
 				do {
-					Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_VOLUME_DOWN,1);
+					Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_VOLUME_DOWN,1);
 				}while(--wsk > 0);
 				ResetujKursor();
 			}
@@ -796,7 +796,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_PLAY_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_PLAY_BUTTON,1);
 				OdswiezKlawisze();
 				UstawAktualnieOdtwarzany();
 			}
@@ -808,7 +808,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_PAUSE_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_PAUSE_BUTTON,1);
 				OdswiezKlawisze();
 				UstawAktualnieOdtwarzany();
 			}
@@ -820,7 +820,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_STOP_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_STOP_BUTTON,1);
 				// Stop updates the title before refreshing the buttons, the reverse of play and
 				// pause.
 				UstawAktualnieOdtwarzany();
@@ -834,7 +834,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_SHUFFLE_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_SHUFFLE_BUTTON,1);
 				OdswiezKlawisze();
 			}
 		}
@@ -845,7 +845,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_PREV_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_PREV_BUTTON,1);
 				UstawAktualnieOdtwarzany();
 			}
 		}
@@ -856,7 +856,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_FWD_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_FWD_BUTTON,1);
 				ResetujKursor();
 			}
 		}
@@ -867,7 +867,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_RWD_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_RWD_BUTTON,1);
 				ResetujKursor();
 			}
 		}
@@ -879,7 +879,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_NEXTT_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_NEXTT_BUTTON,1);
 				UstawAktualnieOdtwarzany();
 			}
 		}
@@ -890,7 +890,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.lp,WM_COMMAND,IPC_REPEAT_BUTTON ,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_REPEAT_BUTTON ,1);
 			}
 
 			// The refresh runs even when no player is found, so the buttons are disabled at once

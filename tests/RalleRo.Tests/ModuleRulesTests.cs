@@ -58,7 +58,7 @@ namespace RalleRo.Tests
                 File.WriteAllText(Path.Combine(k, "a.txt"), k);
                 File.WriteAllText(Path.Combine(k, "Pilot_1", "key5.fir"), k);
             }
-            Module1.gk = false;
+            Module1.odpowiedzDlaWszystkich = false;
             // The first conflict (a.txt) is answered with "replace all".
             ExecutorTests.Odpowiedz<ReplaceAll>(r => ((Button)typeof(ReplaceAll).GetField("buttonZamienWszystkie",
                 BindingFlags.NonPublic | BindingFlags.Instance).GetValue(r)).PerformClick());

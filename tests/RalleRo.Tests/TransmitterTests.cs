@@ -9,14 +9,14 @@ namespace RalleRo.Tests
     {
         private static Transport* NowyTransport()
         {
-            return Module1.pc((Transport*)Module1.@new(1948U), Module1.GetAppPath());
+            return Module1.UtworzTransport((Transport*)Module1.@new(1948U), Module1.GetAppPath());
         }
 
         [Fact]
         public void ListsThePluggedTransmittersForEachMode()
         {
             Stub.Devices("1,3");
-            Assert.Equal(new object[] { (ushort)513, (ushort)515 }, Module1.pf(NowyTransport()).ToArray());
+            Assert.Equal(new object[] { (ushort)513, (ushort)515 }, Module1.PobierzListeNadajnikow(NowyTransport()).ToArray());
             Nadajniki nadajniki = new Nadajniki(Module1.GetAppPath());
             ArrayList priorytet = new ArrayList { (ushort)515, (ushort)520 };
             Assert.Equal(2, nadajniki.WyliczNadajniki(priorytet, 1).Count);
