@@ -741,7 +741,7 @@ namespace RalleRo
 					tekst = System.IO.File.OpenText( commandsPath + "\\KeysMacro.ini" );
 					// The file holds one line per slot, 154 in all, in the order written by
 					// ZapiszTabliceMakr. A read error leaves the slots read so far filled.
-					for( int i = 0; i < 154; i++ ) TablicaMakr[ i ] = System.Convert.ToString( tekst.ReadLine() );
+					for( int i = 0; i < 154; i++ ) TablicaMakr[ i ] = tekst.ReadLine();
 				}
 				catch ( Exception )
 				{

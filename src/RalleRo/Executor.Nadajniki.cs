@@ -336,13 +336,13 @@ namespace RalleRo
                 // The first line is the format number that WczytajUstawienia checks against 2.1,
                 // 2.2, 2.4, 2.5, 2.65, 2.66 and 2.67 before reading each appended block. Raise it
                 // whenever a new block is added, or older readers and files get out of step.
-                sw.WriteLine(Convert.ToDouble(2.72).ToString("0.00"));
+                sw.WriteLine(2.72.ToString("0.00"));
                 sw.WriteLine(pierwszeUruchomienie);
                 sw.WriteLine(commandsPath);
-                sw.WriteLine((int)Kodowanie);
+                sw.WriteLine(Kodowanie);
                 sw.WriteLine(AutomatyczneKlikniecieEnabled);
                 sw.WriteLine(timerKursor.Interval);
-                sw.WriteLine((Int16)nrKursora);
+                sw.WriteLine(nrKursora);
 
                 //wielkosc i rozmiar zalezy czy okno zmaksymalizowane
                 if (this.WindowState == FormWindowState.Maximized)
@@ -396,7 +396,7 @@ namespace RalleRo
                 sw.WriteLine(ShowInTaskbar);
                 sw.WriteLine(opoznienieWysylania);
                 sw.WriteLine(potwierdzZamkniecie);
-                sw.WriteLine((Int16)krawedzUkryciaProgramu);
+                sw.WriteLine(krawedzUkryciaProgramu);
                 sw.WriteLine(uzyjAnimacji);
                 sw.WriteLine(szybkoscAnimacjiZwijania);
                 sw.WriteLine(szybAnimRozw);
@@ -605,7 +605,7 @@ namespace RalleRo
 
                         if (wersja >= 2.2)
                         {
-                            macroPath = Convert.ToString(sr.ReadLine());
+                            macroPath = sr.ReadLine();
                             tsmiZapetlajMakro.Checked = Convert.ToBoolean(sr.ReadLine());
                             tsmiUruchomMakroPrzyStarcie.Checked = Convert.ToBoolean(sr.ReadLine());
                             autoRozmiarCzcionki = Convert.ToBoolean(sr.ReadLine());
@@ -630,7 +630,7 @@ namespace RalleRo
                         {                      
                             // Reads back the culture name written from CurrentUICulture in
                             // ZapiszUstawienia.
-                            changeLanguage(Convert.ToString(sr.ReadLine()));
+                            changeLanguage(sr.ReadLine());
                         }
                         else
                         {
