@@ -70,8 +70,7 @@ namespace RalleRo
 							}
 							j ++;
 							
-							char znak2 = lancuch[ j ];
-							wartosc += znak2;
+							wartosc += lancuch[ j ];
 							j = j + 2;
 							
 							if( j < lancuch.Length )
@@ -333,8 +332,7 @@ namespace RalleRo
 		/// </summary>
 		void tsmiZapetlajMakro_Click(object sender, EventArgs e)
 		{
-			byte one = (byte)( tsmiZapetlajMakro.Checked ? 0 : 1 );
-			tsmiZapetlajMakro.Checked = ( one == 1 );
+			tsmiZapetlajMakro.Checked = ! tsmiZapetlajMakro.Checked;
 			
 			ZapiszUstawienia( SettingsFile );
 		}
@@ -353,8 +351,7 @@ namespace RalleRo
 		/// </summary>
 		void tsmiUruchomMakroPrzyStarcie_Click(object sender, EventArgs e)
 		{
-			byte one = (byte)( tsmiUruchomMakroPrzyStarcie.Checked ? 0 : 1 );
-			tsmiUruchomMakroPrzyStarcie.Checked = ( one == 1 );
+			tsmiUruchomMakroPrzyStarcie.Checked = ! tsmiUruchomMakroPrzyStarcie.Checked;
 			
 			ZapiszUstawienia( SettingsFile );
 		}
@@ -514,8 +511,7 @@ namespace RalleRo
 		/// </summary>
 		void bwZaplanowaneMacro_DoWork(object sender, DoWorkEventArgs e)
 		{
-			MacroEvent me = new MacroEvent();
-			me = (MacroEvent)e.Argument;
+			MacroEvent me = (MacroEvent)e.Argument;
 			if( System.IO.File.Exists( me.macroPath ) )
 			{
 				string sciezka = me.macroPath;
@@ -570,8 +566,7 @@ namespace RalleRo
 									}
 									j ++;
 									
-									char znak2 = lancuch[ j ];
-									wartosc += znak2;
+									wartosc += lancuch[ j ];
 									j = j + 2;
 									
 									if( j < lancuch.Length )
@@ -871,8 +866,7 @@ namespace RalleRo
 						}
 						j ++;
 						
-						char znak2 = lancuch[ j ];
-						wartosc += znak2;
+						wartosc += lancuch[ j ];
 						j = j + 2;
 						
 						if( j < lancuch.Length )

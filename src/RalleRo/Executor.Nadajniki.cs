@@ -497,8 +497,7 @@ namespace RalleRo
                     int height = Convert.ToInt32(sr.ReadLine());
                     if (width != 0 && height != 0)
                     {
-                        Size z = new Size(width, height);
-                        Size = z;
+                        Size = new Size(width, height);
                     }
 
                     int locationX = Convert.ToInt32(sr.ReadLine());
@@ -508,13 +507,11 @@ namespace RalleRo
                     // -32000 Windows reports for a minimized window, resets to 0,0.
                     if (locationX >= -10000 && locationY >= -10000)
                     {
-                        Point z = new Point(locationX, locationY);
-                        Location = z;
+                        Location = new Point(locationX, locationY);
                     }
                     else
                     {
-                        Point z = new Point(0, 0);
-                        Location = z;
+                        Location = new Point(0, 0);
                     }
                     // Maximized is applied after size and location, so those become the bounds the
                     // window returns to when restored.
@@ -526,21 +523,18 @@ namespace RalleRo
                     locationY = Convert.ToInt32(sr.ReadLine());
                     if (locationX >= -5000 && locationY >= -5000)
                     {
-                        Point z = new Point(locationX, locationY);
-                        polozeniePanelWinamp = z;
+                        polozeniePanelWinamp = new Point(locationX, locationY);
                     }
                     else
                     {
-                        Point z = new Point(0, 0);
-                        polozeniePanelWinamp = z;
+                        polozeniePanelWinamp = new Point(0, 0);
                     }
 
                     width = Convert.ToInt32(sr.ReadLine());
                     height = Convert.ToInt32(sr.ReadLine());
                     if (width != 0 && height != 0)
                     {
-                        Size z = new Size(width, height);
-                        rozmiarPanelWinamp = z;
+                        rozmiarPanelWinamp = new Size(width, height);
                     }
 
                     TypeConverter fontConverter = TypeDescriptor.GetConverter(typeof(Font));
