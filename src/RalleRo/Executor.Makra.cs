@@ -528,9 +528,9 @@ namespace RalleRo
 					}
 					while( me.dataCzas>aktualna );
 				}
-				object[] tekst = { "" };
-				tekst[0] = rm.GetString("uruchomionoMakro")+" \""+ Module1.NazwaPlikuZpathBezRozszerzenia( me.macroPath )+"\"";
-				Invoke(new SetStringDelegate( SetZaplanowaneMakroText ), tekst);
+				object[] napis = { "" };
+				napis[0] = rm.GetString("uruchomionoMakro")+" \""+ Module1.NazwaPlikuZpathBezRozszerzenia( me.macroPath )+"\"";
+				Invoke(new SetStringDelegate( SetZaplanowaneMakroText ), napis);
 				// The check is read again after the wait, because the item may have been unchecked
 				// during the last sleep.
 				if( (bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) )
@@ -540,12 +540,12 @@ namespace RalleRo
 						if( System.IO.File.Exists( sciezka ) )
 						{
 							// Read whole at once, so an early end or a bad line leaves no file open.
-							StreamReader tekst2 = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
+							StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
 							string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 							for( int i = 0; i < 100; ++i ) {
-								lancuch = tekst2.ReadLine();
+								lancuch = tekst.ReadLine();
 								if( lancuch[ 0 ] == '{' ) {
-									lancuch = tekst2.ReadLine();
+									lancuch = tekst.ReadLine();
 									i = 100;
 								}
 								else if( i == 99 ) return;
@@ -587,7 +587,7 @@ namespace RalleRo
 											czas -= 500;
 											if(! (bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) )
 											{
-												tekst2.Close();
+												tekst.Close();
 												return;
 											}
 										}
@@ -596,7 +596,7 @@ namespace RalleRo
 									Module1.Sleep( czas );
 									if(! (bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) )
 									{
-										tekst2.Close();
+										tekst.Close();
 										return;
 									}
 									
@@ -632,7 +632,7 @@ namespace RalleRo
 									
 									for( int ok = 0; ok < 10; ok ++ )
 									{
-										lancuch = tekst2.ReadLine();
+										lancuch = tekst.ReadLine();
 										if( lancuch != "" ) break;
 									}
 								}
@@ -640,10 +640,10 @@ namespace RalleRo
 							}
 							else
 							{
-								tekst2.Close();
+								tekst.Close();
 								return;
 							}
-							tekst2.Close();
+							tekst.Close();
 							// After one full pass, the macro stops unless looping was chosen in
 							// the dialog and the item is still checked.
 							if( me.zapetlaj && ((bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) ) ) continue;
@@ -832,13 +832,12 @@ namespace RalleRo
 		/// </summary>
 		void bwKolejkaMakr_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// This local path hides the macroPath field. A missing file just ends the worker, and
-			// completion still dequeues it.
-			string macroPath = (string)e.Argument;
-			if( System.IO.File.Exists( macroPath ) )
+			// A missing file just ends the worker, and completion still dequeues it.
+			string sciezka = (string)e.Argument;
+			if( System.IO.File.Exists( sciezka ) )
 			{
 				// Read whole at once, so an early end or a bad line leaves no file open.
-				StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( macroPath ) ) );
+				StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
 				string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 				for( int i = 0; i < 100; ++i )
 				{
