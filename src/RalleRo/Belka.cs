@@ -183,10 +183,10 @@ namespace RalleRo
 
                 try
                 {
-                    IntPtr cursorFilen = (IntPtr)Module1.LoadCursorFromFileW(Module1.String2LPCWSTR(cursorFilename));
+                    IntPtr uchwytKursora = (IntPtr)Module1.LoadCursorFromFileW(Module1.String2LPCWSTR(cursorFilename));
                     // The array holds 32 slots. A 33rd file throws, which the catch below reports
                     // as a loading error, and loading stops with the first 32 kept.
-                    cursors[liczbaKursorow] = new Cursor(cursorFilen);
+                    cursors[liczbaKursorow] = new Cursor(uchwytKursora);
                     liczbaKursorow++;
                 }
                 catch (System.Exception)

@@ -73,8 +73,8 @@ namespace RalleRo
                 {
                     try
                     {
-                        IntPtr intptr = new IntPtr(Module1.LoadCursorFromFileW(Module1.String2LPCWSTR(path)));
-                        cursors[liczbaKursorow] = new Cursor(intptr);
+                        IntPtr uchwytKursora = new IntPtr(Module1.LoadCursorFromFileW(Module1.String2LPCWSTR(path)));
+                        cursors[liczbaKursorow] = new Cursor(uchwytKursora);
                         liczbaKursorow++;
                     }
                     catch (Exception)

@@ -151,7 +151,7 @@ namespace RalleRo
         #endregion
 
         #region WEB SERWER
-        public delegate bool VoidDelegate();
+        public delegate bool BooleanDelegate();
 
         private static bool UseWebServ = false;
         private static UInt16 WebServPort;
@@ -318,7 +318,7 @@ namespace RalleRo
         /// <summary>
         /// Bound to this instance in StartExecutor; they stay null until it has run.
         /// </summary>
-        public Executor.VoidDelegate d_zwinOkno;
+        public Executor.BooleanDelegate d_zwinOkno;
         public Executor.EmptyDelegate d_odswierzOkno;
         public Executor.SetFontDelegate d_setFontKeys;
         public Executor.SetBooleanDelegate d_setAutoRozmiarCzcionki;
@@ -427,7 +427,7 @@ namespace RalleRo
             InicjalizacjaKlawiszy();
             
             // addDelegates
-            d_zwinOkno = new Executor.VoidDelegate(this.zwin);                          // podlaczanie metody zwin() do wskaznika d_zwin, dzieki czemu jesli wskaznik zostanie wywolany by wykonal zwin() == bedzie to znaczylo ze d_zwin wsk na zwin
+            d_zwinOkno = new Executor.BooleanDelegate(this.zwin);                          // podlaczanie metody zwin() do wskaznika d_zwin, dzieki czemu jesli wskaznik zostanie wywolany by wykonal zwin() == bedzie to znaczylo ze d_zwin wsk na zwin
             d_odswierzOkno = new Executor.EmptyDelegate(this.odswierz);
             d_setFontKeys = new Executor.SetFontDelegate(this.SetFontKeys);
             d_setAutoRozmiarCzcionki = new Executor.SetBooleanDelegate(this.SetAutoRozmiarCzcionki);
