@@ -544,15 +544,15 @@ namespace RalleRo
                     buttonTextColor = (Color)colorConverter.ConvertFromString(sr.ReadLine());
                     SetFont(buttonFont, buttonTextColor);
 
-                    Font font2 = fontConverter.ConvertFromString(sr.ReadLine()) as Font;
-                    Color col2 = (Color)colorConverter.ConvertFromString(sr.ReadLine());
-                    SetFontWindow(font2, col2);
+                    Font font = fontConverter.ConvertFromString(sr.ReadLine()) as Font;
+                    Color color = (Color)colorConverter.ConvertFromString(sr.ReadLine());
+                    SetFontWindow(font, color);
 
-                    col2 = (Color)colorConverter.ConvertFromString(sr.ReadLine());
-                    SetColorWindow(col2);
+                    color = (Color)colorConverter.ConvertFromString(sr.ReadLine());
+                    SetColorWindow(color);
 
-                    col2 = (Color)colorConverter.ConvertFromString(sr.ReadLine());
-                    SetColorKeys(col2);
+                    color = (Color)colorConverter.ConvertFromString(sr.ReadLine());
+                    SetColorKeys(color);
 
                     kolorKlawiszaFunkKlik = (Color)colorConverter.ConvertFromString(sr.ReadLine());
                     kolorKlawiszaPilot = (Color)colorConverter.ConvertFromString(sr.ReadLine());
