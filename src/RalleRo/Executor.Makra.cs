@@ -70,8 +70,7 @@ namespace RalleRo
 							}
 							j ++;
 							
-							char znak2 = lancuch[ j ];
-							wartosc += znak2;
+							wartosc += lancuch[ j ];
 							j = j + 2;
 							
 							if( j < lancuch.Length )
@@ -333,8 +332,7 @@ namespace RalleRo
 		/// </summary>
 		void tsmiZapetlajMakro_Click(object sender, EventArgs e)
 		{
-			byte one = (byte)( tsmiZapetlajMakro.Checked ? 0 : 1 );
-			tsmiZapetlajMakro.Checked = ( one == 1 );
+			tsmiZapetlajMakro.Checked = ! tsmiZapetlajMakro.Checked;
 			
 			ZapiszUstawienia( SettingsFile );
 		}
@@ -353,8 +351,7 @@ namespace RalleRo
 		/// </summary>
 		void tsmiUruchomMakroPrzyStarcie_Click(object sender, EventArgs e)
 		{
-			byte one = (byte)( tsmiUruchomMakroPrzyStarcie.Checked ? 0 : 1 );
-			tsmiUruchomMakroPrzyStarcie.Checked = ( one == 1 );
+			tsmiUruchomMakroPrzyStarcie.Checked = ! tsmiUruchomMakroPrzyStarcie.Checked;
 			
 			ZapiszUstawienia( SettingsFile );
 		}
@@ -514,8 +511,7 @@ namespace RalleRo
 		/// </summary>
 		void bwZaplanowaneMacro_DoWork(object sender, DoWorkEventArgs e)
 		{
-			MacroEvent me = new MacroEvent();
-			me = (MacroEvent)e.Argument;
+			MacroEvent me = (MacroEvent)e.Argument;
 			if( System.IO.File.Exists( me.macroPath ) )
 			{
 				string sciezka = me.macroPath;
@@ -532,9 +528,9 @@ namespace RalleRo
 					}
 					while( me.dataCzas>aktualna );
 				}
-				object[] tekst = { "" };
-				tekst[0] = rm.GetString("uruchomionoMakro")+" \""+ Module1.NazwaPlikuZpathBezRozszerzenia( me.macroPath )+"\"";
-				Invoke(new SetStringDelegate( SetZaplanowaneMakroText ), tekst);
+				object[] napis = { "" };
+				napis[0] = rm.GetString("uruchomionoMakro")+" \""+ Module1.NazwaPlikuZpathBezRozszerzenia( me.macroPath )+"\"";
+				Invoke(new SetStringDelegate( SetZaplanowaneMakroText ), napis);
 				// The check is read again after the wait, because the item may have been unchecked
 				// during the last sleep.
 				if( (bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) )
@@ -544,12 +540,12 @@ namespace RalleRo
 						if( System.IO.File.Exists( sciezka ) )
 						{
 							// Read whole at once, so an early end or a bad line leaves no file open.
-							StreamReader tekst2 = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
+							StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
 							string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 							for( int i = 0; i < 100; ++i ) {
-								lancuch = tekst2.ReadLine();
+								lancuch = tekst.ReadLine();
 								if( lancuch[ 0 ] == '{' ) {
-									lancuch = tekst2.ReadLine();
+									lancuch = tekst.ReadLine();
 									i = 100;
 								}
 								else if( i == 99 ) return;
@@ -570,8 +566,7 @@ namespace RalleRo
 									}
 									j ++;
 									
-									char znak2 = lancuch[ j ];
-									wartosc += znak2;
+									wartosc += lancuch[ j ];
 									j = j + 2;
 									
 									if( j < lancuch.Length )
@@ -592,7 +587,7 @@ namespace RalleRo
 											czas -= 500;
 											if(! (bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) )
 											{
-												tekst2.Close();
+												tekst.Close();
 												return;
 											}
 										}
@@ -601,7 +596,7 @@ namespace RalleRo
 									Module1.Sleep( czas );
 									if(! (bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) )
 									{
-										tekst2.Close();
+										tekst.Close();
 										return;
 									}
 									
@@ -637,7 +632,7 @@ namespace RalleRo
 									
 									for( int ok = 0; ok < 10; ok ++ )
 									{
-										lancuch = tekst2.ReadLine();
+										lancuch = tekst.ReadLine();
 										if( lancuch != "" ) break;
 									}
 								}
@@ -645,10 +640,10 @@ namespace RalleRo
 							}
 							else
 							{
-								tekst2.Close();
+								tekst.Close();
 								return;
 							}
-							tekst2.Close();
+							tekst.Close();
 							// After one full pass, the macro stops unless looping was chosen in
 							// the dialog and the item is still checked.
 							if( me.zapetlaj && ((bool)Invoke(new GetBooleanDelegate( GetZaplanowaneMakroChecked ), null ) ) ) continue;
@@ -741,7 +736,7 @@ namespace RalleRo
 					tekst = System.IO.File.OpenText( commandsPath + "\\KeysMacro.ini" );
 					// The file holds one line per slot, 154 in all, in the order written by
 					// ZapiszTabliceMakr. A read error leaves the slots read so far filled.
-					for( int i = 0; i < 154; i++ ) TablicaMakr[ i ] = System.Convert.ToString( tekst.ReadLine() );
+					for( int i = 0; i < 154; i++ ) TablicaMakr[ i ] = tekst.ReadLine();
 				}
 				catch ( Exception )
 				{
@@ -837,13 +832,12 @@ namespace RalleRo
 		/// </summary>
 		void bwKolejkaMakr_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// This local path hides the macroPath field. A missing file just ends the worker, and
-			// completion still dequeues it.
-			string macroPath = (string)e.Argument;
-			if( System.IO.File.Exists( macroPath ) )
+			// A missing file just ends the worker, and completion still dequeues it.
+			string sciezka = (string)e.Argument;
+			if( System.IO.File.Exists( sciezka ) )
 			{
 				// Read whole at once, so an early end or a bad line leaves no file open.
-				StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( macroPath ) ) );
+				StreamReader tekst = new StreamReader( new MemoryStream( System.IO.File.ReadAllBytes( sciezka ) ) );
 				string lancuch = "", kod = lancuch, wartosc = lancuch, katalog = lancuch;
 				for( int i = 0; i < 100; ++i )
 				{
@@ -871,8 +865,7 @@ namespace RalleRo
 						}
 						j ++;
 						
-						char znak2 = lancuch[ j ];
-						wartosc += znak2;
+						wartosc += lancuch[ j ];
 						j = j + 2;
 						
 						if( j < lancuch.Length )

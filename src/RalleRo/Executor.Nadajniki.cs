@@ -73,8 +73,8 @@ namespace RalleRo
                 {
                     try
                     {
-                        IntPtr intptr = new IntPtr(Module1.LoadCursorFromFileW(Module1.String2LPCWSTR(path)));
-                        cursors[liczbaKursorow] = new Cursor(intptr);
+                        IntPtr uchwytKursora = new IntPtr(Module1.LoadCursorFromFileW(Module1.String2LPCWSTR(path)));
+                        cursors[liczbaKursorow] = new Cursor(uchwytKursora);
                         liczbaKursorow++;
                     }
                     catch (Exception)
@@ -336,13 +336,13 @@ namespace RalleRo
                 // The first line is the format number that WczytajUstawienia checks against 2.1,
                 // 2.2, 2.4, 2.5, 2.65, 2.66 and 2.67 before reading each appended block. Raise it
                 // whenever a new block is added, or older readers and files get out of step.
-                sw.WriteLine(Convert.ToDouble(2.72).ToString("0.00"));
+                sw.WriteLine(2.72.ToString("0.00"));
                 sw.WriteLine(pierwszeUruchomienie);
                 sw.WriteLine(commandsPath);
-                sw.WriteLine((int)Kodowanie);
+                sw.WriteLine(Kodowanie);
                 sw.WriteLine(AutomatyczneKlikniecieEnabled);
                 sw.WriteLine(timerKursor.Interval);
-                sw.WriteLine((Int16)nrKursora);
+                sw.WriteLine(nrKursora);
 
                 //wielkosc i rozmiar zalezy czy okno zmaksymalizowane
                 if (this.WindowState == FormWindowState.Maximized)
@@ -396,7 +396,7 @@ namespace RalleRo
                 sw.WriteLine(ShowInTaskbar);
                 sw.WriteLine(opoznienieWysylania);
                 sw.WriteLine(potwierdzZamkniecie);
-                sw.WriteLine((Int16)krawedzUkryciaProgramu);
+                sw.WriteLine(krawedzUkryciaProgramu);
                 sw.WriteLine(uzyjAnimacji);
                 sw.WriteLine(szybkoscAnimacjiZwijania);
                 sw.WriteLine(szybAnimRozw);
@@ -497,8 +497,7 @@ namespace RalleRo
                     int height = Convert.ToInt32(sr.ReadLine());
                     if (width != 0 && height != 0)
                     {
-                        Size z = new Size(width, height);
-                        Size = z;
+                        Size = new Size(width, height);
                     }
 
                     int locationX = Convert.ToInt32(sr.ReadLine());
@@ -508,13 +507,11 @@ namespace RalleRo
                     // -32000 Windows reports for a minimized window, resets to 0,0.
                     if (locationX >= -10000 && locationY >= -10000)
                     {
-                        Point z = new Point(locationX, locationY);
-                        Location = z;
+                        Location = new Point(locationX, locationY);
                     }
                     else
                     {
-                        Point z = new Point(0, 0);
-                        Location = z;
+                        Location = new Point(0, 0);
                     }
                     // Maximized is applied after size and location, so those become the bounds the
                     // window returns to when restored.
@@ -526,21 +523,18 @@ namespace RalleRo
                     locationY = Convert.ToInt32(sr.ReadLine());
                     if (locationX >= -5000 && locationY >= -5000)
                     {
-                        Point z = new Point(locationX, locationY);
-                        polozeniePanelWinamp = z;
+                        polozeniePanelWinamp = new Point(locationX, locationY);
                     }
                     else
                     {
-                        Point z = new Point(0, 0);
-                        polozeniePanelWinamp = z;
+                        polozeniePanelWinamp = new Point(0, 0);
                     }
 
                     width = Convert.ToInt32(sr.ReadLine());
                     height = Convert.ToInt32(sr.ReadLine());
                     if (width != 0 && height != 0)
                     {
-                        Size z = new Size(width, height);
-                        rozmiarPanelWinamp = z;
+                        rozmiarPanelWinamp = new Size(width, height);
                     }
 
                     TypeConverter fontConverter = TypeDescriptor.GetConverter(typeof(Font));
@@ -550,15 +544,15 @@ namespace RalleRo
                     buttonTextColor = (Color)colorConverter.ConvertFromString(sr.ReadLine());
                     SetFont(buttonFont, buttonTextColor);
 
-                    Font font2 = fontConverter.ConvertFromString(sr.ReadLine()) as Font;
-                    Color col2 = (Color)colorConverter.ConvertFromString(sr.ReadLine());
-                    SetFontWindow(font2, col2);
+                    Font font = fontConverter.ConvertFromString(sr.ReadLine()) as Font;
+                    Color color = (Color)colorConverter.ConvertFromString(sr.ReadLine());
+                    SetFontWindow(font, color);
 
-                    col2 = (Color)colorConverter.ConvertFromString(sr.ReadLine());
-                    SetColorWindow(col2);
+                    color = (Color)colorConverter.ConvertFromString(sr.ReadLine());
+                    SetColorWindow(color);
 
-                    col2 = (Color)colorConverter.ConvertFromString(sr.ReadLine());
-                    SetColorKeys(col2);
+                    color = (Color)colorConverter.ConvertFromString(sr.ReadLine());
+                    SetColorKeys(color);
 
                     kolorKlawiszaFunkKlik = (Color)colorConverter.ConvertFromString(sr.ReadLine());
                     kolorKlawiszaPilot = (Color)colorConverter.ConvertFromString(sr.ReadLine());
@@ -605,7 +599,7 @@ namespace RalleRo
 
                         if (wersja >= 2.2)
                         {
-                            macroPath = Convert.ToString(sr.ReadLine());
+                            macroPath = sr.ReadLine();
                             tsmiZapetlajMakro.Checked = Convert.ToBoolean(sr.ReadLine());
                             tsmiUruchomMakroPrzyStarcie.Checked = Convert.ToBoolean(sr.ReadLine());
                             autoRozmiarCzcionki = Convert.ToBoolean(sr.ReadLine());
@@ -630,7 +624,7 @@ namespace RalleRo
                         {                      
                             // Reads back the culture name written from CurrentUICulture in
                             // ZapiszUstawienia.
-                            changeLanguage(Convert.ToString(sr.ReadLine()));
+                            changeLanguage(sr.ReadLine());
                         }
                         else
                         {
