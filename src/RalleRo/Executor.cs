@@ -9,8 +9,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Collections;
 using System.Resources;
-using RalleRo.Lang.PL;
-using RalleRo.Lang.EN;
 
 namespace RalleRo
 {
