@@ -178,8 +178,8 @@ namespace RalleRo
 				KeySettings.dataRamka.Columns.Add(this.kolumna);
 				// Columns are: row number (read-only), level, and time, all UInt16, so grid edits
 				// outside 0 to 65535 raise DataError.
-				DataColumn dataColumn = this.kolumna = new DataColumn(Module1.GetLangText("irCzas"), Type.GetType("System.UInt16"));
-				dataColumn.ReadOnly = false;
+				this.kolumna = new DataColumn(Module1.GetLangText("irCzas"), Type.GetType("System.UInt16"));
+				this.kolumna.ReadOnly = false;
 				KeySettings.dataRamka.Columns.Add(this.kolumna);
 			}
 			catch (Exception)
@@ -194,8 +194,7 @@ namespace RalleRo
 			this.dataGridViewRamka.Columns[1].Width = 40;
 			this.dataGridViewRamka.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.dataGridViewRamka.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-			Color backColor = Color.Snow;
-			this.dataGridViewRamka.AlternatingRowsDefaultCellStyle.BackColor = backColor;
+			this.dataGridViewRamka.AlternatingRowsDefaultCellStyle.BackColor = Color.Snow;
 		}
 
 		public void UstawParametry(sbyte kodowanie, int keyNr)
@@ -1520,13 +1519,11 @@ namespace RalleRo
 			if (Module1.nadajnikOtwarty)
 			{
 				this.statusDevice.Text = Module1.GetLangText("urzadzeniePodlaczone");
-				Color foreColor = SystemColors.ControlText;
-				this.statusDevice.ForeColor = foreColor;
+				this.statusDevice.ForeColor = SystemColors.ControlText;
 				return;
 			}
 			this.statusDevice.Text = Module1.GetLangText("urzadzenieOdlaczone");
-			Color foreColor2 = Color.Red;
-			this.statusDevice.ForeColor = foreColor2;
+			this.statusDevice.ForeColor = Color.Red;
 		}
 
 		private void KeySettingsShown(object sender, EventArgs e)
@@ -1738,18 +1735,13 @@ namespace RalleRo
 		{
 			// A list entry of 0 kHz or less keeps the default byte 221. The selected item must
 			// parse as a number once " kHz" is stripped, or Convert throws.
-			uint num = 0u;
-			uint num2 = 1u;
-			uint num3 = 1000u;
-			uint num4 = 2u;
-			uint num5 = 16000000u;
 			ushort result = 221;
-			if (Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) > num)
+			if (Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) > 0u)
 			{
 				// Divisor is computed as 16000000 / (2 * kHz * 1000) - 1, rounded half away from
 				// zero; at 36 kHz that is 16000000 / 72000 - 1 = 221.2, giving 221. Results above
 				// 255 fall back to 221.
-				result = (ushort)Math.Round((double)num5 / (double)(num4 * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * num3) - (double)num2, 0, MidpointRounding.AwayFromZero);
+				result = (ushort)Math.Round(16000000.0 / (double)(2u * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * 1000u) - 1.0, 0, MidpointRounding.AwayFromZero);
 				if (result > 255)
 				{
 					return 221;
@@ -1764,19 +1756,12 @@ namespace RalleRo
 		/// </summary>
 		private void UstawNosna(ushort nosna255)
 		{
-			uint num = 1u;
-			uint num2 = 1000u;
-			uint num3 = 2u;
-			uint num4 = 16000000u;
 			double num5 = 0.0;
 			this.comboBoxNosna.SelectedIndex = 0;
 			for (int i = 0; i < this.comboBoxNosna.Items.Count; i++)
 			{
 				num5 = (double)Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
-				double num6 = (double)num;
-				double num7 = (double)num2;
-				double num8 = (double)num3 * num5 * num7;
-				double num9 = Math.Round((double)num4 / num8 - num6, 0, MidpointRounding.AwayFromZero);
+				double num9 = Math.Round(16000000.0 / (2.0 * num5 * 1000.0) - 1.0, 0, MidpointRounding.AwayFromZero);
 				// No break, so if two entries round to the same divisor the later one wins.
 				if ((double)nosna255 == num9)
 				{
@@ -1905,21 +1890,17 @@ namespace RalleRo
 		private void buttonZastosuj_Click(object sender, EventArgs e)
 		{
 			// With coding 0, nothing is saved; only the hotkey text is refreshed.
-			short num = this.Kodowanie;
-			if (num != 0)
+			if (this.Kodowanie != 0)
 			{
-				int keyNr = this.KeyNr;
 				// Keys 40 to 45 are stored in the Global folder. All other key numbers, including
 				// 46 to 49, go into the folder of the current remote.
-				if (keyNr < 40 || keyNr >= 46)
+				if (this.KeyNr < 40 || this.KeyNr >= 46)
 				{
-					int num2 = this.KeyNr;
-					this.ZapiszRamke(KeySettings.commandsPath + "\\Pilot_" + num.ToString() + "\\key" + num2.ToString() + ".fir");
+					this.ZapiszRamke(KeySettings.commandsPath + "\\Pilot_" + this.Kodowanie.ToString() + "\\key" + this.KeyNr.ToString() + ".fir");
 				}
 				else
 				{
-					int num2 = this.KeyNr;
-					this.ZapiszRamke(KeySettings.commandsPath + "\\Global\\key" + num2.ToString() + ".fir");
+					this.ZapiszRamke(KeySettings.commandsPath + "\\Global\\key" + this.KeyNr.ToString() + ".fir");
 				}
 				// KeyNr indexes the 50-slot name array, so it must be in the range 0 to 49.
 				this.NazwyKlawiszy[this.KeyNr] = this.textBoxKeyName.Text;
@@ -2145,8 +2126,8 @@ namespace RalleRo
 
 		public void LadujDymki()
 		{
-			ToolTip toolTip2 = this.tt = new ToolTip();
-			toolTip2.AutoPopDelay = 10000;
+			this.tt = new ToolTip();
+			this.tt.AutoPopDelay = 10000;
 			this.tt.InitialDelay = 1000;
 			this.tt.ReshowDelay = 1000;
 			this.tt.ShowAlways = true;
@@ -2187,14 +2168,12 @@ namespace RalleRo
 
 		private void panelIndividualColorKeys_Click(object sender, EventArgs e)
 		{
-			Color backColor = this.panelIndividualColorKeys.BackColor;
-			this.colorDialog.Color = backColor;
+			this.colorDialog.Color = this.panelIndividualColorKeys.BackColor;
 			try
 			{
 				if (this.colorDialog.ShowDialog() == DialogResult.OK)
 				{
-					Color backColor2 = this.colorDialog.Color;
-					this.panelIndividualColorKeys.BackColor = backColor2;
+					this.panelIndividualColorKeys.BackColor = this.colorDialog.Color;
 				}
 			}
 			catch (Exception)
@@ -2265,31 +2244,27 @@ namespace RalleRo
 
 		private void Adr_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.Adr.Value;
-			this.AdrDec.Value = value;
+			this.AdrDec.Value = this.Adr.Value;
 			this.Generuj();
 		}
 
 		private void Cmd_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.Cmd.Value;
-			this.CmdDec.Value = value;
+			this.CmdDec.Value = this.Cmd.Value;
 			this.Generuj();
 		}
 
 		private void AdrDec_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.AdrDec.Value;
 			// Setting Adr raises Adr_ValueChanged, which regenerates the frame. The hex and
 			// decimal pair update each other, and this stops because NumericUpDown raises no event
 			// when the value is unchanged.
-			this.Adr.Value = value;
+			this.Adr.Value = this.AdrDec.Value;
 		}
 
 		private void CmdDec_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.CmdDec.Value;
-			this.Cmd.Value = value;
+			this.Cmd.Value = this.CmdDec.Value;
 		}
 
 		private void buttonGeneruj_Click(object sender, EventArgs e)
@@ -2498,39 +2473,6 @@ namespace RalleRo
 
 		private void ZmienGenerator([MarshalAs(UnmanagedType.U1)] bool sprawdzPoprzedni, [MarshalAs(UnmanagedType.U1)] bool generujRamkePoZmianie)
 		{
-			int num = 888;
-			int num2 = 889;
-			int num3 = 880;
-			int num4 = 2667;
-			int num5 = 445;
-			int num6 = 444;
-			int num7 = 443;
-			int num8 = 0;
-			int num9 = 2401;
-			int num10 = 600;
-			int num11 = 1201;
-			int num12 = 599;
-			int num13 = 321;
-			int num14 = 1678;
-			int num15 = 680;
-			int num16 = 4001;
-			int num17 = 4000;
-			int num18 = 501;
-			int num19 = 1998;
-			int num20 = 1000;
-			int num21 = 8001;
-			int num22 = 527;
-			int num23 = 1472;
-			int num24 = 474;
-			int num25 = 8401;
-			int num26 = 4200;
-			int num27 = 1572;
-			int num28 = 524;
-			int num29 = 9001;
-			int num30 = 4500;
-			int num31 = 561;
-			int num32 = 1690;
-			int num33 = 560;
 			// With sprawdzPoprzedni set, reselecting the same protocol does nothing.
 			if (!sprawdzPoprzedni || KeySettings.prevStandard != this.comboBoxGeneratory.SelectedIndex)
 			{
@@ -2548,109 +2490,109 @@ namespace RalleRo
 				{
 					this.trackBarZoom.Value = 266;
 					this.Struktura.Text = "S|S|1|A5M|C6M";
-					this.StartA.Value = num;
-					this.StartB.Value = num2;
-					this.T1a.Value = num;
-					this.T1b.Value = num2;
-					this.T0a.Value = num2;
-					this.T0b.Value = num3;
+					this.StartA.Value = 888;
+					this.StartB.Value = 889;
+					this.T1a.Value = 888;
+					this.T1b.Value = 889;
+					this.T0a.Value = 889;
+					this.T0b.Value = 880;
 					this.comboBoxNosna.SelectedIndex = 0;
 				}
 				else if (text == "Philips RC-6 (mode 0)")
 				{
 					this.trackBarZoom.Value = 268;
 					this.Struktura.Text = "S|1|E3M|889;888|A8M|C8M";
-					this.StartA.Value = num4;
-					this.StartB.Value = num;
-					this.T1a.Value = num5;
-					this.T1b.Value = num6;
-					this.T0a.Value = num6;
-					this.T0b.Value = num7;
-					this.Ex.Value = num8;
+					this.StartA.Value = 2667;
+					this.StartB.Value = 888;
+					this.T1a.Value = 445;
+					this.T1b.Value = 444;
+					this.T0a.Value = 444;
+					this.T0b.Value = 443;
+					this.Ex.Value = 0;
 					this.comboBoxNosna.SelectedIndex = 0;
 				}
 				else if (text == "Sony SIRC (12-bit)")
 				{
 					this.trackBarZoom.Value = 266;
 					this.Struktura.Text = "S|C7L|A5L";
-					this.StartA.Value = num9;
-					this.StartB.Value = num10;
-					this.T1a.Value = num11;
-					this.T1b.Value = num10;
-					this.T0a.Value = num12;
-					this.T0b.Value = num10;
+					this.StartA.Value = 2401;
+					this.StartB.Value = 600;
+					this.T1a.Value = 1201;
+					this.T1b.Value = 600;
+					this.T0a.Value = 599;
+					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
 				else if (text == "Sony SIRC (15-bit)")
 				{
 					this.trackBarZoom.Value = 257;
 					this.Struktura.Text = "S|C7L|A8L";
-					this.StartA.Value = num9;
-					this.StartB.Value = num10;
-					this.T1a.Value = num11;
-					this.T1b.Value = num10;
-					this.T0a.Value = num12;
-					this.T0b.Value = num10;
+					this.StartA.Value = 2401;
+					this.StartB.Value = 600;
+					this.T1a.Value = 1201;
+					this.T1b.Value = 600;
+					this.T0a.Value = 599;
+					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
 				else if (text == "Sony SIRC (20-bit)")
 				{
 					this.trackBarZoom.Value = 245;
 					this.Struktura.Text = "S|C7L|A5L|E8L";
-					this.StartA.Value = num9;
-					this.StartB.Value = num10;
-					this.T1a.Value = num11;
-					this.T1b.Value = num10;
-					this.T0a.Value = num12;
-					this.T0b.Value = num10;
+					this.StartA.Value = 2401;
+					this.StartB.Value = 600;
+					this.T1a.Value = 1201;
+					this.T1b.Value = 600;
+					this.T0a.Value = 599;
+					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
 				else if (text == "Sharp")
 				{
 					this.trackBarZoom.Value = 267;
 					this.Struktura.Text = "A5L|C8L|1|0|0;40000|A5L|~C8L|0|1";
-					this.StartA.Value = num8;
-					this.StartB.Value = num8;
-					this.T1a.Value = num13;
-					this.T1b.Value = num14;
-					this.T0a.Value = num13;
-					this.T0b.Value = num15;
+					this.StartA.Value = 0;
+					this.StartB.Value = 0;
+					this.T1a.Value = 321;
+					this.T1b.Value = 1678;
+					this.T0a.Value = 321;
+					this.T0b.Value = 680;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
 				else if (text == "RCA")
 				{
 					this.trackBarZoom.Value = 220;
 					this.Struktura.Text = "S|A4M|C8M|~A4M|~C8M|0";
-					this.StartA.Value = num16;
-					this.StartB.Value = num17;
-					this.T1a.Value = num18;
-					this.T1b.Value = num19;
-					this.T0a.Value = num18;
-					this.T0b.Value = num20;
+					this.StartA.Value = 4001;
+					this.StartB.Value = 4000;
+					this.T1a.Value = 501;
+					this.T1b.Value = 1998;
+					this.T0a.Value = 501;
+					this.T0b.Value = 1000;
 					this.comboBoxNosna.SelectedIndex = 10;
 				}
 				else if (text == "X-Sat / Mitsubishi")
 				{
 					this.trackBarZoom.Value = 231;
 					this.Struktura.Text = "S|A8L|527;4000|C8L|0";
-					this.StartA.Value = num21;
-					this.StartB.Value = num17;
-					this.T1a.Value = num22;
-					this.T1b.Value = num23;
-					this.T0a.Value = num22;
-					this.T0b.Value = num24;
+					this.StartA.Value = 8001;
+					this.StartB.Value = 4000;
+					this.T1a.Value = 527;
+					this.T1b.Value = 1472;
+					this.T0a.Value = 527;
+					this.T0b.Value = 474;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
 				else if (text == "JVC")
 				{
 					this.trackBarZoom.Value = 231;
 					this.Struktura.Text = "S|A8L|C8L|0";
-					this.StartA.Value = num25;
-					this.StartB.Value = num26;
-					this.T1a.Value = num22;
-					this.T1b.Value = num27;
-					this.T0a.Value = num22;
-					this.T0b.Value = num28;
+					this.StartA.Value = 8401;
+					this.StartB.Value = 4200;
+					this.T1a.Value = 527;
+					this.T1b.Value = 1572;
+					this.T0a.Value = 527;
+					this.T0b.Value = 524;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
 				else if (text == "NEC" || text == "NEC Extended")
@@ -2665,12 +2607,12 @@ namespace RalleRo
 						this.trackBarZoom.Value = 205;
 						this.Struktura.Text = "S|A8L|~A8L|C8L|~C8L|0";
 					}
-					this.StartA.Value = num29;
-					this.StartB.Value = num30;
-					this.T1a.Value = num31;
-					this.T1b.Value = num32;
-					this.T0a.Value = num31;
-					this.T0b.Value = num33;
+					this.StartA.Value = 9001;
+					this.StartB.Value = 4500;
+					this.T1a.Value = 561;
+					this.T1b.Value = 1690;
+					this.T0a.Value = 561;
+					this.T0b.Value = 560;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
 				else
@@ -2690,15 +2632,13 @@ namespace RalleRo
 
 		private void Ex_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.Ex.Value;
-			this.ExDec.Value = value;
+			this.ExDec.Value = this.Ex.Value;
 			this.Generuj();
 		}
 
 		private void ExDec_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.ExDec.Value;
-			this.Ex.Value = value;
+			this.Ex.Value = this.ExDec.Value;
 		}
 
 		[HandleProcessCorruptedStateExceptions]
