@@ -64,7 +64,7 @@ namespace RalleRo
 			ushort dlugosc = 0;
 			Module1.uchwytNadajnika = Module1.OtworzNadajnik((short)((nrNadajnika > 20) ? nrNadajnika : 0), &dlugosc);
 			KeySettings.dlugoscRaportu = dlugosc;
-			Module1.nadajnikOtwarty = ((IntPtr)Module1.uchwytNadajnika != (IntPtr)(-1));
+			Module1.nadajnikOtwarty = (Module1.uchwytNadajnika != (void*)(-1));
 			this.AktualizacjaStatusu();
 			return Module1.nadajnikOtwarty;
 		}

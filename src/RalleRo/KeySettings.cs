@@ -1497,17 +1497,17 @@ namespace RalleRo
 
 		private unsafe void CloseHandles()
 		{
-			if ((IntPtr)Module1.uchwytNadajnika != (IntPtr)(-1))
+			if (Module1.uchwytNadajnika != (void*)(-1))
 			{
 				Module1.CloseHandle(Module1.uchwytNadajnika);
 				Module1.uchwytNadajnika = (void*)(-1);
 			}
-			if ((IntPtr)Module1.uchwytNadajnika2 != (IntPtr)(-1))
+			if (Module1.uchwytNadajnika2 != (void*)(-1))
 			{
 				Module1.CloseHandle(Module1.uchwytNadajnika2);
 				Module1.uchwytNadajnika2 = (void*)(-1);
 			}
-			if ((IntPtr)Module1.uchwytNadajnika3 != (IntPtr)(-1))
+			if (Module1.uchwytNadajnika3 != (void*)(-1))
 			{
 				Module1.CloseHandle(Module1.uchwytNadajnika3);
 				Module1.uchwytNadajnika3 = (void*)(-1);
@@ -1741,7 +1741,7 @@ namespace RalleRo
 				// Divisor is computed as 16000000 / (2 * kHz * 1000) - 1, rounded half away from
 				// zero; at 36 kHz that is 16000000 / 72000 - 1 = 221.2, giving 221. Results above
 				// 255 fall back to 221.
-				result = (ushort)Math.Round(16000000.0 / (double)(2u * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * 1000u) - 1.0, 0, MidpointRounding.AwayFromZero);
+				result = (ushort)Math.Round(16000000.0 / (2u * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * 1000u) - 1.0, 0, MidpointRounding.AwayFromZero);
 				if (result > 255)
 				{
 					return 221;
@@ -1760,10 +1760,10 @@ namespace RalleRo
 			this.comboBoxNosna.SelectedIndex = 0;
 			for (int i = 0; i < this.comboBoxNosna.Items.Count; i++)
 			{
-				num5 = (double)Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
+				num5 = Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
 				double num9 = Math.Round(16000000.0 / (2.0 * num5 * 1000.0) - 1.0, 0, MidpointRounding.AwayFromZero);
 				// No break, so if two entries round to the same divisor the later one wins.
-				if ((double)nosna255 == num9)
+				if (nosna255 == num9)
 				{
 					this.comboBoxNosna.SelectedIndex = i;
 				}
@@ -2009,7 +2009,7 @@ namespace RalleRo
 			string text2 = Convert.ToString((Keys)(k & 65535u));
 			if (text2 != "ShiftKey" && text2 != "ControlKey" && text2 != "AltKey" && text2 != "Menu")
 			{
-				return text + Convert.ToString(text2);
+				return text + text2;
 			}
 			// A stored modifier-only code decodes as "none" and also clears LastKeys.
 			KeySettings.LastKeys = 0u;
@@ -2233,7 +2233,7 @@ namespace RalleRo
 				{
 					object current = enumerator.Current;
 					// Entries are device numbers with the 512 offset removed for display.
-					int num = (int)((ushort)Convert.ToInt16(current)) - 512;
+					int num = (ushort)Convert.ToInt16(current) - 512;
 					string item = "T/2/" + num.ToString();
 					this.comboBoxNrNadajnika.Items.Add(item);
 				}
@@ -2376,18 +2376,18 @@ namespace RalleRo
 						num = (1 << num2) - 1;
 						if (c == 'A')
 						{
-							this.Adr.Maximum = (decimal)num;
-							this.AdrDec.Maximum = (decimal)num;
+							this.Adr.Maximum = num;
+							this.AdrDec.Maximum = num;
 						}
 						else if (c == 'C')
 						{
-							this.Cmd.Maximum = (decimal)num;
-							this.CmdDec.Maximum = (decimal)num;
+							this.Cmd.Maximum = num;
+							this.CmdDec.Maximum = num;
 						}
 						else if (c == 'E')
 						{
-							this.Ex.Maximum = (decimal)num;
-							this.ExDec.Maximum = (decimal)num;
+							this.Ex.Maximum = num;
+							this.ExDec.Maximum = num;
 						}
 					}
 				}
