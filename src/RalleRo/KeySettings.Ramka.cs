@@ -134,15 +134,15 @@ namespace RalleRo
 		private void ZapiszRamke(string sciezka)
 		{
 			this.ramka[1] = this.PobierzNosna();
-			using (StreamWriter streamWriter = File.CreateText(sciezka))
+			using (StreamWriter plik = File.CreateText(sciezka))
 			{
 				for (int i = 0; i < 303; i++)
 				{
-					streamWriter.WriteLine(this.ramka[i]);
+					plik.WriteLine(this.ramka[i]);
 				}
-				streamWriter.WriteLine((int)this.numericUpDownWielokrotnosc.Value);
-				streamWriter.WriteLine((int)this.numericUpDownOdstep.Value);
-				streamWriter.WriteLine(this.PobierzNrNadajnika());
+				plik.WriteLine((int)this.numericUpDownWielokrotnosc.Value);
+				plik.WriteLine((int)this.numericUpDownOdstep.Value);
+				plik.WriteLine(this.PobierzNrNadajnika());
 			}
 		}
 

@@ -1585,8 +1585,8 @@ namespace RalleRo
 			{
 				if (nr != 0)
 				{
-					string str = "T/2/" + (nr - 512).ToString();
-					MessageBox.Show(Module1.GetLangText("nieZnalezionoNadajnika").Replace("%s1", str), Module1.GetLangText("brakNadajnikaRalleRo").Replace("%s1", str), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					string nazwaNadajnika = "T/2/" + (nr - 512).ToString();
+					MessageBox.Show(Module1.GetLangText("nieZnalezionoNadajnika").Replace("%s1", nazwaNadajnika), Module1.GetLangText("brakNadajnikaRalleRo").Replace("%s1", nazwaNadajnika), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					this.FindTheHID(0);
 					this.comboBoxNrNadajnika.SelectedIndex = 0;
 					return;
@@ -1606,7 +1606,7 @@ namespace RalleRo
 			int i = 0;
 			try
 			{
-				using (StreamWriter streamWriter = File.CreateText(string.Concat(new string[]
+				using (StreamWriter plik = File.CreateText(string.Concat(new string[]
 				{
 					KeySettings.commandsPath,
 					"\\Pilot_",
@@ -1616,7 +1616,7 @@ namespace RalleRo
 				{
 					while (i < 40)
 					{
-						streamWriter.WriteLine(this.NazwyKlawiszy[i]);
+						plik.WriteLine(this.NazwyKlawiszy[i]);
 						i++;
 					}
 				}
@@ -1628,11 +1628,11 @@ namespace RalleRo
 			}
 			try
 			{
-				using (StreamWriter streamWriter2 = File.CreateText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
+				using (StreamWriter plik = File.CreateText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
 				{
 					while (i < 50)
 					{
-						streamWriter2.WriteLine(this.NazwyKlawiszy[i]);
+						plik.WriteLine(this.NazwyKlawiszy[i]);
 						i++;
 					}
 				}
@@ -1648,7 +1648,7 @@ namespace RalleRo
 			int i = 0;
 			try
 			{
-				using (StreamReader streamReader = File.OpenText(string.Concat(new string[]
+				using (StreamReader plik = File.OpenText(string.Concat(new string[]
 				{
 					KeySettings.commandsPath,
 					"\\Pilot_",
@@ -1660,7 +1660,7 @@ namespace RalleRo
 					{
 						// ReadLine returns null past the end of a short file, so missing names
 						// become null.
-						this.NazwyKlawiszy[i] = streamReader.ReadLine();
+						this.NazwyKlawiszy[i] = plik.ReadLine();
 						i++;
 					}
 				}
@@ -1674,11 +1674,11 @@ namespace RalleRo
 			}
 			try
 			{
-				using (StreamReader streamReader2 = File.OpenText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
+				using (StreamReader plik = File.OpenText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
 				{
 					while (i < 50)
 					{
-						this.NazwyKlawiszy[i] = streamReader2.ReadLine();
+						this.NazwyKlawiszy[i] = plik.ReadLine();
 						i++;
 					}
 				}
@@ -1735,19 +1735,19 @@ namespace RalleRo
 		{
 			// A list entry of 0 kHz or less keeps the default byte 221. The selected item must
 			// parse as a number once " kHz" is stripped, or Convert throws.
-			ushort result = 221;
+			ushort dzielnik = 221;
 			if (Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) > 0u)
 			{
 				// Divisor is computed as 16000000 / (2 * kHz * 1000) - 1, rounded half away from
 				// zero; at 36 kHz that is 16000000 / 72000 - 1 = 221.2, giving 221. Results above
 				// 255 fall back to 221.
-				result = (ushort)Math.Round(16000000.0 / (2u * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * 1000u) - 1.0, 0, MidpointRounding.AwayFromZero);
-				if (result > 255)
+				dzielnik = (ushort)Math.Round(16000000.0 / (2u * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * 1000u) - 1.0, 0, MidpointRounding.AwayFromZero);
+				if (dzielnik > 255)
 				{
 					return 221;
 				}
 			}
-			return result;
+			return dzielnik;
 		}
 
 		/// <summary>
@@ -1756,14 +1756,14 @@ namespace RalleRo
 		/// </summary>
 		private void UstawNosna(ushort nosna255)
 		{
-			double num5 = 0.0;
+			double czestotliwosc = 0.0;
 			this.comboBoxNosna.SelectedIndex = 0;
 			for (int i = 0; i < this.comboBoxNosna.Items.Count; i++)
 			{
-				num5 = Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
-				double num9 = Math.Round(16000000.0 / (2.0 * num5 * 1000.0) - 1.0, 0, MidpointRounding.AwayFromZero);
+				czestotliwosc = Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
+				double dzielnik = Math.Round(16000000.0 / (2.0 * czestotliwosc * 1000.0) - 1.0, 0, MidpointRounding.AwayFromZero);
 				// No break, so if two entries round to the same divisor the later one wins.
-				if (nosna255 == num9)
+				if (nosna255 == dzielnik)
 				{
 					this.comboBoxNosna.SelectedIndex = i;
 				}
@@ -1857,16 +1857,16 @@ namespace RalleRo
 		{
 			// Bit 8 asks the device to clear its buffer after reading, and bit 16 turns on frame
 			// detection. Both are sent in the same command byte as ButtonOdbierzDane uses.
-			sbyte b = 0;
+			sbyte komenda = 0;
 			if (this.checkBoxCleanUC.Checked)
 			{
-				b += 8;
+				komenda += 8;
 			}
 			if (this.checkBoxDetekcjaRamki.Checked)
 			{
-				b += 16;
+				komenda += 16;
 			}
-			this.ReadAndWriteToDevice(b);
+			this.ReadAndWriteToDevice(komenda);
 			this.WypiszRamke();
 			this.RysujWykres();
 		}
@@ -1874,12 +1874,12 @@ namespace RalleRo
 		private void buttonZerujBuforWuC_Click(object sender, EventArgs e)
 		{
 			// This button always clears; "Zeruj automatycznie" is about the receive button.
-			sbyte b = 8;
+			sbyte komenda = 8;
 			if (this.checkBoxDetekcjaRamki.Checked)
 			{
-				b += 16;
+				komenda += 16;
 			}
-			this.WriteToDevice(b);
+			this.WriteToDevice(komenda);
 		}
 
 		private void buttonWyslijRamke_Click(object sender, EventArgs e)
@@ -1911,8 +1911,8 @@ namespace RalleRo
 
 		private void WypiszDlugoscRamki()
 		{
-			float num = (float)this.DlugoscRamki() / 1000f;
-			this.dodajTekst(Module1.GetLangText("dlugosc") + ": " + num.ToString("0.00") + " " + Module1.GetLangText("labelMs") + " ");
+			float milisekundy = (float)this.DlugoscRamki() / 1000f;
+			this.dodajTekst(Module1.GetLangText("dlugosc") + ": " + milisekundy.ToString("0.00") + " " + Module1.GetLangText("labelMs") + " ");
 		}
 
 		private void dataGridViewRamka_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -1956,35 +1956,35 @@ namespace RalleRo
 
 		private void WyswietlWcisniety(KeyEventArgs e)
 		{
-			string str = "";
+			string skrot = "";
 			// LastKeys packs the Keys code in the low 16 bits, plus 0x40000 for Shift, 0x20000 for
 			// Ctrl and 0x10000 for Alt. For example, Ctrl+F5 is 0x20000 | 0x74 = 0x20074.
 			KeySettings.LastKeys = 0u;
 			if (e.Shift)
 			{
-				str = "Shift + ";
+				skrot = "Shift + ";
 				KeySettings.LastKeys |= 262144u;
 			}
 			if (e.Control)
 			{
-				str += "Ctrl + ";
+				skrot += "Ctrl + ";
 				KeySettings.LastKeys |= 131072u;
 			}
 			if (e.Alt)
 			{
-				str += "Alt + ";
+				skrot += "Alt + ";
 				KeySettings.LastKeys |= 65536u;
 			}
 			KeySettings.LastKeys = (Convert.ToUInt32(e.KeyCode) | KeySettings.LastKeys);
-			string text = Convert.ToString(e.KeyCode);
+			string nazwaKlawisza = Convert.ToString(e.KeyCode);
 			// A bare modifier key adds no key name, so the text stays at a trailing "Ctrl + "
 			// until a real key is pressed.
-			if (text != "ShiftKey" && text != "ControlKey" && text != "AltKey" && text != "Menu")
+			if (nazwaKlawisza != "ShiftKey" && nazwaKlawisza != "ControlKey" && nazwaKlawisza != "AltKey" && nazwaKlawisza != "Menu")
 			{
-				str += Convert.ToString(e.KeyCode);
+				skrot += Convert.ToString(e.KeyCode);
 			}
 			this.dodajTekstEnter(KeySettings.LastKeys.ToString("X"));
-			this.textBoxKey.Text = str;
+			this.textBoxKey.Text = skrot;
 		}
 
 		internal static string DekodujSkrot(uint k)
@@ -1993,23 +1993,23 @@ namespace RalleRo
 			{
 				return Module1.GetLangText("brak");
 			}
-			string text = "";
+			string skrot = "";
 			if ((k & 262144u) != 0u)
 			{
-				text += "Shift + ";
+				skrot += "Shift + ";
 			}
 			if ((k & 131072u) != 0u)
 			{
-				text += "Ctrl + ";
+				skrot += "Ctrl + ";
 			}
 			if ((k & 65536u) != 0u)
 			{
-				text += "Alt + ";
+				skrot += "Alt + ";
 			}
-			string text2 = Convert.ToString((Keys)(k & 65535u));
-			if (text2 != "ShiftKey" && text2 != "ControlKey" && text2 != "AltKey" && text2 != "Menu")
+			string nazwaKlawisza = Convert.ToString((Keys)(k & 65535u));
+			if (nazwaKlawisza != "ShiftKey" && nazwaKlawisza != "ControlKey" && nazwaKlawisza != "AltKey" && nazwaKlawisza != "Menu")
 			{
-				return text + text2;
+				return skrot + nazwaKlawisza;
 			}
 			// A stored modifier-only code decodes as "none" and also clears LastKeys.
 			KeySettings.LastKeys = 0u;
@@ -2027,8 +2027,8 @@ namespace RalleRo
 			// 18 Menu) is discarded. This leaves a modifier-only shortcut impossible to store.
 			if ((KeySettings.LastKeys & 4294901760u) != 0u)
 			{
-				uint num = KeySettings.LastKeys & 65535u;
-				if (num >= 16u && num <= 18u)
+				uint klawisz = KeySettings.LastKeys & 65535u;
+				if (klawisz >= 16u && klawisz <= 18u)
 				{
 					this.textBoxKey.Text = Module1.GetLangText("brak");
 					KeySettings.LastKeys = 0u;
@@ -2066,12 +2066,12 @@ namespace RalleRo
 			}
 			this.comboBoxMacro.Items.Clear();
 			string[] files = Directory.GetFiles(KeySettings.commandsPath + "\\Macro", "*.irm", SearchOption.AllDirectories);
-			int num = files.GetLength(0);
-			if (num <= 0)
+			int liczbaPlikow = files.GetLength(0);
+			if (liczbaPlikow <= 0)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < liczbaPlikow; i++)
 			{
 				// Items keep any subfolder path relative to the Macro folder, so
 				// UstawAktualneMakro must be given the same relative form.
@@ -2201,10 +2201,10 @@ namespace RalleRo
 
 		private void WyliczNadajniki()
 		{
-			string a = "";
+			string wybrany = "";
 			if (this.comboBoxNrNadajnika.Items.Count != 0)
 			{
-				a = this.comboBoxNrNadajnika.SelectedItem.ToString();
+				wybrany = this.comboBoxNrNadajnika.SelectedItem.ToString();
 			}
 			this.ListaNadajnikow.Clear();
 			this.FindTheHIDAll();
@@ -2213,7 +2213,7 @@ namespace RalleRo
 			// Compares against a fixed word rather than the localized label used by
 			// WypelnijListeNadajnikow, so the "all" selection is usually lost, and index 0 is
 			// chosen instead.
-			if (a == "wszystkie")
+			if (wybrany == "wszystkie")
 			{
 				this.comboBoxNrNadajnika.SelectedIndex = 1;
 				return;
@@ -2233,8 +2233,8 @@ namespace RalleRo
 				{
 					object current = enumerator.Current;
 					// Entries are device numbers with the 512 offset removed for display.
-					int num = (ushort)Convert.ToInt16(current) - 512;
-					string item = "T/2/" + num.ToString();
+					int numer = (ushort)Convert.ToInt16(current) - 512;
+					string item = "T/2/" + numer.ToString();
 					this.comboBoxNrNadajnika.Items.Add(item);
 				}
 				while (enumerator.MoveNext());
@@ -2356,38 +2356,38 @@ namespace RalleRo
 		{
 			try
 			{
-				int num = 0;
-				string[] array = this.Struktura.Text.Split(new char[]
+				int maksimum = 0;
+				string[] pola = this.Struktura.Text.Split(new char[]
 				{
 					'|'
 				});
 				string pattern = "([ACE]{1})(\\d+)";
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < pola.Length; i++)
 				{
-					if (Regex.IsMatch(array[i], pattern))
+					if (Regex.IsMatch(pola[i], pattern))
 					{
-						string text = Regex.Match(array[i], pattern).ToString();
-						char c = text[0];
-						text = text.Remove(0, 1);
-						int num2 = Convert.ToInt32(text);
+						string pole = Regex.Match(pola[i], pattern).ToString();
+						char litera = pole[0];
+						pole = pole.Remove(0, 1);
+						int bity = Convert.ToInt32(pole);
 						// Each A/C/E field with a bit width n caps its controls at 2^n - 1; for
 						// example A5 gives a maximum of 31. A width of 31 or more overflows the
 						// int shift.
-						num = (1 << num2) - 1;
-						if (c == 'A')
+						maksimum = (1 << bity) - 1;
+						if (litera == 'A')
 						{
-							this.Adr.Maximum = num;
-							this.AdrDec.Maximum = num;
+							this.Adr.Maximum = maksimum;
+							this.AdrDec.Maximum = maksimum;
 						}
-						else if (c == 'C')
+						else if (litera == 'C')
 						{
-							this.Cmd.Maximum = num;
-							this.CmdDec.Maximum = num;
+							this.Cmd.Maximum = maksimum;
+							this.CmdDec.Maximum = maksimum;
 						}
-						else if (c == 'E')
+						else if (litera == 'E')
 						{
-							this.Ex.Maximum = num;
-							this.ExDec.Maximum = num;
+							this.Ex.Maximum = maksimum;
+							this.ExDec.Maximum = maksimum;
 						}
 					}
 				}
@@ -2421,12 +2421,12 @@ namespace RalleRo
 
 		public void UstawPolaDodatkowejKomendy()
 		{
-			int num = this.comboBoxGeneratory.Items.Count - 1;
+			int indeksWlasnego = this.comboBoxGeneratory.Items.Count - 1;
 			bool enabled;
 			// Compares references against the literal, so this relies on the combo item being the
 			// same interned string constant. The extra-command fields are enabled only for the
 			// custom entry (last index) or SIRC 20-bit.
-			if (this.comboBoxGeneratory.SelectedIndex != num && this.comboBoxGeneratory.SelectedItem != (object)"Sony SIRC (20-bit)")
+			if (this.comboBoxGeneratory.SelectedIndex != indeksWlasnego && this.comboBoxGeneratory.SelectedItem != (object)"Sony SIRC (20-bit)")
 			{
 				enabled = false;
 			}
@@ -2443,8 +2443,8 @@ namespace RalleRo
 
 		private void Struktura_Click(object sender, EventArgs e)
 		{
-			int num = this.comboBoxGeneratory.Items.Count - 1;
-			if (KeySettings.prevStandard == num)
+			int indeksWlasnego = this.comboBoxGeneratory.Items.Count - 1;
+			if (KeySettings.prevStandard == indeksWlasnego)
 			{
 				StrukturaGeneratora strukturaGeneratora = new StrukturaGeneratora();
 				strukturaGeneratora.Text = Module1.GetLangText("StrukturaGeneratoraText");
@@ -2479,14 +2479,14 @@ namespace RalleRo
 				// lockGeneruj suppresses Generuj while many timing fields are set, since each
 				// ValueChanged would otherwise regenerate the frame once per field.
 				KeySettings.lockGeneruj = true;
-				int num34 = this.comboBoxGeneratory.Items.Count - 1;
-				if (KeySettings.prevStandard == num34)
+				int indeksWlasnego = this.comboBoxGeneratory.Items.Count - 1;
+				if (KeySettings.prevStandard == indeksWlasnego)
 				{
 					this.UstawPolaGenerator(false);
 				}
 				this.UstawPolaDodatkowejKomendy();
-				string text = this.comboBoxGeneratory.SelectedItem.ToString();
-				if (text == "Philips RC-5")
+				string protokol = this.comboBoxGeneratory.SelectedItem.ToString();
+				if (protokol == "Philips RC-5")
 				{
 					this.trackBarZoom.Value = 266;
 					this.Struktura.Text = "S|S|1|A5M|C6M";
@@ -2498,7 +2498,7 @@ namespace RalleRo
 					this.T0b.Value = 880;
 					this.comboBoxNosna.SelectedIndex = 0;
 				}
-				else if (text == "Philips RC-6 (mode 0)")
+				else if (protokol == "Philips RC-6 (mode 0)")
 				{
 					this.trackBarZoom.Value = 268;
 					this.Struktura.Text = "S|1|E3M|889;888|A8M|C8M";
@@ -2511,7 +2511,7 @@ namespace RalleRo
 					this.Ex.Value = 0;
 					this.comboBoxNosna.SelectedIndex = 0;
 				}
-				else if (text == "Sony SIRC (12-bit)")
+				else if (protokol == "Sony SIRC (12-bit)")
 				{
 					this.trackBarZoom.Value = 266;
 					this.Struktura.Text = "S|C7L|A5L";
@@ -2523,7 +2523,7 @@ namespace RalleRo
 					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
-				else if (text == "Sony SIRC (15-bit)")
+				else if (protokol == "Sony SIRC (15-bit)")
 				{
 					this.trackBarZoom.Value = 257;
 					this.Struktura.Text = "S|C7L|A8L";
@@ -2535,7 +2535,7 @@ namespace RalleRo
 					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
-				else if (text == "Sony SIRC (20-bit)")
+				else if (protokol == "Sony SIRC (20-bit)")
 				{
 					this.trackBarZoom.Value = 245;
 					this.Struktura.Text = "S|C7L|A5L|E8L";
@@ -2547,7 +2547,7 @@ namespace RalleRo
 					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
-				else if (text == "Sharp")
+				else if (protokol == "Sharp")
 				{
 					this.trackBarZoom.Value = 267;
 					this.Struktura.Text = "A5L|C8L|1|0|0;40000|A5L|~C8L|0|1";
@@ -2559,7 +2559,7 @@ namespace RalleRo
 					this.T0b.Value = 680;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
-				else if (text == "RCA")
+				else if (protokol == "RCA")
 				{
 					this.trackBarZoom.Value = 220;
 					this.Struktura.Text = "S|A4M|C8M|~A4M|~C8M|0";
@@ -2571,7 +2571,7 @@ namespace RalleRo
 					this.T0b.Value = 1000;
 					this.comboBoxNosna.SelectedIndex = 10;
 				}
-				else if (text == "X-Sat / Mitsubishi")
+				else if (protokol == "X-Sat / Mitsubishi")
 				{
 					this.trackBarZoom.Value = 231;
 					this.Struktura.Text = "S|A8L|527;4000|C8L|0";
@@ -2583,7 +2583,7 @@ namespace RalleRo
 					this.T0b.Value = 474;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
-				else if (text == "JVC")
+				else if (protokol == "JVC")
 				{
 					this.trackBarZoom.Value = 231;
 					this.Struktura.Text = "S|A8L|C8L|0";
@@ -2595,9 +2595,9 @@ namespace RalleRo
 					this.T0b.Value = 524;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
-				else if (text == "NEC" || text == "NEC Extended")
+				else if (protokol == "NEC" || protokol == "NEC Extended")
 				{
-					if (text == "NEC Extended")
+					if (protokol == "NEC Extended")
 					{
 						this.trackBarZoom.Value = 193;
 						this.Struktura.Text = "S|A16L|C8L|~C8L|0";
