@@ -1606,13 +1606,7 @@ namespace RalleRo
 			int i = 0;
 			try
 			{
-				using (StreamWriter plik = File.CreateText(string.Concat(new string[]
-				{
-					KeySettings.commandsPath,
-					"\\Pilot_",
-					this.Kodowanie.ToString(),
-					"\\KeysNames.txt"
-				})))
+				using (StreamWriter plik = File.CreateText(KeySettings.commandsPath + "\\Pilot_" + this.Kodowanie.ToString() + "\\KeysNames.txt"))
 				{
 					while (i < 40)
 					{
@@ -1648,13 +1642,7 @@ namespace RalleRo
 			int i = 0;
 			try
 			{
-				using (StreamReader plik = File.OpenText(string.Concat(new string[]
-				{
-					KeySettings.commandsPath,
-					"\\Pilot_",
-					this.Kodowanie.ToString(),
-					"\\KeysNames.txt"
-				})))
+				using (StreamReader plik = File.OpenText(KeySettings.commandsPath + "\\Pilot_" + this.Kodowanie.ToString() + "\\KeysNames.txt"))
 				{
 					while (i < 40)
 					{
