@@ -64,7 +64,7 @@ namespace RalleRo
 			ushort dlugosc = 0;
 			Module1.uchwytNadajnika = Module1.OtworzNadajnik((short)((nrNadajnika > 20) ? nrNadajnika : 0), &dlugosc);
 			KeySettings.dlugoscRaportu = dlugosc;
-			Module1.nadajnikOtwarty = ((IntPtr)Module1.uchwytNadajnika != (IntPtr)(-1));
+			Module1.nadajnikOtwarty = (Module1.uchwytNadajnika != (void*)(-1));
 			this.AktualizacjaStatusu();
 			return Module1.nadajnikOtwarty;
 		}
@@ -134,15 +134,15 @@ namespace RalleRo
 		private void ZapiszRamke(string sciezka)
 		{
 			this.ramka[1] = this.PobierzNosna();
-			using (StreamWriter streamWriter = File.CreateText(sciezka))
+			using (StreamWriter plik = File.CreateText(sciezka))
 			{
 				for (int i = 0; i < 303; i++)
 				{
-					streamWriter.WriteLine(this.ramka[i]);
+					plik.WriteLine(this.ramka[i]);
 				}
-				streamWriter.WriteLine((int)this.numericUpDownWielokrotnosc.Value);
-				streamWriter.WriteLine((int)this.numericUpDownOdstep.Value);
-				streamWriter.WriteLine(this.PobierzNrNadajnika());
+				plik.WriteLine((int)this.numericUpDownWielokrotnosc.Value);
+				plik.WriteLine((int)this.numericUpDownOdstep.Value);
+				plik.WriteLine(this.PobierzNrNadajnika());
 			}
 		}
 

@@ -178,8 +178,8 @@ namespace RalleRo
 				KeySettings.dataRamka.Columns.Add(this.kolumna);
 				// Columns are: row number (read-only), level, and time, all UInt16, so grid edits
 				// outside 0 to 65535 raise DataError.
-				DataColumn dataColumn = this.kolumna = new DataColumn(Module1.GetLangText("irCzas"), Type.GetType("System.UInt16"));
-				dataColumn.ReadOnly = false;
+				this.kolumna = new DataColumn(Module1.GetLangText("irCzas"), Type.GetType("System.UInt16"));
+				this.kolumna.ReadOnly = false;
 				KeySettings.dataRamka.Columns.Add(this.kolumna);
 			}
 			catch (Exception)
@@ -194,8 +194,7 @@ namespace RalleRo
 			this.dataGridViewRamka.Columns[1].Width = 40;
 			this.dataGridViewRamka.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.dataGridViewRamka.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-			Color backColor = Color.Snow;
-			this.dataGridViewRamka.AlternatingRowsDefaultCellStyle.BackColor = backColor;
+			this.dataGridViewRamka.AlternatingRowsDefaultCellStyle.BackColor = Color.Snow;
 		}
 
 		public void UstawParametry(sbyte kodowanie, int keyNr)
@@ -1498,17 +1497,17 @@ namespace RalleRo
 
 		private unsafe void CloseHandles()
 		{
-			if ((IntPtr)Module1.uchwytNadajnika != (IntPtr)(-1))
+			if (Module1.uchwytNadajnika != (void*)(-1))
 			{
 				Module1.CloseHandle(Module1.uchwytNadajnika);
 				Module1.uchwytNadajnika = (void*)(-1);
 			}
-			if ((IntPtr)Module1.uchwytNadajnika2 != (IntPtr)(-1))
+			if (Module1.uchwytNadajnika2 != (void*)(-1))
 			{
 				Module1.CloseHandle(Module1.uchwytNadajnika2);
 				Module1.uchwytNadajnika2 = (void*)(-1);
 			}
-			if ((IntPtr)Module1.uchwytNadajnika3 != (IntPtr)(-1))
+			if (Module1.uchwytNadajnika3 != (void*)(-1))
 			{
 				Module1.CloseHandle(Module1.uchwytNadajnika3);
 				Module1.uchwytNadajnika3 = (void*)(-1);
@@ -1520,13 +1519,11 @@ namespace RalleRo
 			if (Module1.nadajnikOtwarty)
 			{
 				this.statusDevice.Text = Module1.GetLangText("urzadzeniePodlaczone");
-				Color foreColor = SystemColors.ControlText;
-				this.statusDevice.ForeColor = foreColor;
+				this.statusDevice.ForeColor = SystemColors.ControlText;
 				return;
 			}
 			this.statusDevice.Text = Module1.GetLangText("urzadzenieOdlaczone");
-			Color foreColor2 = Color.Red;
-			this.statusDevice.ForeColor = foreColor2;
+			this.statusDevice.ForeColor = Color.Red;
 		}
 
 		private void KeySettingsShown(object sender, EventArgs e)
@@ -1588,8 +1585,8 @@ namespace RalleRo
 			{
 				if (nr != 0)
 				{
-					string str = "T/2/" + (nr - 512).ToString();
-					MessageBox.Show(Module1.GetLangText("nieZnalezionoNadajnika").Replace("%s1", str), Module1.GetLangText("brakNadajnikaRalleRo").Replace("%s1", str), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					string nazwaNadajnika = "T/2/" + (nr - 512).ToString();
+					MessageBox.Show(Module1.GetLangText("nieZnalezionoNadajnika").Replace("%s1", nazwaNadajnika), Module1.GetLangText("brakNadajnikaRalleRo").Replace("%s1", nazwaNadajnika), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					this.FindTheHID(0);
 					this.comboBoxNrNadajnika.SelectedIndex = 0;
 					return;
@@ -1609,17 +1606,11 @@ namespace RalleRo
 			int i = 0;
 			try
 			{
-				using (StreamWriter streamWriter = File.CreateText(string.Concat(new string[]
-				{
-					KeySettings.commandsPath,
-					"\\Pilot_",
-					this.Kodowanie.ToString(),
-					"\\KeysNames.txt"
-				})))
+				using (StreamWriter plik = File.CreateText(KeySettings.commandsPath + "\\Pilot_" + this.Kodowanie.ToString() + "\\KeysNames.txt"))
 				{
 					while (i < 40)
 					{
-						streamWriter.WriteLine(this.NazwyKlawiszy[i]);
+						plik.WriteLine(this.NazwyKlawiszy[i]);
 						i++;
 					}
 				}
@@ -1631,11 +1622,11 @@ namespace RalleRo
 			}
 			try
 			{
-				using (StreamWriter streamWriter2 = File.CreateText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
+				using (StreamWriter plik = File.CreateText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
 				{
 					while (i < 50)
 					{
-						streamWriter2.WriteLine(this.NazwyKlawiszy[i]);
+						plik.WriteLine(this.NazwyKlawiszy[i]);
 						i++;
 					}
 				}
@@ -1651,19 +1642,13 @@ namespace RalleRo
 			int i = 0;
 			try
 			{
-				using (StreamReader streamReader = File.OpenText(string.Concat(new string[]
-				{
-					KeySettings.commandsPath,
-					"\\Pilot_",
-					this.Kodowanie.ToString(),
-					"\\KeysNames.txt"
-				})))
+				using (StreamReader plik = File.OpenText(KeySettings.commandsPath + "\\Pilot_" + this.Kodowanie.ToString() + "\\KeysNames.txt"))
 				{
 					while (i < 40)
 					{
 						// ReadLine returns null past the end of a short file, so missing names
 						// become null.
-						this.NazwyKlawiszy[i] = streamReader.ReadLine();
+						this.NazwyKlawiszy[i] = plik.ReadLine();
 						i++;
 					}
 				}
@@ -1677,11 +1662,11 @@ namespace RalleRo
 			}
 			try
 			{
-				using (StreamReader streamReader2 = File.OpenText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
+				using (StreamReader plik = File.OpenText(KeySettings.commandsPath + "\\Global\\KeysNamesGlobal.txt"))
 				{
 					while (i < 50)
 					{
-						this.NazwyKlawiszy[i] = streamReader2.ReadLine();
+						this.NazwyKlawiszy[i] = plik.ReadLine();
 						i++;
 					}
 				}
@@ -1738,24 +1723,19 @@ namespace RalleRo
 		{
 			// A list entry of 0 kHz or less keeps the default byte 221. The selected item must
 			// parse as a number once " kHz" is stripped, or Convert throws.
-			uint num = 0u;
-			uint num2 = 1u;
-			uint num3 = 1000u;
-			uint num4 = 2u;
-			uint num5 = 16000000u;
-			ushort result = 221;
-			if (Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) > num)
+			ushort dzielnik = 221;
+			if (Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) > 0u)
 			{
 				// Divisor is computed as 16000000 / (2 * kHz * 1000) - 1, rounded half away from
 				// zero; at 36 kHz that is 16000000 / 72000 - 1 = 221.2, giving 221. Results above
 				// 255 fall back to 221.
-				result = (ushort)Math.Round((double)num5 / (double)(num4 * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * num3) - (double)num2, 0, MidpointRounding.AwayFromZero);
-				if (result > 255)
+				dzielnik = (ushort)Math.Round(16000000.0 / (2u * Convert.ToUInt32(this.comboBoxNosna.SelectedItem.ToString().Replace(" kHz", "")) * 1000u) - 1.0, 0, MidpointRounding.AwayFromZero);
+				if (dzielnik > 255)
 				{
 					return 221;
 				}
 			}
-			return result;
+			return dzielnik;
 		}
 
 		/// <summary>
@@ -1764,21 +1744,14 @@ namespace RalleRo
 		/// </summary>
 		private void UstawNosna(ushort nosna255)
 		{
-			uint num = 1u;
-			uint num2 = 1000u;
-			uint num3 = 2u;
-			uint num4 = 16000000u;
-			double num5 = 0.0;
+			double czestotliwosc = 0.0;
 			this.comboBoxNosna.SelectedIndex = 0;
 			for (int i = 0; i < this.comboBoxNosna.Items.Count; i++)
 			{
-				num5 = (double)Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
-				double num6 = (double)num;
-				double num7 = (double)num2;
-				double num8 = (double)num3 * num5 * num7;
-				double num9 = Math.Round((double)num4 / num8 - num6, 0, MidpointRounding.AwayFromZero);
+				czestotliwosc = Convert.ToUInt32(this.comboBoxNosna.Items[i].ToString().Replace(" kHz", ""));
+				double dzielnik = Math.Round(16000000.0 / (2.0 * czestotliwosc * 1000.0) - 1.0, 0, MidpointRounding.AwayFromZero);
 				// No break, so if two entries round to the same divisor the later one wins.
-				if ((double)nosna255 == num9)
+				if (nosna255 == dzielnik)
 				{
 					this.comboBoxNosna.SelectedIndex = i;
 				}
@@ -1872,16 +1845,16 @@ namespace RalleRo
 		{
 			// Bit 8 asks the device to clear its buffer after reading, and bit 16 turns on frame
 			// detection. Both are sent in the same command byte as ButtonOdbierzDane uses.
-			sbyte b = 0;
+			sbyte komenda = 0;
 			if (this.checkBoxCleanUC.Checked)
 			{
-				b += 8;
+				komenda += 8;
 			}
 			if (this.checkBoxDetekcjaRamki.Checked)
 			{
-				b += 16;
+				komenda += 16;
 			}
-			this.ReadAndWriteToDevice(b);
+			this.ReadAndWriteToDevice(komenda);
 			this.WypiszRamke();
 			this.RysujWykres();
 		}
@@ -1889,12 +1862,12 @@ namespace RalleRo
 		private void buttonZerujBuforWuC_Click(object sender, EventArgs e)
 		{
 			// This button always clears; "Zeruj automatycznie" is about the receive button.
-			sbyte b = 8;
+			sbyte komenda = 8;
 			if (this.checkBoxDetekcjaRamki.Checked)
 			{
-				b += 16;
+				komenda += 16;
 			}
-			this.WriteToDevice(b);
+			this.WriteToDevice(komenda);
 		}
 
 		private void buttonWyslijRamke_Click(object sender, EventArgs e)
@@ -1905,21 +1878,17 @@ namespace RalleRo
 		private void buttonZastosuj_Click(object sender, EventArgs e)
 		{
 			// With coding 0, nothing is saved; only the hotkey text is refreshed.
-			short num = this.Kodowanie;
-			if (num != 0)
+			if (this.Kodowanie != 0)
 			{
-				int keyNr = this.KeyNr;
 				// Keys 40 to 45 are stored in the Global folder. All other key numbers, including
 				// 46 to 49, go into the folder of the current remote.
-				if (keyNr < 40 || keyNr >= 46)
+				if (this.KeyNr < 40 || this.KeyNr >= 46)
 				{
-					int num2 = this.KeyNr;
-					this.ZapiszRamke(KeySettings.commandsPath + "\\Pilot_" + num.ToString() + "\\key" + num2.ToString() + ".fir");
+					this.ZapiszRamke(KeySettings.commandsPath + "\\Pilot_" + this.Kodowanie.ToString() + "\\key" + this.KeyNr.ToString() + ".fir");
 				}
 				else
 				{
-					int num2 = this.KeyNr;
-					this.ZapiszRamke(KeySettings.commandsPath + "\\Global\\key" + num2.ToString() + ".fir");
+					this.ZapiszRamke(KeySettings.commandsPath + "\\Global\\key" + this.KeyNr.ToString() + ".fir");
 				}
 				// KeyNr indexes the 50-slot name array, so it must be in the range 0 to 49.
 				this.NazwyKlawiszy[this.KeyNr] = this.textBoxKeyName.Text;
@@ -1930,8 +1899,8 @@ namespace RalleRo
 
 		private void WypiszDlugoscRamki()
 		{
-			float num = (float)this.DlugoscRamki() / 1000f;
-			this.dodajTekst(Module1.GetLangText("dlugosc") + ": " + num.ToString("0.00") + " " + Module1.GetLangText("labelMs") + " ");
+			float milisekundy = (float)this.DlugoscRamki() / 1000f;
+			this.dodajTekst(Module1.GetLangText("dlugosc") + ": " + milisekundy.ToString("0.00") + " " + Module1.GetLangText("labelMs") + " ");
 		}
 
 		private void dataGridViewRamka_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -1975,35 +1944,35 @@ namespace RalleRo
 
 		private void WyswietlWcisniety(KeyEventArgs e)
 		{
-			string str = "";
+			string skrot = "";
 			// LastKeys packs the Keys code in the low 16 bits, plus 0x40000 for Shift, 0x20000 for
 			// Ctrl and 0x10000 for Alt. For example, Ctrl+F5 is 0x20000 | 0x74 = 0x20074.
 			KeySettings.LastKeys = 0u;
 			if (e.Shift)
 			{
-				str = "Shift + ";
+				skrot = "Shift + ";
 				KeySettings.LastKeys |= 262144u;
 			}
 			if (e.Control)
 			{
-				str += "Ctrl + ";
+				skrot += "Ctrl + ";
 				KeySettings.LastKeys |= 131072u;
 			}
 			if (e.Alt)
 			{
-				str += "Alt + ";
+				skrot += "Alt + ";
 				KeySettings.LastKeys |= 65536u;
 			}
 			KeySettings.LastKeys = (Convert.ToUInt32(e.KeyCode) | KeySettings.LastKeys);
-			string text = Convert.ToString(e.KeyCode);
+			string nazwaKlawisza = Convert.ToString(e.KeyCode);
 			// A bare modifier key adds no key name, so the text stays at a trailing "Ctrl + "
 			// until a real key is pressed.
-			if (text != "ShiftKey" && text != "ControlKey" && text != "AltKey" && text != "Menu")
+			if (nazwaKlawisza != "ShiftKey" && nazwaKlawisza != "ControlKey" && nazwaKlawisza != "AltKey" && nazwaKlawisza != "Menu")
 			{
-				str += Convert.ToString(e.KeyCode);
+				skrot += Convert.ToString(e.KeyCode);
 			}
 			this.dodajTekstEnter(KeySettings.LastKeys.ToString("X"));
-			this.textBoxKey.Text = str;
+			this.textBoxKey.Text = skrot;
 		}
 
 		internal static string DekodujSkrot(uint k)
@@ -2012,23 +1981,23 @@ namespace RalleRo
 			{
 				return Module1.GetLangText("brak");
 			}
-			string text = "";
+			string skrot = "";
 			if ((k & 262144u) != 0u)
 			{
-				text += "Shift + ";
+				skrot += "Shift + ";
 			}
 			if ((k & 131072u) != 0u)
 			{
-				text += "Ctrl + ";
+				skrot += "Ctrl + ";
 			}
 			if ((k & 65536u) != 0u)
 			{
-				text += "Alt + ";
+				skrot += "Alt + ";
 			}
-			string text2 = Convert.ToString((Keys)(k & 65535u));
-			if (text2 != "ShiftKey" && text2 != "ControlKey" && text2 != "AltKey" && text2 != "Menu")
+			string nazwaKlawisza = Convert.ToString((Keys)(k & 65535u));
+			if (nazwaKlawisza != "ShiftKey" && nazwaKlawisza != "ControlKey" && nazwaKlawisza != "AltKey" && nazwaKlawisza != "Menu")
 			{
-				return text + Convert.ToString(text2);
+				return skrot + nazwaKlawisza;
 			}
 			// A stored modifier-only code decodes as "none" and also clears LastKeys.
 			KeySettings.LastKeys = 0u;
@@ -2046,8 +2015,8 @@ namespace RalleRo
 			// 18 Menu) is discarded. This leaves a modifier-only shortcut impossible to store.
 			if ((KeySettings.LastKeys & 4294901760u) != 0u)
 			{
-				uint num = KeySettings.LastKeys & 65535u;
-				if (num >= 16u && num <= 18u)
+				uint klawisz = KeySettings.LastKeys & 65535u;
+				if (klawisz >= 16u && klawisz <= 18u)
 				{
 					this.textBoxKey.Text = Module1.GetLangText("brak");
 					KeySettings.LastKeys = 0u;
@@ -2085,12 +2054,12 @@ namespace RalleRo
 			}
 			this.comboBoxMacro.Items.Clear();
 			string[] files = Directory.GetFiles(KeySettings.commandsPath + "\\Macro", "*.irm", SearchOption.AllDirectories);
-			int num = files.GetLength(0);
-			if (num <= 0)
+			int liczbaPlikow = files.GetLength(0);
+			if (liczbaPlikow <= 0)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < liczbaPlikow; i++)
 			{
 				// Items keep any subfolder path relative to the Macro folder, so
 				// UstawAktualneMakro must be given the same relative form.
@@ -2145,8 +2114,8 @@ namespace RalleRo
 
 		public void LadujDymki()
 		{
-			ToolTip toolTip2 = this.tt = new ToolTip();
-			toolTip2.AutoPopDelay = 10000;
+			this.tt = new ToolTip();
+			this.tt.AutoPopDelay = 10000;
 			this.tt.InitialDelay = 1000;
 			this.tt.ReshowDelay = 1000;
 			this.tt.ShowAlways = true;
@@ -2187,14 +2156,12 @@ namespace RalleRo
 
 		private void panelIndividualColorKeys_Click(object sender, EventArgs e)
 		{
-			Color backColor = this.panelIndividualColorKeys.BackColor;
-			this.colorDialog.Color = backColor;
+			this.colorDialog.Color = this.panelIndividualColorKeys.BackColor;
 			try
 			{
 				if (this.colorDialog.ShowDialog() == DialogResult.OK)
 				{
-					Color backColor2 = this.colorDialog.Color;
-					this.panelIndividualColorKeys.BackColor = backColor2;
+					this.panelIndividualColorKeys.BackColor = this.colorDialog.Color;
 				}
 			}
 			catch (Exception)
@@ -2222,10 +2189,10 @@ namespace RalleRo
 
 		private void WyliczNadajniki()
 		{
-			string a = "";
+			string wybrany = "";
 			if (this.comboBoxNrNadajnika.Items.Count != 0)
 			{
-				a = this.comboBoxNrNadajnika.SelectedItem.ToString();
+				wybrany = this.comboBoxNrNadajnika.SelectedItem.ToString();
 			}
 			this.ListaNadajnikow.Clear();
 			this.FindTheHIDAll();
@@ -2234,7 +2201,7 @@ namespace RalleRo
 			// Compares against a fixed word rather than the localized label used by
 			// WypelnijListeNadajnikow, so the "all" selection is usually lost, and index 0 is
 			// chosen instead.
-			if (a == "wszystkie")
+			if (wybrany == "wszystkie")
 			{
 				this.comboBoxNrNadajnika.SelectedIndex = 1;
 				return;
@@ -2254,8 +2221,8 @@ namespace RalleRo
 				{
 					object current = enumerator.Current;
 					// Entries are device numbers with the 512 offset removed for display.
-					int num = (int)((ushort)Convert.ToInt16(current)) - 512;
-					string item = "T/2/" + num.ToString();
+					int numer = (ushort)Convert.ToInt16(current) - 512;
+					string item = "T/2/" + numer.ToString();
 					this.comboBoxNrNadajnika.Items.Add(item);
 				}
 				while (enumerator.MoveNext());
@@ -2265,31 +2232,27 @@ namespace RalleRo
 
 		private void Adr_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.Adr.Value;
-			this.AdrDec.Value = value;
+			this.AdrDec.Value = this.Adr.Value;
 			this.Generuj();
 		}
 
 		private void Cmd_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.Cmd.Value;
-			this.CmdDec.Value = value;
+			this.CmdDec.Value = this.Cmd.Value;
 			this.Generuj();
 		}
 
 		private void AdrDec_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.AdrDec.Value;
 			// Setting Adr raises Adr_ValueChanged, which regenerates the frame. The hex and
 			// decimal pair update each other, and this stops because NumericUpDown raises no event
 			// when the value is unchanged.
-			this.Adr.Value = value;
+			this.Adr.Value = this.AdrDec.Value;
 		}
 
 		private void CmdDec_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.CmdDec.Value;
-			this.Cmd.Value = value;
+			this.Cmd.Value = this.CmdDec.Value;
 		}
 
 		private void buttonGeneruj_Click(object sender, EventArgs e)
@@ -2381,38 +2344,38 @@ namespace RalleRo
 		{
 			try
 			{
-				int num = 0;
-				string[] array = this.Struktura.Text.Split(new char[]
+				int maksimum = 0;
+				string[] pola = this.Struktura.Text.Split(new char[]
 				{
 					'|'
 				});
 				string pattern = "([ACE]{1})(\\d+)";
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < pola.Length; i++)
 				{
-					if (Regex.IsMatch(array[i], pattern))
+					if (Regex.IsMatch(pola[i], pattern))
 					{
-						string text = Regex.Match(array[i], pattern).ToString();
-						char c = text[0];
-						text = text.Remove(0, 1);
-						int num2 = Convert.ToInt32(text);
+						string pole = Regex.Match(pola[i], pattern).ToString();
+						char litera = pole[0];
+						pole = pole.Remove(0, 1);
+						int bity = Convert.ToInt32(pole);
 						// Each A/C/E field with a bit width n caps its controls at 2^n - 1; for
 						// example A5 gives a maximum of 31. A width of 31 or more overflows the
 						// int shift.
-						num = (1 << num2) - 1;
-						if (c == 'A')
+						maksimum = (1 << bity) - 1;
+						if (litera == 'A')
 						{
-							this.Adr.Maximum = (decimal)num;
-							this.AdrDec.Maximum = (decimal)num;
+							this.Adr.Maximum = maksimum;
+							this.AdrDec.Maximum = maksimum;
 						}
-						else if (c == 'C')
+						else if (litera == 'C')
 						{
-							this.Cmd.Maximum = (decimal)num;
-							this.CmdDec.Maximum = (decimal)num;
+							this.Cmd.Maximum = maksimum;
+							this.CmdDec.Maximum = maksimum;
 						}
-						else if (c == 'E')
+						else if (litera == 'E')
 						{
-							this.Ex.Maximum = (decimal)num;
-							this.ExDec.Maximum = (decimal)num;
+							this.Ex.Maximum = maksimum;
+							this.ExDec.Maximum = maksimum;
 						}
 					}
 				}
@@ -2446,12 +2409,12 @@ namespace RalleRo
 
 		public void UstawPolaDodatkowejKomendy()
 		{
-			int num = this.comboBoxGeneratory.Items.Count - 1;
+			int indeksWlasnego = this.comboBoxGeneratory.Items.Count - 1;
 			bool enabled;
 			// Compares references against the literal, so this relies on the combo item being the
 			// same interned string constant. The extra-command fields are enabled only for the
 			// custom entry (last index) or SIRC 20-bit.
-			if (this.comboBoxGeneratory.SelectedIndex != num && this.comboBoxGeneratory.SelectedItem != (object)"Sony SIRC (20-bit)")
+			if (this.comboBoxGeneratory.SelectedIndex != indeksWlasnego && this.comboBoxGeneratory.SelectedItem != (object)"Sony SIRC (20-bit)")
 			{
 				enabled = false;
 			}
@@ -2468,8 +2431,8 @@ namespace RalleRo
 
 		private void Struktura_Click(object sender, EventArgs e)
 		{
-			int num = this.comboBoxGeneratory.Items.Count - 1;
-			if (KeySettings.prevStandard == num)
+			int indeksWlasnego = this.comboBoxGeneratory.Items.Count - 1;
+			if (KeySettings.prevStandard == indeksWlasnego)
 			{
 				StrukturaGeneratora strukturaGeneratora = new StrukturaGeneratora();
 				strukturaGeneratora.Text = Module1.GetLangText("StrukturaGeneratoraText");
@@ -2498,164 +2461,131 @@ namespace RalleRo
 
 		private void ZmienGenerator([MarshalAs(UnmanagedType.U1)] bool sprawdzPoprzedni, [MarshalAs(UnmanagedType.U1)] bool generujRamkePoZmianie)
 		{
-			int num = 888;
-			int num2 = 889;
-			int num3 = 880;
-			int num4 = 2667;
-			int num5 = 445;
-			int num6 = 444;
-			int num7 = 443;
-			int num8 = 0;
-			int num9 = 2401;
-			int num10 = 600;
-			int num11 = 1201;
-			int num12 = 599;
-			int num13 = 321;
-			int num14 = 1678;
-			int num15 = 680;
-			int num16 = 4001;
-			int num17 = 4000;
-			int num18 = 501;
-			int num19 = 1998;
-			int num20 = 1000;
-			int num21 = 8001;
-			int num22 = 527;
-			int num23 = 1472;
-			int num24 = 474;
-			int num25 = 8401;
-			int num26 = 4200;
-			int num27 = 1572;
-			int num28 = 524;
-			int num29 = 9001;
-			int num30 = 4500;
-			int num31 = 561;
-			int num32 = 1690;
-			int num33 = 560;
 			// With sprawdzPoprzedni set, reselecting the same protocol does nothing.
 			if (!sprawdzPoprzedni || KeySettings.prevStandard != this.comboBoxGeneratory.SelectedIndex)
 			{
 				// lockGeneruj suppresses Generuj while many timing fields are set, since each
 				// ValueChanged would otherwise regenerate the frame once per field.
 				KeySettings.lockGeneruj = true;
-				int num34 = this.comboBoxGeneratory.Items.Count - 1;
-				if (KeySettings.prevStandard == num34)
+				int indeksWlasnego = this.comboBoxGeneratory.Items.Count - 1;
+				if (KeySettings.prevStandard == indeksWlasnego)
 				{
 					this.UstawPolaGenerator(false);
 				}
 				this.UstawPolaDodatkowejKomendy();
-				string text = this.comboBoxGeneratory.SelectedItem.ToString();
-				if (text == "Philips RC-5")
+				string protokol = this.comboBoxGeneratory.SelectedItem.ToString();
+				if (protokol == "Philips RC-5")
 				{
 					this.trackBarZoom.Value = 266;
 					this.Struktura.Text = "S|S|1|A5M|C6M";
-					this.StartA.Value = num;
-					this.StartB.Value = num2;
-					this.T1a.Value = num;
-					this.T1b.Value = num2;
-					this.T0a.Value = num2;
-					this.T0b.Value = num3;
+					this.StartA.Value = 888;
+					this.StartB.Value = 889;
+					this.T1a.Value = 888;
+					this.T1b.Value = 889;
+					this.T0a.Value = 889;
+					this.T0b.Value = 880;
 					this.comboBoxNosna.SelectedIndex = 0;
 				}
-				else if (text == "Philips RC-6 (mode 0)")
+				else if (protokol == "Philips RC-6 (mode 0)")
 				{
 					this.trackBarZoom.Value = 268;
 					this.Struktura.Text = "S|1|E3M|889;888|A8M|C8M";
-					this.StartA.Value = num4;
-					this.StartB.Value = num;
-					this.T1a.Value = num5;
-					this.T1b.Value = num6;
-					this.T0a.Value = num6;
-					this.T0b.Value = num7;
-					this.Ex.Value = num8;
+					this.StartA.Value = 2667;
+					this.StartB.Value = 888;
+					this.T1a.Value = 445;
+					this.T1b.Value = 444;
+					this.T0a.Value = 444;
+					this.T0b.Value = 443;
+					this.Ex.Value = 0;
 					this.comboBoxNosna.SelectedIndex = 0;
 				}
-				else if (text == "Sony SIRC (12-bit)")
+				else if (protokol == "Sony SIRC (12-bit)")
 				{
 					this.trackBarZoom.Value = 266;
 					this.Struktura.Text = "S|C7L|A5L";
-					this.StartA.Value = num9;
-					this.StartB.Value = num10;
-					this.T1a.Value = num11;
-					this.T1b.Value = num10;
-					this.T0a.Value = num12;
-					this.T0b.Value = num10;
+					this.StartA.Value = 2401;
+					this.StartB.Value = 600;
+					this.T1a.Value = 1201;
+					this.T1b.Value = 600;
+					this.T0a.Value = 599;
+					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
-				else if (text == "Sony SIRC (15-bit)")
+				else if (protokol == "Sony SIRC (15-bit)")
 				{
 					this.trackBarZoom.Value = 257;
 					this.Struktura.Text = "S|C7L|A8L";
-					this.StartA.Value = num9;
-					this.StartB.Value = num10;
-					this.T1a.Value = num11;
-					this.T1b.Value = num10;
-					this.T0a.Value = num12;
-					this.T0b.Value = num10;
+					this.StartA.Value = 2401;
+					this.StartB.Value = 600;
+					this.T1a.Value = 1201;
+					this.T1b.Value = 600;
+					this.T0a.Value = 599;
+					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
-				else if (text == "Sony SIRC (20-bit)")
+				else if (protokol == "Sony SIRC (20-bit)")
 				{
 					this.trackBarZoom.Value = 245;
 					this.Struktura.Text = "S|C7L|A5L|E8L";
-					this.StartA.Value = num9;
-					this.StartB.Value = num10;
-					this.T1a.Value = num11;
-					this.T1b.Value = num10;
-					this.T0a.Value = num12;
-					this.T0b.Value = num10;
+					this.StartA.Value = 2401;
+					this.StartB.Value = 600;
+					this.T1a.Value = 1201;
+					this.T1b.Value = 600;
+					this.T0a.Value = 599;
+					this.T0b.Value = 600;
 					this.comboBoxNosna.SelectedIndex = 2;
 				}
-				else if (text == "Sharp")
+				else if (protokol == "Sharp")
 				{
 					this.trackBarZoom.Value = 267;
 					this.Struktura.Text = "A5L|C8L|1|0|0;40000|A5L|~C8L|0|1";
-					this.StartA.Value = num8;
-					this.StartB.Value = num8;
-					this.T1a.Value = num13;
-					this.T1b.Value = num14;
-					this.T0a.Value = num13;
-					this.T0b.Value = num15;
+					this.StartA.Value = 0;
+					this.StartB.Value = 0;
+					this.T1a.Value = 321;
+					this.T1b.Value = 1678;
+					this.T0a.Value = 321;
+					this.T0b.Value = 680;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
-				else if (text == "RCA")
+				else if (protokol == "RCA")
 				{
 					this.trackBarZoom.Value = 220;
 					this.Struktura.Text = "S|A4M|C8M|~A4M|~C8M|0";
-					this.StartA.Value = num16;
-					this.StartB.Value = num17;
-					this.T1a.Value = num18;
-					this.T1b.Value = num19;
-					this.T0a.Value = num18;
-					this.T0b.Value = num20;
+					this.StartA.Value = 4001;
+					this.StartB.Value = 4000;
+					this.T1a.Value = 501;
+					this.T1b.Value = 1998;
+					this.T0a.Value = 501;
+					this.T0b.Value = 1000;
 					this.comboBoxNosna.SelectedIndex = 10;
 				}
-				else if (text == "X-Sat / Mitsubishi")
+				else if (protokol == "X-Sat / Mitsubishi")
 				{
 					this.trackBarZoom.Value = 231;
 					this.Struktura.Text = "S|A8L|527;4000|C8L|0";
-					this.StartA.Value = num21;
-					this.StartB.Value = num17;
-					this.T1a.Value = num22;
-					this.T1b.Value = num23;
-					this.T0a.Value = num22;
-					this.T0b.Value = num24;
+					this.StartA.Value = 8001;
+					this.StartB.Value = 4000;
+					this.T1a.Value = 527;
+					this.T1b.Value = 1472;
+					this.T0a.Value = 527;
+					this.T0b.Value = 474;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
-				else if (text == "JVC")
+				else if (protokol == "JVC")
 				{
 					this.trackBarZoom.Value = 231;
 					this.Struktura.Text = "S|A8L|C8L|0";
-					this.StartA.Value = num25;
-					this.StartB.Value = num26;
-					this.T1a.Value = num22;
-					this.T1b.Value = num27;
-					this.T0a.Value = num22;
-					this.T0b.Value = num28;
+					this.StartA.Value = 8401;
+					this.StartB.Value = 4200;
+					this.T1a.Value = 527;
+					this.T1b.Value = 1572;
+					this.T0a.Value = 527;
+					this.T0b.Value = 524;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
-				else if (text == "NEC" || text == "NEC Extended")
+				else if (protokol == "NEC" || protokol == "NEC Extended")
 				{
-					if (text == "NEC Extended")
+					if (protokol == "NEC Extended")
 					{
 						this.trackBarZoom.Value = 193;
 						this.Struktura.Text = "S|A16L|C8L|~C8L|0";
@@ -2665,12 +2595,12 @@ namespace RalleRo
 						this.trackBarZoom.Value = 205;
 						this.Struktura.Text = "S|A8L|~A8L|C8L|~C8L|0";
 					}
-					this.StartA.Value = num29;
-					this.StartB.Value = num30;
-					this.T1a.Value = num31;
-					this.T1b.Value = num32;
-					this.T0a.Value = num31;
-					this.T0b.Value = num33;
+					this.StartA.Value = 9001;
+					this.StartB.Value = 4500;
+					this.T1a.Value = 561;
+					this.T1b.Value = 1690;
+					this.T0a.Value = 561;
+					this.T0b.Value = 560;
 					this.comboBoxNosna.SelectedIndex = 1;
 				}
 				else
@@ -2690,15 +2620,13 @@ namespace RalleRo
 
 		private void Ex_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.Ex.Value;
-			this.ExDec.Value = value;
+			this.ExDec.Value = this.Ex.Value;
 			this.Generuj();
 		}
 
 		private void ExDec_ValueChanged(object sender, EventArgs e)
 		{
-			decimal value = this.ExDec.Value;
-			this.Ex.Value = value;
+			this.Ex.Value = this.ExDec.Value;
 		}
 
 		[HandleProcessCorruptedStateExceptions]
