@@ -554,8 +554,8 @@ namespace RalleRo
 				}//if(button_winampOn.Enabled == true)
 									
 				//dla zmiennej c o wartosci 0, zmienia kolor klawsza STOP:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 1
-					&& Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 3
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 1
+					&& Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 3
 					&& button_stop.UseVisualStyleBackColor)
 				{
 					//Gdy UseVisualStyleBackColor=true, nastepnie jesli koloruje sie na nowy
@@ -566,8 +566,8 @@ namespace RalleRo
                     // records whether a button is highlighted.
                     ZmianaKoloruKlawisza(0, true, kolor);	
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 1
-					|| Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 3)
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 1
+					|| Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 3)
 				{
 					// Going back to normal resets BackColor to Control and turns visual styles on
 					// again, which restores the themed look.
@@ -579,14 +579,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 1, zmienia kolor klawisza PLAY:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 1 && button_play.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 1 && button_play.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(1, true, kolor);	
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 1
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 1
 					&& !button_play.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -594,14 +594,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 2, zmienia kolor klawisza PAUSE:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 3 && button_pause.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 3 && button_pause.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(2, true, kolor); //2
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 3
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 3
 					&& !button_pause.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -609,14 +609,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 13, zmienia kolor klawisza RANDOM:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_SHUFFLE) == 1 && button_random.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_GET_SHUFFLE) == 1 && button_random.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(13, true, kolor); //13
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_SHUFFLE) != 1
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_GET_SHUFFLE) != 1
 					&& !button_random.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -624,14 +624,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 12, zmienia kolor klawisza REPEAT:
-				if(Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_REPEAT) == 1 && button_repeat.UseVisualStyleBackColor )
+				if(Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_GET_REPEAT) == 1 && button_repeat.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(12, true, kolor); //12
 				}
-                else if (Module1.SendMessageW(Module1.uchwytWinampa, WM_USER, (uint)0, IPC_GET_REPEAT) != 1
+                else if (Module1.SendMessageW(Module1.uchwytWinampa, WM_USER, 0, IPC_GET_REPEAT) != 1
 					&& !button_repeat.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
