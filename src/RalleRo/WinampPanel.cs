@@ -25,7 +25,7 @@ namespace RalleRo
 		private const uint IPC_PLAY_BUTTON = 40045;
 		private const uint IPC_PAUSE_BUTTON = 40046;
 		private const uint IPC_STOP_BUTTON = 40047;
-		private const uint IPC_NEXTT_BUTTON = 40048;
+		private const uint IPC_NEXT_BUTTON = 40048;
 		private const uint IPC_VOLUME_UP = 40058;
 		private const uint IPC_VOLUME_DOWN = 40059;
 		private const uint IPC_RWD_BUTTON = 40144;
@@ -879,7 +879,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_NEXTT_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_NEXT_BUTTON,1);
 				UstawAktualnieOdtwarzany();
 			}
 		}
@@ -937,18 +937,19 @@ namespace RalleRo
 				// restores the stored size.
 				if(Math.Abs(this.Size.Width - rozmiarOkna.Width) >= 5 || Math.Abs(this.Size.Height - rozmiarOkna.Height) >= 3)
 				{
-					int temp = 0;//- zmienna 'temp' zawiera przesuniecie lewej krawedzi przyclisków
-					int temp1= 0;//- zmienna 'temp1' zawiera przesuniecie gornej krawedzi przyclisków
+					int poczatekRzedu = 0;//- indeks pierwszego klawisza w rzędzie
+					int przesuniecieY= 0;//- przesuniecie gornej krawedzi przyclisków
 
 					// Integer division rounds toward zero, so the window grows in whole steps of 5
-					// px across and 3 px down. Example: widening by 13 px gives tmpX = 2, so each
-					// of the five columns gets 2 px wider and rozmiarOkna.Width grows by 10. The 3
-					// leftover px are dropped and ResizeEnd snaps the window back to rozmiarOkna.
-					int tmpX = (this.Size.Width - rozmiarOkna.Width)/5;
-					int tmpY = (this.Size.Height - rozmiarOkna.Height)/3;
+					// px across and 3 px down. Example: widening by 13 px gives przyrostX = 2, so
+					// each of the five columns gets 2 px wider and rozmiarOkna.Width grows by 10.
+					// The 3 leftover px are dropped and ResizeEnd snaps the window back to
+					// rozmiarOkna.
+					int przyrostX = (this.Size.Width - rozmiarOkna.Width)/5;
+					int przyrostY = (this.Size.Height - rozmiarOkna.Height)/3;
 
-					rozmiarOkna = new Size(rozmiarOkna.Width + tmpX*5,
-						rozmiarOkna.Height + tmpY*3);
+					rozmiarOkna = new Size(rozmiarOkna.Width + przyrostX*5,
+						rozmiarOkna.Height + przyrostY*3);
 
 					for(int j=0; j<3; j++)          //przechodzi po wierszach
 					{
@@ -958,19 +959,19 @@ namespace RalleRo
 						{
 							// keys[] is read as three rows of five buttons, index = row*5 +
 							// column, so the order set in InicjalizacjaKlawiszy must match the
-							// on-screen grid. Each button grows by tmpX/tmpY and moves right by
-							// the growth of the buttons to its left (n) and down by the growth of
-							// the rows above (temp1).
-							keys[x+temp].Size = new Size(keys[x+temp].Size.Width+tmpX,
-													keys[x+temp].Size.Height+tmpY);
-							keys[x+temp].Location = new Point(keys[x+temp].Location.X + n,
-													keys[x+temp].Location.Y + temp1);
-							n += tmpX;
+							// on-screen grid. Each button grows by przyrostX/przyrostY and moves
+							// right by the growth of the buttons to its left (n) and down by the
+							// growth of the rows above (przesuniecieY).
+							keys[x+poczatekRzedu].Size = new Size(keys[x+poczatekRzedu].Size.Width+przyrostX,
+													keys[x+poczatekRzedu].Size.Height+przyrostY);
+							keys[x+poczatekRzedu].Location = new Point(keys[x+poczatekRzedu].Location.X + n,
+													keys[x+poczatekRzedu].Location.Y + przesuniecieY);
+							n += przyrostX;
 						}
-						temp1 += tmpY;
-						// After the inner loop x is 5, so temp moves to the first index of the
-						// next row: 0, 5, 10.
-						temp += (int)x;
+						przesuniecieY += przyrostY;
+						// After the inner loop x is 5, so poczatekRzedu moves to the first index of
+						// the next row: 0, 5, 10.
+						poczatekRzedu += (int)x;
 					}
 
 					//Wyłączanie etykiet przycisków, gdy rozmiar okna okna jest mały:
@@ -1078,10 +1079,10 @@ namespace RalleRo
 		#endregion
 
 		#region Umieszczanie panelu wyświetlania tytułu utworu
-        private void TytulMiejsce(bool miej)
+        private void TytulMiejsce(bool wyswietl)
         {
             int przesuniecie;
-            if (miej)
+            if (wyswietl)
             {
                 this.labelOdtwarzane.Visible = true;
                 przesuniecie = 40;
