@@ -469,7 +469,6 @@ namespace RalleRo
 		private void InicjalizacjaKursorow()
 		{
 			string curFileName;
-			Exception error = null;
 			liczbaKursorow = 0;
 
 			// Cursor files must be numbered cursor_0, cursor_1, … with no gaps; the first missing
@@ -492,9 +491,8 @@ namespace RalleRo
 				{
 					// A file that fails to load ends the scan after one message box; the frames
 					// loaded before it stay in use.
-					error = ex;
 					MessageBox.Show("Błąd ładowania kursora:\n" + curFileName.Replace("\\\\","\\")
-						+ "\n\nSZCZEGÓŁY: (Executor)\n"+error,Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Error) ;
+						+ "\n\nSZCZEGÓŁY: (Executor)\n"+ex,Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Error) ;
 					break;
 				}//CATCH
 			}//WHILE
