@@ -2161,13 +2161,13 @@ namespace RalleRo
 				// own subfolder there, plus a shared icon.png.
 				String src = m_path + "UniRem";
 				bool bSmallRemDone = false; bool bBigRemDone = false; bool bVBigRemDone = false; bool bCustomDone = false;
-				string remotelua = null;
+				string layout = null;
  				string rozmiarMaly;
-				string txt;
+				string folderMaly;
 				string rozmiarDuzy = null;
 				string rozmiarDuzyV = null;
-				string LuaRalleRo = null; string palleteD = null;
-				string palleteM = null; string rozmiarCustom = null;
+				string LuaRalleRo = null; string folderDuzy = null;
+				string folderCustom = null; string rozmiarCustom = null;
 				string msg = null;
 				string sciezka = src + @"\rallero.lua";
 				String c_newPath = textBoxUniRemPath.Text;
@@ -2198,16 +2198,16 @@ namespace RalleRo
 					if (checkBoxMaly.Checked)
 					{
 						rozmiarMaly = src + @"\RalleRo_S";
-						txt = RalleRoRemotePath + @"\RalleRo_S";
-						if (!Directory.Exists(txt))
+						folderMaly = RalleRoRemotePath + @"\RalleRo_S";
+						if (!Directory.Exists(folderMaly))
 						{
-							Directory.CreateDirectory(txt);
+							Directory.CreateDirectory(folderMaly);
 						}
 						// The icon is copied only when none exists, so an icon the user replaced
 						// is kept.
-						if (!File.Exists(txt + @"\icon.png"))
+						if (!File.Exists(folderMaly + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", txt + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderMaly + @"\icon.png");
 						}
 						// An empty name skips only this panel, after its folder and icon have
 						// already been created. The other panels are still generated.
@@ -2220,18 +2220,18 @@ namespace RalleRo
 						else
 						{
 							// Tworzy meta.prop
-							CreateMetaProp(txt + @"\meta.prop", textBoxNazwaMaly.Text, textBoxOpisMaly.Text);
+							CreateMetaProp(folderMaly + @"\meta.prop", textBoxNazwaMaly.Text, textBoxOpisMaly.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarMaly + @"\remote.lua", txt + @"\remote.lua");
+							CreateRemoteLua(rozmiarMaly + @"\remote.lua", folderMaly + @"\remote.lua");
 							if (File.Exists(rozmiarMaly + @"\layout.xml"))
 							{
-								remotelua = ReadFromFile(rozmiarMaly + @"\layout.xml");
+								layout = ReadFromFile(rozmiarMaly + @"\layout.xml");
 								// Przetwarza nazwy pilota
-								remotelua = WczytajNazwyGlobalne(remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(1, remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(2, remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(3, remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(4, remotelua, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(2, layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(3, layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(4, layout, checkBoxUseIndMp.Checked);
 								// For i from 1 to 4, tab p_i gets MpColors[i + 4] and placeholder
 								// xx_p_i_xx gets MpColors[i]. For example, i = 2 uses indices 6
 								// and 2.
@@ -2239,20 +2239,20 @@ namespace RalleRo
 								{
 									// The colour attribute is inserted right after the id, so this
 									// only matches tags written as id="p_n" in the template.
-									remotelua = remotelua.Replace("id=\"p_" + i + "\"", "id=\"p_" + i + "\" color=\"#" + GetColorHex(MpColors[i + 4]) + "\"");
-									remotelua = remotelua.Replace("xx_p_" + i + "_xx", "color=\"#" + GetColorHex(MpColors[i]) + "\"");
+									layout = layout.Replace("id=\"p_" + i + "\"", "id=\"p_" + i + "\" color=\"#" + GetColorHex(MpColors[i + 4]) + "\"");
+									layout = layout.Replace("xx_p_" + i + "_xx", "color=\"#" + GetColorHex(MpColors[i]) + "\"");
 								}
 								if (checkBoxZezwalajObracacMaly.Checked)
 								{
-									remotelua = remotelua.Replace(@"xx_autoRotate_xx", "");
+									layout = layout.Replace(@"xx_autoRotate_xx", "");
 								}
 								else
 								{
 									// Without rotation the layout is locked to portrait. With
 									// rotation the placeholder is simply removed.
-									remotelua = remotelua.Replace(@"xx_autoRotate_xx", "orientation=\"portrait\"");
+									layout = layout.Replace(@"xx_autoRotate_xx", "orientation=\"portrait\"");
 								}
-								WriteToFile(txt + @"\layout.xml", remotelua);
+								WriteToFile(folderMaly + @"\layout.xml", layout);
 								bSmallRemDone = true;
 							}
 							else
@@ -2268,15 +2268,15 @@ namespace RalleRo
 					if (checkBoxDuzy.Checked)
 					{
 						rozmiarDuzy = src + @"\RalleRo_B";
-						remotelua = null;
-						palleteD = RalleRoRemotePath + @"\RalleRo_B";
-						if (!Directory.Exists(palleteD))
+						layout = null;
+						folderDuzy = RalleRoRemotePath + @"\RalleRo_B";
+						if (!Directory.Exists(folderDuzy))
 						{
-							Directory.CreateDirectory(palleteD);
+							Directory.CreateDirectory(folderDuzy);
 						}
-						if (!File.Exists(palleteD + @"\icon.png"))
+						if (!File.Exists(folderDuzy + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", palleteD + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderDuzy + @"\icon.png");
 						}
 						if (textBoxNazwaDuzy.Text == "")
 						{
@@ -2287,31 +2287,31 @@ namespace RalleRo
 						else
 						{
 							// Tworzy meta.prop
-							CreateMetaProp(palleteD + @"\meta.prop", textBoxNazwaDuzy.Text, textBoxOpisDuzy.Text);
+							CreateMetaProp(folderDuzy + @"\meta.prop", textBoxNazwaDuzy.Text, textBoxOpisDuzy.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarDuzy + @"\remote.lua", palleteD + @"\remote.lua");
+							CreateRemoteLua(rozmiarDuzy + @"\remote.lua", folderDuzy + @"\remote.lua");
 							// Przetwarza layout.xml
 							if (File.Exists(rozmiarDuzy + @"\layout.xml"))
 							{
-								remotelua = ReadFromFile(rozmiarDuzy + @"\layout.xml");
-								remotelua = WczytajNazwyGlobalne(remotelua, checkBoxUseIndDp.Checked);
+								layout = ReadFromFile(rozmiarDuzy + @"\layout.xml");
+								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndDp.Checked);
 								// Przetwarza nazwy pilota
-								remotelua = WczytajNazwyPilot(1, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(2, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(3, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(4, remotelua, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(2, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(3, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(4, layout, checkBoxUseIndDp.Checked);
 								// Only xx_p_0_xx is replaced in the big layouts. The per-remote
 								// colours go on the g_i_j elements below.
-								remotelua = remotelua.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
+								layout = layout.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
 								for (int i = 1; i <= 4; i++ )
 								{
 									// The index j * 4 + (i - 4) equals (j - 1) * 4 + i. For
 									// example, i = 1, j = 1 gives 1, and i = 4, j = 3 gives 12,
 									// which matches the DpColors layout.
 									for (int j = 1; j <= 3; j++ )
-										remotelua = remotelua.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
+										layout = layout.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
 								}
-								WriteToFile(palleteD + @"\layout.xml", remotelua);
+								WriteToFile(folderDuzy + @"\layout.xml", layout);
 								bBigRemDone = true;
 							}
 							else
@@ -2327,15 +2327,15 @@ namespace RalleRo
 					if (checkBoxDuzyV.Checked)
 					{
 						rozmiarDuzyV = src + @"\RalleRo_V";
-						remotelua = null;
-						palleteD = RalleRoRemotePath + @"\RalleRo_V";
-						if (!Directory.Exists(palleteD))
+						layout = null;
+						folderDuzy = RalleRoRemotePath + @"\RalleRo_V";
+						if (!Directory.Exists(folderDuzy))
 						{
-							Directory.CreateDirectory(palleteD);
+							Directory.CreateDirectory(folderDuzy);
 						}
-						if (!File.Exists(palleteD + @"\icon.png"))
+						if (!File.Exists(folderDuzy + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", palleteD + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderDuzy + @"\icon.png");
 						}
 						if (textBoxNazwaDuzyV.Text == "")
 						{
@@ -2346,28 +2346,28 @@ namespace RalleRo
 						else
 						{
 							// Tworzy meta.prop
-							CreateMetaProp(palleteD + @"\meta.prop", textBoxNazwaDuzyV.Text, textBoxOpisDuzyV.Text);
+							CreateMetaProp(folderDuzy + @"\meta.prop", textBoxNazwaDuzyV.Text, textBoxOpisDuzyV.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarDuzyV + @"\remote.lua", palleteD + @"\remote.lua");
+							CreateRemoteLua(rozmiarDuzyV + @"\remote.lua", folderDuzy + @"\remote.lua");
 							// Przetwarza layout.xml
 							if (File.Exists(rozmiarDuzyV + @"\layout.xml"))
 							{
-								remotelua = ReadFromFile(rozmiarDuzyV + @"\layout.xml");
+								layout = ReadFromFile(rozmiarDuzyV + @"\layout.xml");
 								// The vertical panel uses the same big-panel colours and the same
 								// individual-colour option as the horizontal one.
-								remotelua = WczytajNazwyGlobalne(remotelua, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndDp.Checked);
 								// Przetwarza nazwy pilota
-								remotelua = WczytajNazwyPilot(1, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(2, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(3, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(4, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = remotelua.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
+								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(2, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(3, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(4, layout, checkBoxUseIndDp.Checked);
+								layout = layout.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
 								for (int i = 1; i <= 4; i++ )
 								{
 									for (int j = 1; j <= 3; j++ )
-										remotelua = remotelua.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
+										layout = layout.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
 								}
-								WriteToFile(palleteD + @"\layout.xml", remotelua);
+								WriteToFile(folderDuzy + @"\layout.xml", layout);
 								bVBigRemDone = true;
 							}
 							else
@@ -2383,27 +2383,27 @@ namespace RalleRo
 					if (checkBoxCustom.Checked)
 					{
 						rozmiarCustom = src + @"\RalleRo_C";
-						palleteM = RalleRoRemotePath + @"\RalleRo_C";
-						if (!Directory.Exists(palleteM))
+						folderCustom = RalleRoRemotePath + @"\RalleRo_C";
+						if (!Directory.Exists(folderCustom))
 						{
-							Directory.CreateDirectory(palleteM);
+							Directory.CreateDirectory(folderCustom);
 						}
-						if (!File.Exists(palleteM + @"\icon.png"))
+						if (!File.Exists(folderCustom + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", palleteM + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderCustom + @"\icon.png");
 						}
 						// Tworzy meta.prop
-						CreateMetaProp(palleteM + @"\meta.prop", "RalleRo TV", "Pilot RalleRo TV");
+						CreateMetaProp(folderCustom + @"\meta.prop", "RalleRo TV", "Pilot RalleRo TV");
 						// Tworzy remote.lua
-						CreateRemoteLua(rozmiarCustom + @"\remote.lua", palleteM + @"\remote.lua");
+						CreateRemoteLua(rozmiarCustom + @"\remote.lua", folderCustom + @"\remote.lua");
 						// Tworzy layout.xml
 						if (File.Exists(rozmiarCustom + @"\layout.xml"))
 						{
 							// An existing custom layout.xml is never overwritten, so the user's
 							// edits survive regeneration.
-							if (!File.Exists(palleteM + @"\layout.xml"))
+							if (!File.Exists(folderCustom + @"\layout.xml"))
 							{
-								File.Copy(rozmiarCustom + @"\layout.xml", palleteM + @"\layout.xml");
+								File.Copy(rozmiarCustom + @"\layout.xml", folderCustom + @"\layout.xml");
 							}
 						}
 						else
