@@ -2907,32 +2907,32 @@ namespace RalleRo
 		} // UstawKolorDuzyPanel
 
 		// Ukryj lub pokaż panele 
-		private void SetVisible23Groups(bool hide)
+		private void SetVisible23Groups(bool widoczne)
 		{		
-			labelDk12.Visible = hide;
-			labelDk13.Visible = hide;
-			labelDk14.Visible = hide;
-			labelDk15.Visible = hide;
-			labelDk16.Visible = hide;
-			labelDk17.Visible = hide;
-			labelDk18.Visible = hide;
-			labelDk19.Visible = hide;
-			labelDk20.Visible = hide;
-			labelDk21.Visible = hide;
-			labelDk22.Visible = hide;
-			labelDk23.Visible = hide;
-			labelDk24.Visible = hide;
-			labelDk25.Visible = hide;
-			labelDk26.Visible = hide;
-			labelDk27.Visible = hide;
-			labelDk28.Visible = hide;
-			labelDk29.Visible = hide;
-			labelDk30.Visible = hide;
-			labelDk31.Visible = hide;
-			labelDk32.Visible = hide;
-			labelDk33.Visible = hide;
-			labelDk34.Visible = hide;
-			labelDk35.Visible = hide;
+			labelDk12.Visible = widoczne;
+			labelDk13.Visible = widoczne;
+			labelDk14.Visible = widoczne;
+			labelDk15.Visible = widoczne;
+			labelDk16.Visible = widoczne;
+			labelDk17.Visible = widoczne;
+			labelDk18.Visible = widoczne;
+			labelDk19.Visible = widoczne;
+			labelDk20.Visible = widoczne;
+			labelDk21.Visible = widoczne;
+			labelDk22.Visible = widoczne;
+			labelDk23.Visible = widoczne;
+			labelDk24.Visible = widoczne;
+			labelDk25.Visible = widoczne;
+			labelDk26.Visible = widoczne;
+			labelDk27.Visible = widoczne;
+			labelDk28.Visible = widoczne;
+			labelDk29.Visible = widoczne;
+			labelDk30.Visible = widoczne;
+			labelDk31.Visible = widoczne;
+			labelDk32.Visible = widoczne;
+			labelDk33.Visible = widoczne;
+			labelDk34.Visible = widoczne;
+			labelDk35.Visible = widoczne;
 		} // SetVisible23Groups
 
 		// Wczytuje tablicę kolorów z pliku
