@@ -2148,8 +2148,7 @@ namespace RalleRo
 		private string GetColorHex(Color kolorSys)
 		{
 			// Produces RRGGBB and drops alpha. For example, R 0, G 89, B 132 gives "005984".
-			string strColor = String.Format("{0:X2}{1:X2}{2:X2}", kolorSys.R, kolorSys.G, kolorSys.B);
-			return strColor;
+			return String.Format("{0:X2}{1:X2}{2:X2}", kolorSys.R, kolorSys.G, kolorSys.B);
 		}
 
 		// Uruchamia tworzenie katalogu
