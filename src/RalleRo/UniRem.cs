@@ -2161,12 +2161,12 @@ namespace RalleRo
 				String src = m_path + "UniRem";
 				bool bSmallRemDone = false; bool bBigRemDone = false; bool bVBigRemDone = false; bool bCustomDone = false;
 				string layout = null;
- 				string rozmiarMaly;
+ 				string szablonMaly;
 				string folderMaly;
-				string rozmiarDuzy = null;
-				string rozmiarDuzyV = null;
+				string szablonDuzy = null;
+				string szablonDuzyV = null;
 				string LuaRalleRo = null; string folderDuzy = null;
-				string folderCustom = null; string rozmiarCustom = null;
+				string folderCustom = null; string szablonCustom = null;
 				string msg = null;
 				string sciezka = src + @"\rallero.lua";
 				String c_newPath = textBoxUniRemPath.Text;
@@ -2196,7 +2196,7 @@ namespace RalleRo
 					/// ------- Small panel -------
 					if (checkBoxMaly.Checked)
 					{
-						rozmiarMaly = src + @"\RalleRo_S";
+						szablonMaly = src + @"\RalleRo_S";
 						folderMaly = RalleRoRemotePath + @"\RalleRo_S";
 						if (!Directory.Exists(folderMaly))
 						{
@@ -2221,10 +2221,10 @@ namespace RalleRo
 							// Tworzy meta.prop
 							CreateMetaProp(folderMaly + @"\meta.prop", textBoxNazwaMaly.Text, textBoxOpisMaly.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarMaly + @"\remote.lua", folderMaly + @"\remote.lua");
-							if (File.Exists(rozmiarMaly + @"\layout.xml"))
+							CreateRemoteLua(szablonMaly + @"\remote.lua", folderMaly + @"\remote.lua");
+							if (File.Exists(szablonMaly + @"\layout.xml"))
 							{
-								layout = ReadFromFile(rozmiarMaly + @"\layout.xml");
+								layout = ReadFromFile(szablonMaly + @"\layout.xml");
 								// Przetwarza nazwy pilota
 								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndMp.Checked);
 								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndMp.Checked);
@@ -2256,7 +2256,7 @@ namespace RalleRo
 							}
 							else
 							{
-								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarMaly + @"\layout.xml").Replace(@"\\",@"\")), 
+								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonMaly + @"\layout.xml").Replace(@"\\",@"\")), 
 									Module1.GetLangText("brakPlikuZrodlowego"), 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
@@ -2266,7 +2266,7 @@ namespace RalleRo
 					/// ------- Big panel for lying -------
 					if (checkBoxDuzy.Checked)
 					{
-						rozmiarDuzy = src + @"\RalleRo_B";
+						szablonDuzy = src + @"\RalleRo_B";
 						layout = null;
 						folderDuzy = RalleRoRemotePath + @"\RalleRo_B";
 						if (!Directory.Exists(folderDuzy))
@@ -2288,11 +2288,11 @@ namespace RalleRo
 							// Tworzy meta.prop
 							CreateMetaProp(folderDuzy + @"\meta.prop", textBoxNazwaDuzy.Text, textBoxOpisDuzy.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarDuzy + @"\remote.lua", folderDuzy + @"\remote.lua");
+							CreateRemoteLua(szablonDuzy + @"\remote.lua", folderDuzy + @"\remote.lua");
 							// Przetwarza layout.xml
-							if (File.Exists(rozmiarDuzy + @"\layout.xml"))
+							if (File.Exists(szablonDuzy + @"\layout.xml"))
 							{
-								layout = ReadFromFile(rozmiarDuzy + @"\layout.xml");
+								layout = ReadFromFile(szablonDuzy + @"\layout.xml");
 								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndDp.Checked);
 								// Przetwarza nazwy pilota
 								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndDp.Checked);
@@ -2315,7 +2315,7 @@ namespace RalleRo
 							}
 							else
 							{
-								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarDuzy + @"\layout.xml").Replace(@"\\",@"\")), 
+								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonDuzy + @"\layout.xml").Replace(@"\\",@"\")), 
 									Module1.GetLangText("brakPlikuZrodlowego"), 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
@@ -2325,7 +2325,7 @@ namespace RalleRo
 					/// ------- Big panel for standing -------
 					if (checkBoxDuzyV.Checked)
 					{
-						rozmiarDuzyV = src + @"\RalleRo_V";
+						szablonDuzyV = src + @"\RalleRo_V";
 						layout = null;
 						folderDuzy = RalleRoRemotePath + @"\RalleRo_V";
 						if (!Directory.Exists(folderDuzy))
@@ -2347,11 +2347,11 @@ namespace RalleRo
 							// Tworzy meta.prop
 							CreateMetaProp(folderDuzy + @"\meta.prop", textBoxNazwaDuzyV.Text, textBoxOpisDuzyV.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarDuzyV + @"\remote.lua", folderDuzy + @"\remote.lua");
+							CreateRemoteLua(szablonDuzyV + @"\remote.lua", folderDuzy + @"\remote.lua");
 							// Przetwarza layout.xml
-							if (File.Exists(rozmiarDuzyV + @"\layout.xml"))
+							if (File.Exists(szablonDuzyV + @"\layout.xml"))
 							{
-								layout = ReadFromFile(rozmiarDuzyV + @"\layout.xml");
+								layout = ReadFromFile(szablonDuzyV + @"\layout.xml");
 								// The vertical panel uses the same big-panel colours and the same
 								// individual-colour option as the horizontal one.
 								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndDp.Checked);
@@ -2371,7 +2371,7 @@ namespace RalleRo
 							}
 							else
 							{
-								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarDuzyV + @"\layout.xml").Replace(@"\\",@"\")), 
+								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonDuzyV + @"\layout.xml").Replace(@"\\",@"\")), 
 									Module1.GetLangText("brakPlikuZrodlowego"), 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
@@ -2381,7 +2381,7 @@ namespace RalleRo
 					/// ------- CUSTOM -------
 					if (checkBoxCustom.Checked)
 					{
-						rozmiarCustom = src + @"\RalleRo_C";
+						szablonCustom = src + @"\RalleRo_C";
 						folderCustom = RalleRoRemotePath + @"\RalleRo_C";
 						if (!Directory.Exists(folderCustom))
 						{
@@ -2394,20 +2394,20 @@ namespace RalleRo
 						// Tworzy meta.prop
 						CreateMetaProp(folderCustom + @"\meta.prop", "RalleRo TV", "Pilot RalleRo TV");
 						// Tworzy remote.lua
-						CreateRemoteLua(rozmiarCustom + @"\remote.lua", folderCustom + @"\remote.lua");
+						CreateRemoteLua(szablonCustom + @"\remote.lua", folderCustom + @"\remote.lua");
 						// Tworzy layout.xml
-						if (File.Exists(rozmiarCustom + @"\layout.xml"))
+						if (File.Exists(szablonCustom + @"\layout.xml"))
 						{
 							// An existing custom layout.xml is never overwritten, so the user's
 							// edits survive regeneration.
 							if (!File.Exists(folderCustom + @"\layout.xml"))
 							{
-								File.Copy(rozmiarCustom + @"\layout.xml", folderCustom + @"\layout.xml");
+								File.Copy(szablonCustom + @"\layout.xml", folderCustom + @"\layout.xml");
 							}
 						}
 						else
 						{
-							MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarCustom + @"\layout.xml").Replace(@"\\",@"\")), 
+							MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonCustom + @"\layout.xml").Replace(@"\\",@"\")), 
 								Module1.GetLangText("brakPlikuZrodlowego"), 
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
