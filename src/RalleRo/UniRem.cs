@@ -2148,8 +2148,7 @@ namespace RalleRo
 		private string GetColorHex(Color kolorSys)
 		{
 			// Produces RRGGBB and drops alpha. For example, R 0, G 89, B 132 gives "005984".
-			string strColor = String.Format("{0:X2}{1:X2}{2:X2}", kolorSys.R, kolorSys.G, kolorSys.B);
-			return strColor;
+			return String.Format("{0:X2}{1:X2}{2:X2}", kolorSys.R, kolorSys.G, kolorSys.B);
 		}
 
 		// Uruchamia tworzenie katalogu
@@ -2161,13 +2160,13 @@ namespace RalleRo
 				// own subfolder there, plus a shared icon.png.
 				String src = m_path + "UniRem";
 				bool bSmallRemDone = false; bool bBigRemDone = false; bool bVBigRemDone = false; bool bCustomDone = false;
-				string remotelua = null;
- 				string rozmiarMaly;
-				string txt;
-				string rozmiarDuzy = null;
-				string rozmiarDuzyV = null;
-				string LuaRalleRo = null; string palleteD = null;
-				string palleteM = null; string rozmiarCustom = null;
+				string layout = null;
+ 				string szablonMaly;
+				string folderMaly;
+				string szablonDuzy = null;
+				string szablonDuzyV = null;
+				string LuaRalleRo = null; string folderDuzy = null;
+				string folderCustom = null; string szablonCustom = null;
 				string msg = null;
 				string sciezka = src + @"\rallero.lua";
 				String c_newPath = textBoxUniRemPath.Text;
@@ -2197,17 +2196,17 @@ namespace RalleRo
 					/// ------- Small panel -------
 					if (checkBoxMaly.Checked)
 					{
-						rozmiarMaly = src + @"\RalleRo_S";
-						txt = RalleRoRemotePath + @"\RalleRo_S";
-						if (!Directory.Exists(txt))
+						szablonMaly = src + @"\RalleRo_S";
+						folderMaly = RalleRoRemotePath + @"\RalleRo_S";
+						if (!Directory.Exists(folderMaly))
 						{
-							Directory.CreateDirectory(txt);
+							Directory.CreateDirectory(folderMaly);
 						}
 						// The icon is copied only when none exists, so an icon the user replaced
 						// is kept.
-						if (!File.Exists(txt + @"\icon.png"))
+						if (!File.Exists(folderMaly + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", txt + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderMaly + @"\icon.png");
 						}
 						// An empty name skips only this panel, after its folder and icon have
 						// already been created. The other panels are still generated.
@@ -2220,18 +2219,18 @@ namespace RalleRo
 						else
 						{
 							// Tworzy meta.prop
-							CreateMetaProp(txt + @"\meta.prop", textBoxNazwaMaly.Text, textBoxOpisMaly.Text);
+							CreateMetaProp(folderMaly + @"\meta.prop", textBoxNazwaMaly.Text, textBoxOpisMaly.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarMaly + @"\remote.lua", txt + @"\remote.lua");
-							if (File.Exists(rozmiarMaly + @"\layout.xml"))
+							CreateRemoteLua(szablonMaly + @"\remote.lua", folderMaly + @"\remote.lua");
+							if (File.Exists(szablonMaly + @"\layout.xml"))
 							{
-								remotelua = ReadFromFile(rozmiarMaly + @"\layout.xml");
+								layout = ReadFromFile(szablonMaly + @"\layout.xml");
 								// Przetwarza nazwy pilota
-								remotelua = WczytajNazwyGlobalne(remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(1, remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(2, remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(3, remotelua, checkBoxUseIndMp.Checked);
-								remotelua = WczytajNazwyPilot(4, remotelua, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(2, layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(3, layout, checkBoxUseIndMp.Checked);
+								layout = WczytajNazwyPilot(4, layout, checkBoxUseIndMp.Checked);
 								// For i from 1 to 4, tab p_i gets MpColors[i + 4] and placeholder
 								// xx_p_i_xx gets MpColors[i]. For example, i = 2 uses indices 6
 								// and 2.
@@ -2239,25 +2238,25 @@ namespace RalleRo
 								{
 									// The colour attribute is inserted right after the id, so this
 									// only matches tags written as id="p_n" in the template.
-									remotelua = remotelua.Replace("id=\"p_" + i + "\"", "id=\"p_" + i + "\" color=\"#" + GetColorHex(MpColors[i + 4]) + "\"");
-									remotelua = remotelua.Replace("xx_p_" + i + "_xx", "color=\"#" + GetColorHex(MpColors[i]) + "\"");
+									layout = layout.Replace("id=\"p_" + i + "\"", "id=\"p_" + i + "\" color=\"#" + GetColorHex(MpColors[i + 4]) + "\"");
+									layout = layout.Replace("xx_p_" + i + "_xx", "color=\"#" + GetColorHex(MpColors[i]) + "\"");
 								}
 								if (checkBoxZezwalajObracacMaly.Checked)
 								{
-									remotelua = remotelua.Replace(@"xx_autoRotate_xx", "");
+									layout = layout.Replace(@"xx_autoRotate_xx", "");
 								}
 								else
 								{
 									// Without rotation the layout is locked to portrait. With
 									// rotation the placeholder is simply removed.
-									remotelua = remotelua.Replace(@"xx_autoRotate_xx", "orientation=\"portrait\"");
+									layout = layout.Replace(@"xx_autoRotate_xx", "orientation=\"portrait\"");
 								}
-								WriteToFile(txt + @"\layout.xml", remotelua);
+								WriteToFile(folderMaly + @"\layout.xml", layout);
 								bSmallRemDone = true;
 							}
 							else
 							{
-								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarMaly + @"\layout.xml").Replace(@"\\",@"\")), 
+								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonMaly + @"\layout.xml").Replace(@"\\",@"\")), 
 									Module1.GetLangText("brakPlikuZrodlowego"), 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
@@ -2267,16 +2266,16 @@ namespace RalleRo
 					/// ------- Big panel for lying -------
 					if (checkBoxDuzy.Checked)
 					{
-						rozmiarDuzy = src + @"\RalleRo_B";
-						remotelua = null;
-						palleteD = RalleRoRemotePath + @"\RalleRo_B";
-						if (!Directory.Exists(palleteD))
+						szablonDuzy = src + @"\RalleRo_B";
+						layout = null;
+						folderDuzy = RalleRoRemotePath + @"\RalleRo_B";
+						if (!Directory.Exists(folderDuzy))
 						{
-							Directory.CreateDirectory(palleteD);
+							Directory.CreateDirectory(folderDuzy);
 						}
-						if (!File.Exists(palleteD + @"\icon.png"))
+						if (!File.Exists(folderDuzy + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", palleteD + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderDuzy + @"\icon.png");
 						}
 						if (textBoxNazwaDuzy.Text == "")
 						{
@@ -2287,36 +2286,36 @@ namespace RalleRo
 						else
 						{
 							// Tworzy meta.prop
-							CreateMetaProp(palleteD + @"\meta.prop", textBoxNazwaDuzy.Text, textBoxOpisDuzy.Text);
+							CreateMetaProp(folderDuzy + @"\meta.prop", textBoxNazwaDuzy.Text, textBoxOpisDuzy.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarDuzy + @"\remote.lua", palleteD + @"\remote.lua");
+							CreateRemoteLua(szablonDuzy + @"\remote.lua", folderDuzy + @"\remote.lua");
 							// Przetwarza layout.xml
-							if (File.Exists(rozmiarDuzy + @"\layout.xml"))
+							if (File.Exists(szablonDuzy + @"\layout.xml"))
 							{
-								remotelua = ReadFromFile(rozmiarDuzy + @"\layout.xml");
-								remotelua = WczytajNazwyGlobalne(remotelua, checkBoxUseIndDp.Checked);
+								layout = ReadFromFile(szablonDuzy + @"\layout.xml");
+								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndDp.Checked);
 								// Przetwarza nazwy pilota
-								remotelua = WczytajNazwyPilot(1, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(2, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(3, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(4, remotelua, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(2, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(3, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(4, layout, checkBoxUseIndDp.Checked);
 								// Only xx_p_0_xx is replaced in the big layouts. The per-remote
 								// colours go on the g_i_j elements below.
-								remotelua = remotelua.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
+								layout = layout.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
 								for (int i = 1; i <= 4; i++ )
 								{
 									// The index j * 4 + (i - 4) equals (j - 1) * 4 + i. For
 									// example, i = 1, j = 1 gives 1, and i = 4, j = 3 gives 12,
 									// which matches the DpColors layout.
 									for (int j = 1; j <= 3; j++ )
-										remotelua = remotelua.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
+										layout = layout.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
 								}
-								WriteToFile(palleteD + @"\layout.xml", remotelua);
+								WriteToFile(folderDuzy + @"\layout.xml", layout);
 								bBigRemDone = true;
 							}
 							else
 							{
-								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarDuzy + @"\layout.xml").Replace(@"\\",@"\")), 
+								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonDuzy + @"\layout.xml").Replace(@"\\",@"\")), 
 									Module1.GetLangText("brakPlikuZrodlowego"), 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
@@ -2326,16 +2325,16 @@ namespace RalleRo
 					/// ------- Big panel for standing -------
 					if (checkBoxDuzyV.Checked)
 					{
-						rozmiarDuzyV = src + @"\RalleRo_V";
-						remotelua = null;
-						palleteD = RalleRoRemotePath + @"\RalleRo_V";
-						if (!Directory.Exists(palleteD))
+						szablonDuzyV = src + @"\RalleRo_V";
+						layout = null;
+						folderDuzy = RalleRoRemotePath + @"\RalleRo_V";
+						if (!Directory.Exists(folderDuzy))
 						{
-							Directory.CreateDirectory(palleteD);
+							Directory.CreateDirectory(folderDuzy);
 						}
-						if (!File.Exists(palleteD + @"\icon.png"))
+						if (!File.Exists(folderDuzy + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", palleteD + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderDuzy + @"\icon.png");
 						}
 						if (textBoxNazwaDuzyV.Text == "")
 						{
@@ -2346,33 +2345,33 @@ namespace RalleRo
 						else
 						{
 							// Tworzy meta.prop
-							CreateMetaProp(palleteD + @"\meta.prop", textBoxNazwaDuzyV.Text, textBoxOpisDuzyV.Text);
+							CreateMetaProp(folderDuzy + @"\meta.prop", textBoxNazwaDuzyV.Text, textBoxOpisDuzyV.Text);
 							// Tworzy remote.lua
-							CreateRemoteLua(rozmiarDuzyV + @"\remote.lua", palleteD + @"\remote.lua");
+							CreateRemoteLua(szablonDuzyV + @"\remote.lua", folderDuzy + @"\remote.lua");
 							// Przetwarza layout.xml
-							if (File.Exists(rozmiarDuzyV + @"\layout.xml"))
+							if (File.Exists(szablonDuzyV + @"\layout.xml"))
 							{
-								remotelua = ReadFromFile(rozmiarDuzyV + @"\layout.xml");
+								layout = ReadFromFile(szablonDuzyV + @"\layout.xml");
 								// The vertical panel uses the same big-panel colours and the same
 								// individual-colour option as the horizontal one.
-								remotelua = WczytajNazwyGlobalne(remotelua, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyGlobalne(layout, checkBoxUseIndDp.Checked);
 								// Przetwarza nazwy pilota
-								remotelua = WczytajNazwyPilot(1, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(2, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(3, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = WczytajNazwyPilot(4, remotelua, checkBoxUseIndDp.Checked);
-								remotelua = remotelua.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
+								layout = WczytajNazwyPilot(1, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(2, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(3, layout, checkBoxUseIndDp.Checked);
+								layout = WczytajNazwyPilot(4, layout, checkBoxUseIndDp.Checked);
+								layout = layout.Replace("xx_p_0_xx", "color=\"#" + GetColorHex(DpColors[0]) + "\"");
 								for (int i = 1; i <= 4; i++ )
 								{
 									for (int j = 1; j <= 3; j++ )
-										remotelua = remotelua.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
+										layout = layout.Replace("id=\"g_" + i + "_" + j + "\"", "id=\"g_" + i + "_" + j + "\" color=\"#" + GetColorHex(DpColors[(j * 4 + (i - 4))]) + "\"");
 								}
-								WriteToFile(palleteD + @"\layout.xml", remotelua);
+								WriteToFile(folderDuzy + @"\layout.xml", layout);
 								bVBigRemDone = true;
 							}
 							else
 							{
-								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarDuzyV + @"\layout.xml").Replace(@"\\",@"\")), 
+								MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonDuzyV + @"\layout.xml").Replace(@"\\",@"\")), 
 									Module1.GetLangText("brakPlikuZrodlowego"), 
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
@@ -2382,33 +2381,33 @@ namespace RalleRo
 					/// ------- CUSTOM -------
 					if (checkBoxCustom.Checked)
 					{
-						rozmiarCustom = src + @"\RalleRo_C";
-						palleteM = RalleRoRemotePath + @"\RalleRo_C";
-						if (!Directory.Exists(palleteM))
+						szablonCustom = src + @"\RalleRo_C";
+						folderCustom = RalleRoRemotePath + @"\RalleRo_C";
+						if (!Directory.Exists(folderCustom))
 						{
-							Directory.CreateDirectory(palleteM);
+							Directory.CreateDirectory(folderCustom);
 						}
-						if (!File.Exists(palleteM + @"\icon.png"))
+						if (!File.Exists(folderCustom + @"\icon.png"))
 						{
-							File.Copy(src + @"\icon.png", palleteM + @"\icon.png");
+							File.Copy(src + @"\icon.png", folderCustom + @"\icon.png");
 						}
 						// Tworzy meta.prop
-						CreateMetaProp(palleteM + @"\meta.prop", "RalleRo TV", "Pilot RalleRo TV");
+						CreateMetaProp(folderCustom + @"\meta.prop", "RalleRo TV", "Pilot RalleRo TV");
 						// Tworzy remote.lua
-						CreateRemoteLua(rozmiarCustom + @"\remote.lua", palleteM + @"\remote.lua");
+						CreateRemoteLua(szablonCustom + @"\remote.lua", folderCustom + @"\remote.lua");
 						// Tworzy layout.xml
-						if (File.Exists(rozmiarCustom + @"\layout.xml"))
+						if (File.Exists(szablonCustom + @"\layout.xml"))
 						{
 							// An existing custom layout.xml is never overwritten, so the user's
 							// edits survive regeneration.
-							if (!File.Exists(palleteM + @"\layout.xml"))
+							if (!File.Exists(folderCustom + @"\layout.xml"))
 							{
-								File.Copy(rozmiarCustom + @"\layout.xml", palleteM + @"\layout.xml");
+								File.Copy(szablonCustom + @"\layout.xml", folderCustom + @"\layout.xml");
 							}
 						}
 						else
 						{
-							MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (rozmiarCustom + @"\layout.xml").Replace(@"\\",@"\")), 
+							MessageBox.Show(Module1.GetLangText("brakRalleRoTempFile").Replace("%s", (szablonCustom + @"\layout.xml").Replace(@"\\",@"\")), 
 								Module1.GetLangText("brakPlikuZrodlowego"), 
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
@@ -2907,32 +2906,32 @@ namespace RalleRo
 		} // UstawKolorDuzyPanel
 
 		// Ukryj lub pokaż panele 
-		private void SetVisible23Groups(bool hide)
+		private void SetVisible23Groups(bool widoczne)
 		{		
-			labelDk12.Visible = hide;
-			labelDk13.Visible = hide;
-			labelDk14.Visible = hide;
-			labelDk15.Visible = hide;
-			labelDk16.Visible = hide;
-			labelDk17.Visible = hide;
-			labelDk18.Visible = hide;
-			labelDk19.Visible = hide;
-			labelDk20.Visible = hide;
-			labelDk21.Visible = hide;
-			labelDk22.Visible = hide;
-			labelDk23.Visible = hide;
-			labelDk24.Visible = hide;
-			labelDk25.Visible = hide;
-			labelDk26.Visible = hide;
-			labelDk27.Visible = hide;
-			labelDk28.Visible = hide;
-			labelDk29.Visible = hide;
-			labelDk30.Visible = hide;
-			labelDk31.Visible = hide;
-			labelDk32.Visible = hide;
-			labelDk33.Visible = hide;
-			labelDk34.Visible = hide;
-			labelDk35.Visible = hide;
+			labelDk12.Visible = widoczne;
+			labelDk13.Visible = widoczne;
+			labelDk14.Visible = widoczne;
+			labelDk15.Visible = widoczne;
+			labelDk16.Visible = widoczne;
+			labelDk17.Visible = widoczne;
+			labelDk18.Visible = widoczne;
+			labelDk19.Visible = widoczne;
+			labelDk20.Visible = widoczne;
+			labelDk21.Visible = widoczne;
+			labelDk22.Visible = widoczne;
+			labelDk23.Visible = widoczne;
+			labelDk24.Visible = widoczne;
+			labelDk25.Visible = widoczne;
+			labelDk26.Visible = widoczne;
+			labelDk27.Visible = widoczne;
+			labelDk28.Visible = widoczne;
+			labelDk29.Visible = widoczne;
+			labelDk30.Visible = widoczne;
+			labelDk31.Visible = widoczne;
+			labelDk32.Visible = widoczne;
+			labelDk33.Visible = widoczne;
+			labelDk34.Visible = widoczne;
+			labelDk35.Visible = widoczne;
 		} // SetVisible23Groups
 
 		// Wczytuje tablicę kolorów z pliku

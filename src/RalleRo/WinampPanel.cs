@@ -25,7 +25,7 @@ namespace RalleRo
 		private const uint IPC_PLAY_BUTTON = 40045;
 		private const uint IPC_PAUSE_BUTTON = 40046;
 		private const uint IPC_STOP_BUTTON = 40047;
-		private const uint IPC_NEXTT_BUTTON = 40048;
+		private const uint IPC_NEXT_BUTTON = 40048;
 		private const uint IPC_VOLUME_UP = 40058;
 		private const uint IPC_VOLUME_DOWN = 40059;
 		private const uint IPC_RWD_BUTTON = 40144;
@@ -469,7 +469,6 @@ namespace RalleRo
 		private void InicjalizacjaKursorow()
 		{
 			string curFileName;
-			Exception error = null;
 			liczbaKursorow = 0;
 
 			// Cursor files must be numbered cursor_0, cursor_1, … with no gaps; the first missing
@@ -492,9 +491,8 @@ namespace RalleRo
 				{
 					// A file that fails to load ends the scan after one message box; the frames
 					// loaded before it stay in use.
-					error = ex;
 					MessageBox.Show("Błąd ładowania kursora:\n" + curFileName.Replace("\\\\","\\")
-						+ "\n\nSZCZEGÓŁY: (Executor)\n"+error,Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Error) ;
+						+ "\n\nSZCZEGÓŁY: (Executor)\n"+ex,Module1.GetLangText("blad"), MessageBoxButtons.OK, MessageBoxIcon.Error) ;
 					break;
 				}//CATCH
 			}//WHILE
@@ -554,8 +552,8 @@ namespace RalleRo
 				}//if(button_winampOn.Enabled == true)
 									
 				//dla zmiennej c o wartosci 0, zmienia kolor klawsza STOP:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 1
-					&& Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 3
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 1
+					&& Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 3
 					&& button_stop.UseVisualStyleBackColor)
 				{
 					//Gdy UseVisualStyleBackColor=true, nastepnie jesli koloruje sie na nowy
@@ -566,8 +564,8 @@ namespace RalleRo
                     // records whether a button is highlighted.
                     ZmianaKoloruKlawisza(0, true, kolor);	
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 1
-					|| Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 3)
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 1
+					|| Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 3)
 				{
 					// Going back to normal resets BackColor to Control and turns visual styles on
 					// again, which restores the themed look.
@@ -579,14 +577,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 1, zmienia kolor klawisza PLAY:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 1 && button_play.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 1 && button_play.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(1, true, kolor);	
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 1
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 1
 					&& !button_play.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -594,14 +592,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 2, zmienia kolor klawisza PAUSE:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) == 3 && button_pause.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) == 3 && button_pause.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(2, true, kolor); //2
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_ISPLAYING) != 3
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_ISPLAYING) != 3
 					&& !button_pause.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -609,14 +607,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 13, zmienia kolor klawisza RANDOM:
-				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_SHUFFLE) == 1 && button_random.UseVisualStyleBackColor )
+				if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_GET_SHUFFLE) == 1 && button_random.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(13, true, kolor); //13
 				}						
-				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_SHUFFLE) != 1
+				else if( Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_GET_SHUFFLE) != 1
 					&& !button_random.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -624,14 +622,14 @@ namespace RalleRo
 				}
 
 				//dla zmiennej i rownej 12, zmienia kolor klawisza REPEAT:
-				if(Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,(uint)0,IPC_GET_REPEAT) == 1 && button_repeat.UseVisualStyleBackColor )
+				if(Module1.SendMessageW(Module1.uchwytWinampa,WM_USER,0,IPC_GET_REPEAT) == 1 && button_repeat.UseVisualStyleBackColor )
 				{
 					//Gdy UseVisualStyleBackColor = true, nastepnie jesli koloruje sie na nowy
 					//kolor, UseVisualStyleBackColor = false i glowny kolorklawisza zostanie utracony (bialy).
 					System.Drawing.Color kolor = System.Drawing.SystemColors.ActiveCaption;
                     ZmianaKoloruKlawisza(12, true, kolor); //12
 				}
-                else if (Module1.SendMessageW(Module1.uchwytWinampa, WM_USER, (uint)0, IPC_GET_REPEAT) != 1
+                else if (Module1.SendMessageW(Module1.uchwytWinampa, WM_USER, 0, IPC_GET_REPEAT) != 1
 					&& !button_repeat.UseVisualStyleBackColor )
 				{
 					System.Drawing.Color kolor = System.Drawing.SystemColors.Control;
@@ -879,7 +877,7 @@ namespace RalleRo
 		{
 			if( SprawdzWinampa() )                  
 			{
-				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_NEXTT_BUTTON,1);
+				Module1.SendMessageA(Module1.uchwytWinampa,WM_COMMAND,IPC_NEXT_BUTTON,1);
 				UstawAktualnieOdtwarzany();
 			}
 		}
@@ -937,18 +935,19 @@ namespace RalleRo
 				// restores the stored size.
 				if(Math.Abs(this.Size.Width - rozmiarOkna.Width) >= 5 || Math.Abs(this.Size.Height - rozmiarOkna.Height) >= 3)
 				{
-					int temp = 0;//- zmienna 'temp' zawiera przesuniecie lewej krawedzi przyclisków
-					int temp1= 0;//- zmienna 'temp1' zawiera przesuniecie gornej krawedzi przyclisków
+					int poczatekRzedu = 0;//- indeks pierwszego klawisza w rzędzie
+					int przesuniecieY= 0;//- przesuniecie gornej krawedzi przyclisków
 
 					// Integer division rounds toward zero, so the window grows in whole steps of 5
-					// px across and 3 px down. Example: widening by 13 px gives tmpX = 2, so each
-					// of the five columns gets 2 px wider and rozmiarOkna.Width grows by 10. The 3
-					// leftover px are dropped and ResizeEnd snaps the window back to rozmiarOkna.
-					int tmpX = (this.Size.Width - rozmiarOkna.Width)/5;
-					int tmpY = (this.Size.Height - rozmiarOkna.Height)/3;
+					// px across and 3 px down. Example: widening by 13 px gives przyrostX = 2, so
+					// each of the five columns gets 2 px wider and rozmiarOkna.Width grows by 10.
+					// The 3 leftover px are dropped and ResizeEnd snaps the window back to
+					// rozmiarOkna.
+					int przyrostX = (this.Size.Width - rozmiarOkna.Width)/5;
+					int przyrostY = (this.Size.Height - rozmiarOkna.Height)/3;
 
-					rozmiarOkna = new Size(rozmiarOkna.Width + tmpX*5,
-						rozmiarOkna.Height + tmpY*3);
+					rozmiarOkna = new Size(rozmiarOkna.Width + przyrostX*5,
+						rozmiarOkna.Height + przyrostY*3);
 
 					for(int j=0; j<3; j++)          //przechodzi po wierszach
 					{
@@ -958,19 +957,19 @@ namespace RalleRo
 						{
 							// keys[] is read as three rows of five buttons, index = row*5 +
 							// column, so the order set in InicjalizacjaKlawiszy must match the
-							// on-screen grid. Each button grows by tmpX/tmpY and moves right by
-							// the growth of the buttons to its left (n) and down by the growth of
-							// the rows above (temp1).
-							keys[x+temp].Size = new Size(keys[x+temp].Size.Width+tmpX,
-													keys[x+temp].Size.Height+tmpY);
-							keys[x+temp].Location = new Point(keys[x+temp].Location.X + n,
-													keys[x+temp].Location.Y + temp1);
-							n += tmpX;
+							// on-screen grid. Each button grows by przyrostX/przyrostY and moves
+							// right by the growth of the buttons to its left (n) and down by the
+							// growth of the rows above (przesuniecieY).
+							keys[x+poczatekRzedu].Size = new Size(keys[x+poczatekRzedu].Size.Width+przyrostX,
+													keys[x+poczatekRzedu].Size.Height+przyrostY);
+							keys[x+poczatekRzedu].Location = new Point(keys[x+poczatekRzedu].Location.X + n,
+													keys[x+poczatekRzedu].Location.Y + przesuniecieY);
+							n += przyrostX;
 						}
-						temp1 += tmpY;
-						// After the inner loop x is 5, so temp moves to the first index of the
-						// next row: 0, 5, 10.
-						temp += (int)x;
+						przesuniecieY += przyrostY;
+						// After the inner loop x is 5, so poczatekRzedu moves to the first index of
+						// the next row: 0, 5, 10.
+						poczatekRzedu += (int)x;
 					}
 
 					//Wyłączanie etykiet przycisków, gdy rozmiar okna okna jest mały:
@@ -1078,10 +1077,10 @@ namespace RalleRo
 		#endregion
 
 		#region Umieszczanie panelu wyświetlania tytułu utworu
-        private void TytulMiejsce(bool miej)
+        private void TytulMiejsce(bool wyswietl)
         {
             int przesuniecie;
-            if (miej)
+            if (wyswietl)
             {
                 this.labelOdtwarzane.Visible = true;
                 przesuniecie = 40;
