@@ -548,28 +548,25 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Splits milliseconds into "hh:mm:ss:mmm". Adding num * 4291367296 wraps around in unsigned
-	/// arithmetic, which is the same as subtracting num * 3600000, because 4291367296 = 2^32 -
+	/// Splits milliseconds into "hh:mm:ss:mmm". Adding godziny * 4291367296 wraps around in unsigned
+	/// arithmetic, which is the same as subtracting godziny * 3600000, because 4291367296 = 2^32 -
 	/// 3600000. Likewise 4294907296 = 2^32 - 60000 subtracts the whole minutes. For example,
 	/// 3723004 gives 1 h, then 123004 gives 2 min, then 3004 gives 3 s and 4 ms, so the result is
 	/// "01:02:03:004".
 	/// </summary>
 	internal static string ms2h(uint czas)
 	{
-		uint num = czas / 3600000U;
+		uint godziny = czas / 3600000U;
 		// Keep this as unsigned arithmetic. The wrap-around only yields the remainder when the
 		// multiplication and addition are done in uint.
-		czas = num * 4291367296U + czas;
-		uint num2 = czas / 60000U;
-		czas = num2 * 4294907296U + czas;
-		uint num3 = czas / 1000U;
-		czas -= num3 * 1000U;
-		uint num4 = num3;
-		uint num5 = num2;
-		uint num6 = num;
+		czas = godziny * 4291367296U + czas;
+		uint minuty = czas / 60000U;
+		czas = minuty * 4294907296U + czas;
+		uint sekundy = czas / 1000U;
+		czas -= sekundy * 1000U;
 		// The "00:" format appends a literal colon to each field. Hours above 99 simply print more
 		// digits.
-		return num6.ToString("00:") + num5.ToString("00:") + num4.ToString("00:") + czas.ToString("000");
+		return godziny.ToString("00:") + minuty.ToString("00:") + sekundy.ToString("00:") + czas.ToString("000");
 	}
 
 	/// <summary>
@@ -579,11 +576,10 @@ internal partial class Module1
 	/// </summary>
 	internal static uint h2ms(string czas)
 	{
-		string text = "";
-		string text2 = text;
-		string text3 = text2;
-		string text4 = text3;
-		string text5 = text4;
+		string poleGodzin = "";
+		string poleMinut = "";
+		string poleSekund = "";
+		string poleMilisekund = "";
 		int i = 0;
 		// Missing trailing fields stay empty and count as 0, so "5" is read as 5 hours. Everything
 		// after the third colon, including further colons, goes into the millisecond field.
@@ -591,7 +587,7 @@ internal partial class Module1
 		{
 			while (czas[i] != ':')
 			{
-				text5 += czas[i];
+				poleGodzin += czas[i];
 				i++;
 				if (i >= czas.Length)
 				{
@@ -604,7 +600,7 @@ internal partial class Module1
 		{
 			while (czas[i] != ':')
 			{
-				text4 += czas[i];
+				poleMinut += czas[i];
 				i++;
 				if (i >= czas.Length)
 				{
@@ -617,7 +613,7 @@ internal partial class Module1
 		{
 			while (czas[i] != ':')
 			{
-				text3 += czas[i];
+				poleSekund += czas[i];
 				i++;
 				if (i >= czas.Length)
 				{
@@ -630,18 +626,18 @@ internal partial class Module1
 		{
 			do
 			{
-				text2 += czas[i];
+				poleMilisekund += czas[i];
 				i++;
 			}
 			while (i < czas.Length);
 		}
 		// Convert.ToUInt32 throws FormatException on non-digit text, and this method does not
 		// catch it.
-		uint num = (!(text5 == "")) ? Convert.ToUInt32(text5) : 0U;
-		uint num2 = (!(text4 == "")) ? Convert.ToUInt32(text4) : 0U;
-		uint num3 = (!(text3 == "")) ? Convert.ToUInt32(text3) : 0U;
-		uint num4 = (!(text2 == "")) ? Convert.ToUInt32(text2) : 0U;
-		return ((num * 60U + num2) * 60U + num3) * 1000U + num4;
+		uint godziny = poleGodzin != "" ? Convert.ToUInt32(poleGodzin) : 0U;
+		uint minuty = poleMinut != "" ? Convert.ToUInt32(poleMinut) : 0U;
+		uint sekundy = poleSekund != "" ? Convert.ToUInt32(poleSekund) : 0U;
+		uint milisekundy = poleMilisekund != "" ? Convert.ToUInt32(poleMilisekund) : 0U;
+		return ((godziny * 60U + minuty) * 60U + sekundy) * 1000U + milisekundy;
 	}
 
 	/// <summary>
@@ -658,18 +654,17 @@ internal partial class Module1
 		{
 			return tekst;
 		}
-		int num = 0;
-		int num2 = 0;
-		string text = "";
-		string text2 = text;
-		string result = text2;
+		int najdluzszaDlugosc = 0;
+		int dlugosc = 0;
+		string wyraz = "";
+		string najdluzszy = "";
 		int i = 0;
 		if (i < tekst.Length)
 		{
 			while (tekst[i] != ' ')
 			{
-				text2 += tekst[i];
-				num2++;
+				wyraz += tekst[i];
+				dlugosc++;
 				i++;
 				if (i >= tekst.Length)
 				{
@@ -677,13 +672,13 @@ internal partial class Module1
 				}
 			}
 		}
-		if (num < num2)
+		if (najdluzszaDlugosc < dlugosc)
 		{
-			num = num2;
-			result = text2;
+			najdluzszaDlugosc = dlugosc;
+			najdluzszy = wyraz;
 		}
-		num2 = 0;
-		text2 = "";
+		dlugosc = 0;
+		wyraz = "";
 		i++;
 		if (i < tekst.Length)
 		{
@@ -693,8 +688,8 @@ internal partial class Module1
 				{
 					while (tekst[i] != ' ')
 					{
-						text2 += tekst[i];
-						num2++;
+						wyraz += tekst[i];
+						dlugosc++;
 						i++;
 						if (i >= tekst.Length)
 						{
@@ -702,28 +697,28 @@ internal partial class Module1
 						}
 					}
 				}
-				if (num < num2)
+				if (najdluzszaDlugosc < dlugosc)
 				{
-					num = num2;
-					result = text2;
+					najdluzszaDlugosc = dlugosc;
+					najdluzszy = wyraz;
 				}
-				num2 = 0;
-				text2 = "";
+				dlugosc = 0;
+				wyraz = "";
 				i++;
 			}
 			while (i < tekst.Length);
 		}
 		// A longest word of 0 or 1 characters becomes "XX", and one of up to 4 characters becomes
 		// "XXXX". This holds even if the text had longer content between other separators.
-		if (result.Length <= 1)
+		if (najdluzszy.Length <= 1)
 		{
 			return "XX";
 		}
-		if (result.Length <= 4)
+		if (najdluzszy.Length <= 4)
 		{
 			return "XXXX";
 		}
-		return result;
+		return najdluzszy;
 	}
 
 	/// <summary>
