@@ -372,11 +372,11 @@ internal partial class Module1
 				// The target name comes from removing every occurrence of zrodlo from the source
 				// path. For example, source "C:\a\x.txt" with zrodlo "C:\a" and cel "D:\b" gives
 				// "D:\b\x.txt".
-				string text = cel + files[i].Replace(zrodlo, "");
+				string celPliku = cel + files[i].Replace(zrodlo, "");
 				// odpowiedzDlaWszystkich is a shared flag meaning an answer was chosen for all
 				// remaining files. While it is set, no dialog appears, and every later conflict, in
 				// subfolders too, follows zamienWszystkie.
-				if (File.Exists(text) && !odpowiedzDlaWszystkich)
+				if (File.Exists(celPliku) && !odpowiedzDlaWszystkich)
 				{
 					RalleRo.ReplaceAll replaceAll = new RalleRo.ReplaceAll();
 					replaceAll.labelKomunikat.Text = GetLangText("plikIstniejeOnazwie").Replace("%s1", cel).Replace("%s2", files[i].Replace(zrodlo + "\\", ""));
@@ -404,7 +404,7 @@ internal partial class Module1
 				}
 				if (File.Exists(files[i]))
 				{
-					if (File.Exists(text))
+					if (File.Exists(celPliku))
 					{
 						// A conflict that reaches this point without a prompt follows the answer
 						// chosen for all.
@@ -412,15 +412,15 @@ internal partial class Module1
 						{
 							continue;
 						}
-						File.Delete(text);
+						File.Delete(celPliku);
 					}
 					if (operacja == 1)
 					{
-						File.Move(files[i], text);
+						File.Move(files[i], celPliku);
 					}
 					else
 					{
-						File.Copy(files[i], text);
+						File.Copy(files[i], celPliku);
 					}
 				}
 			}
@@ -429,17 +429,17 @@ internal partial class Module1
 			int length = directories.GetLength(0);
 			while (j < length)
 			{
-				string text = cel + directories[j].Replace(zrodlo, "");
-				sciezka = String2LPCWSTR(text);
+				string celKatalogu = cel + directories[j].Replace(zrodlo, "");
+				sciezka = String2LPCWSTR(celKatalogu);
 				jest = PathFileExistsW(sciezka);
 				Marshal.FreeHGlobal((IntPtr)sciezka);
 				if (jest == 0)
 				{
-					Directory.CreateDirectory(text);
+					Directory.CreateDirectory(celKatalogu);
 				}
 				// The subfolder is created before recursing so the recursive call sees an existing
 				// target. The recursive call then creates no folder of its own.
-				OperacjaNaKatalogu(directories[j], text, operacja);
+				OperacjaNaKatalogu(directories[j], celKatalogu, operacja);
 				j++;
 			}
 			// UsunKatalog deletes without recursion and without a warning. After a move, the
@@ -515,7 +515,7 @@ internal partial class Module1
 	/// </summary>
 	internal static string NazwaPlikuZpath(string path)
 	{
-		string text = "";
+		string nazwa = "";
 		int i = path.Length - 1;
 		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
@@ -523,9 +523,9 @@ internal partial class Module1
 		}
 		for (i = i + 1; i < path.Length; i++)
 		{
-			text = text + path[i];
+			nazwa = nazwa + path[i];
 		}
-		return text;
+		return nazwa;
 	}
 
 	/// <summary>
@@ -534,7 +534,7 @@ internal partial class Module1
 	/// </summary>
 	internal static string NazwaPlikuZpathBezRozszerzenia(string path)
 	{
-		string text = "";
+		string nazwa = "";
 		int i = path.Length - 1;
 		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
@@ -542,9 +542,9 @@ internal partial class Module1
 		}
 		for (i = i + 1; i < path.Length - 4; i++)
 		{
-			text = text + path[i];
+			nazwa = nazwa + path[i];
 		}
-		return text;
+		return nazwa;
 	}
 
 	/// <summary>
@@ -731,10 +731,10 @@ internal partial class Module1
 		try
 		{
 			int wParam = Convert.ToInt32(kodowanie);
-			int num = Convert.ToInt32(nrKey);
-			if ((num >= 0 && num < 38) || (num >= 40 && num <= 45))
+			int nrKlawisza = Convert.ToInt32(nrKey);
+			if ((nrKlawisza >= 0 && nrKlawisza < 38) || (nrKlawisza >= 40 && nrKlawisza <= 45))
 			{
-				SendMessage(hwndExe, 273U, (uint)wParam, num);
+				SendMessage(hwndExe, 273U, (uint)wParam, nrKlawisza);
 			}
 			return 0;
 		}
@@ -804,12 +804,12 @@ internal partial class Module1
 	/// </summary>
 	internal static string SprawdzPolskieZnaki(string tekst)
 	{
-		string text = "ąĄćĆęĘłŁńŃóÓśŚżŻźŹ€!&*<>?/|;:'\"~`\\";
+		string zakazane = "ąĄćĆęĘłŁńŃóÓśŚżŻźŹ€!&*<>?/|;:'\"~`\\";
 		if (tekst != "")
 		{
-			for (int i = 0; i < text.Length; i++)
+			for (int i = 0; i < zakazane.Length; i++)
 			{
-				char c = text[i];
+				char c = zakazane[i];
 				tekst = tekst.Replace(c.ToString(), "");
 			}
 		}
@@ -818,16 +818,16 @@ internal partial class Module1
 
 	internal static void SprawdzPolskieZnaki(TextBox textBox)
 	{
-		string text = SprawdzPolskieZnaki(textBox.Text);
-		if (textBox.Text != text)
+		string poprawiony = SprawdzPolskieZnaki(textBox.Text);
+		if (textBox.Text != poprawiony)
 		{
-			textBox.Text = text;
+			textBox.Text = poprawiony;
 			// Moves the caret to the end after the text was rewritten. Without this, the caret
 			// would jump back to the start while typing.
 			textBox.Select(textBox.Text.Length, textBox.Text.Length);
 			ToolTip toolTip = new ToolTip();
-			string @string = new ResourceManager("RalleRo.Lang", Assembly.GetExecutingAssembly()).GetString("nazwaNieMozeZawierac");
-			toolTip.Show(@string + ":\n  ą Ą ć Ć ę Ę ł Ł ń Ń ó Ó ś Ś ż Ż ź Ź € ! & * < > ? / | ; : ' \" ~ ` \\", textBox, 0, 20, 5000);
+			string komunikat = new ResourceManager("RalleRo.Lang", Assembly.GetExecutingAssembly()).GetString("nazwaNieMozeZawierac");
+			toolTip.Show(komunikat + ":\n  ą Ą ć Ć ę Ę ł Ł ń Ń ó Ó ś Ś ż Ż ź Ź € ! & * < > ? / | ; : ' \" ~ ` \\", textBox, 0, 20, 5000);
 		}
 	}
 
@@ -860,21 +860,21 @@ internal partial class Module1
 		{
 			return path;
 		}
-		string text = "";
-		int num = path.Length - 1;
-		while (num >= 0 && path[num] != '.')
+		string rozszerzenie = "";
+		int i = path.Length - 1;
+		while (i >= 0 && path[i] != '.')
 		{
-			num--;
+			i--;
 		}
-		if (num < 0)
+		if (i < 0)
 		{
-			return text;
+			return rozszerzenie;
 		}
-		for (; num < path.Length; num++)
+		for (; i < path.Length; i++)
 		{
-			text = text + path[num];
+			rozszerzenie = rozszerzenie + path[i];
 		}
-		return text;
+		return rozszerzenie;
 	}
 
 	/// <summary>
@@ -884,24 +884,24 @@ internal partial class Module1
 	/// </summary>
 	internal static string GetLangFromSettings(string path)
 	{
-		StreamReader streamReader = null;
-		string text = Thread.CurrentThread.CurrentCulture.ToString();
+		StreamReader czytnik = null;
+		string jezyk = Thread.CurrentThread.CurrentCulture.ToString();
 		if (File.Exists(path))
 		{
 			try
 			{
-				streamReader = File.OpenText(path);
-				double num = Convert.ToDouble(streamReader.ReadLine());
-				if (num >= 2.66)
+				czytnik = File.OpenText(path);
+				double wersja = Convert.ToDouble(czytnik.ReadLine());
+				if (wersja >= 2.66)
 				{
 					for (int i = 0; i < 58; i++)
 					{
-						streamReader.ReadLine();
+						czytnik.ReadLine();
 					}
-					string text2 = Convert.ToString(streamReader.ReadLine());
-					if (text2 != null)
+					string linia = Convert.ToString(czytnik.ReadLine());
+					if (linia != null)
 					{
-						text = text2;
+						jezyk = linia;
 					}
 				}
 			}
@@ -911,13 +911,13 @@ internal partial class Module1
 			}
 			finally
 			{
-				if (streamReader != null)
+				if (czytnik != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					((IDisposable)czytnik).Dispose();
 				}
 			}
 		}
-		return text;
+		return jezyk;
 	}
 
 	/// <summary>
@@ -949,16 +949,16 @@ internal partial class Module1
 	/// </summary>
 	internal static uint IdHotKey(int kodowanie, int nrKlawisza)
 	{
-		int num;
+		int id;
 		if (nrKlawisza >= 40 && nrKlawisza <= 45)
 		{
-			num = nrKlawisza - 40;
+			id = nrKlawisza - 40;
 		}
 		else
 		{
-			num = nrKlawisza + (kodowanie - 1) * 36 + 10;
+			id = nrKlawisza + (kodowanie - 1) * 36 + 10;
 		}
-		return (uint)num;
+		return (uint)id;
 	}
 
 	/// <summary>
@@ -1081,18 +1081,18 @@ internal partial class Module1
 		{
 			return 2;
 		}
-		bool flag = pola[OffsetPolaczony] != 0;
+		bool bylPolaczony = pola[OffsetPolaczony] != 0;
 		pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, *(short*)(pola + OffsetNrUrzadzenia)) ? 1 : 0);
 		if (pola[OffsetPolaczony] == 0)
 		{
 			pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, 0) ? 1 : 0);
 		}
-		if (!flag && pola[OffsetPolaczony] != 0)
+		if (!bylPolaczony && pola[OffsetPolaczony] != 0)
 		{
 			return 1;
 		}
 		short result;
-		if ((flag ? 1 : 0) != pola[OffsetPolaczony])
+		if ((bylPolaczony ? 1 : 0) != pola[OffsetPolaczony])
 		{
 			result = 2;
 		}
