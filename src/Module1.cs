@@ -898,7 +898,7 @@ internal partial class Module1
 					{
 						czytnik.ReadLine();
 					}
-					string linia = Convert.ToString(czytnik.ReadLine());
+					string linia = czytnik.ReadLine();
 					if (linia != null)
 					{
 						jezyk = linia;
@@ -913,7 +913,7 @@ internal partial class Module1
 			{
 				if (czytnik != null)
 				{
-					((IDisposable)czytnik).Dispose();
+					czytnik.Dispose();
 				}
 			}
 		}
@@ -1092,7 +1092,7 @@ internal partial class Module1
 			return 1;
 		}
 		short result;
-		if ((bylPolaczony ? 1 : 0) != pola[OffsetPolaczony])
+		if (bylPolaczony != (pola[OffsetPolaczony] != 0))
 		{
 			result = 2;
 		}
