@@ -13,8 +13,7 @@ internal class MacroEvent
     public MacroEvent()
     {
         // Defaults to the moment of creation, so an unset event is already due.
-        DateTime d = DateTime.Now;
-        dataCzas = d;
+        dataCzas = DateTime.Now;
         macroPath = "";
         zapetlaj = false;
     }
