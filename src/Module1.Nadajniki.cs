@@ -183,7 +183,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void BootExit(string m_path)
 	{
-		Transport* transport = UtworzTransport((Transport*)@new(1948U), m_path);
+		Transport* transport = UtworzTransport((Transport*)@new((uint)sizeof(Transport)), m_path);
 		if (PolaczZNadajnikiem(transport, 0))
 		{
 			((byte*)transport)[OffsetPolaczony] = 1;
@@ -263,7 +263,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* OtworzNadajnik(short nrUrzadzenia, ushort* dlugoscRaportu)
 	{
-		byte* pola = stackalloc byte[1948];
+		byte* pola = stackalloc byte[sizeof(Transport)];
 		void* uchwyt = (void*)(-1);
 		if (SzukajNadajnikow((Transport*)pola, nrUrzadzenia, null))
 		{

@@ -17,7 +17,7 @@ namespace RalleRo
 
         public Nadajnik(string m_path)
         {
-            transport = Module1.UtworzTransport((Transport*)Module1.@new(1948U), m_path);
+            transport = Module1.UtworzTransport((Transport*)Module1.@new((uint)sizeof(Transport)), m_path);
         }
 
         /// <summary>

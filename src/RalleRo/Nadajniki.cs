@@ -17,7 +17,7 @@ namespace RalleRo
         public Nadajniki(string m_path)
         {
             this.m_path = m_path;
-            transport = Module1.UtworzTransport((Transport*)Module1.@new(1948U), m_path);
+            transport = Module1.UtworzTransport((Transport*)Module1.@new((uint)sizeof(Transport)), m_path);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace RalleRo
             {
                 if (!transporty.ContainsKey(nr))
                 {
-                    transporty[nr] = (IntPtr)Module1.UtworzTransport((Transport*)Module1.@new(1948U), m_path);
+                    transporty[nr] = (IntPtr)Module1.UtworzTransport((Transport*)Module1.@new((uint)sizeof(Transport)), m_path);
                 }
                 return (Transport*)(IntPtr)transporty[nr];
             }
