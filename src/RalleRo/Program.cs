@@ -23,9 +23,9 @@ namespace RalleRo
                 if (args.Length >= 2 && (args[0] != "0" || args[1] != "0")) Module1.WyslijKlikniecie(okno, args[0], args[1]);
                 return;
             }
-            string[] a = new string[4];
-            for (int i = 0; i < 4; i++) a[i] = i < args.Length ? args[i] : "";
-            Application.Run(args.Length > 0 ? new Executor(a[0], a[1], a[2], a[3]) : new Executor());
+            string[] argumenty = new string[4];
+            for (int i = 0; i < 4; i++) argumenty[i] = i < args.Length ? args[i] : "";
+            Application.Run(args.Length > 0 ? new Executor(argumenty[0], argumenty[1], argumenty[2], argumenty[3]) : new Executor());
         }
     }
 }
