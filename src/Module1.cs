@@ -372,11 +372,11 @@ internal partial class Module1
 				// The target name comes from removing every occurrence of zrodlo from the source
 				// path. For example, source "C:\a\x.txt" with zrodlo "C:\a" and cel "D:\b" gives
 				// "D:\b\x.txt".
-				string text = cel + files[i].Replace(zrodlo, "");
+				string celPliku = cel + files[i].Replace(zrodlo, "");
 				// odpowiedzDlaWszystkich is a shared flag meaning an answer was chosen for all
 				// remaining files. While it is set, no dialog appears, and every later conflict, in
 				// subfolders too, follows zamienWszystkie.
-				if (File.Exists(text) && !odpowiedzDlaWszystkich)
+				if (File.Exists(celPliku) && !odpowiedzDlaWszystkich)
 				{
 					RalleRo.ReplaceAll replaceAll = new RalleRo.ReplaceAll();
 					replaceAll.labelKomunikat.Text = GetLangText("plikIstniejeOnazwie").Replace("%s1", cel).Replace("%s2", files[i].Replace(zrodlo + "\\", ""));
@@ -404,7 +404,7 @@ internal partial class Module1
 				}
 				if (File.Exists(files[i]))
 				{
-					if (File.Exists(text))
+					if (File.Exists(celPliku))
 					{
 						// A conflict that reaches this point without a prompt follows the answer
 						// chosen for all.
@@ -412,15 +412,15 @@ internal partial class Module1
 						{
 							continue;
 						}
-						File.Delete(text);
+						File.Delete(celPliku);
 					}
 					if (operacja == 1)
 					{
-						File.Move(files[i], text);
+						File.Move(files[i], celPliku);
 					}
 					else
 					{
-						File.Copy(files[i], text);
+						File.Copy(files[i], celPliku);
 					}
 				}
 			}
@@ -429,17 +429,17 @@ internal partial class Module1
 			int length = directories.GetLength(0);
 			while (j < length)
 			{
-				string text = cel + directories[j].Replace(zrodlo, "");
-				sciezka = String2LPCWSTR(text);
+				string celKatalogu = cel + directories[j].Replace(zrodlo, "");
+				sciezka = String2LPCWSTR(celKatalogu);
 				jest = PathFileExistsW(sciezka);
 				Marshal.FreeHGlobal((IntPtr)sciezka);
 				if (jest == 0)
 				{
-					Directory.CreateDirectory(text);
+					Directory.CreateDirectory(celKatalogu);
 				}
 				// The subfolder is created before recursing so the recursive call sees an existing
 				// target. The recursive call then creates no folder of its own.
-				OperacjaNaKatalogu(directories[j], text, operacja);
+				OperacjaNaKatalogu(directories[j], celKatalogu, operacja);
 				j++;
 			}
 			// UsunKatalog deletes without recursion and without a warning. After a move, the
@@ -515,7 +515,7 @@ internal partial class Module1
 	/// </summary>
 	internal static string NazwaPlikuZpath(string path)
 	{
-		string text = "";
+		string nazwa = "";
 		int i = path.Length - 1;
 		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
@@ -523,9 +523,9 @@ internal partial class Module1
 		}
 		for (i = i + 1; i < path.Length; i++)
 		{
-			text = text + path[i];
+			nazwa = nazwa + path[i];
 		}
-		return text;
+		return nazwa;
 	}
 
 	/// <summary>
@@ -534,7 +534,7 @@ internal partial class Module1
 	/// </summary>
 	internal static string NazwaPlikuZpathBezRozszerzenia(string path)
 	{
-		string text = "";
+		string nazwa = "";
 		int i = path.Length - 1;
 		while (i >= 0 && path[i] != '\\' && path[i] != '/')
 		{
@@ -542,34 +542,31 @@ internal partial class Module1
 		}
 		for (i = i + 1; i < path.Length - 4; i++)
 		{
-			text = text + path[i];
+			nazwa = nazwa + path[i];
 		}
-		return text;
+		return nazwa;
 	}
 
 	/// <summary>
-	/// Splits milliseconds into "hh:mm:ss:mmm". Adding num * 4291367296 wraps around in unsigned
-	/// arithmetic, which is the same as subtracting num * 3600000, because 4291367296 = 2^32 -
+	/// Splits milliseconds into "hh:mm:ss:mmm". Adding godziny * 4291367296 wraps around in unsigned
+	/// arithmetic, which is the same as subtracting godziny * 3600000, because 4291367296 = 2^32 -
 	/// 3600000. Likewise 4294907296 = 2^32 - 60000 subtracts the whole minutes. For example,
 	/// 3723004 gives 1 h, then 123004 gives 2 min, then 3004 gives 3 s and 4 ms, so the result is
 	/// "01:02:03:004".
 	/// </summary>
 	internal static string ms2h(uint czas)
 	{
-		uint num = czas / 3600000U;
+		uint godziny = czas / 3600000U;
 		// Keep this as unsigned arithmetic. The wrap-around only yields the remainder when the
 		// multiplication and addition are done in uint.
-		czas = num * 4291367296U + czas;
-		uint num2 = czas / 60000U;
-		czas = num2 * 4294907296U + czas;
-		uint num3 = czas / 1000U;
-		czas -= num3 * 1000U;
-		uint num4 = num3;
-		uint num5 = num2;
-		uint num6 = num;
+		czas = godziny * 4291367296U + czas;
+		uint minuty = czas / 60000U;
+		czas = minuty * 4294907296U + czas;
+		uint sekundy = czas / 1000U;
+		czas -= sekundy * 1000U;
 		// The "00:" format appends a literal colon to each field. Hours above 99 simply print more
 		// digits.
-		return num6.ToString("00:") + num5.ToString("00:") + num4.ToString("00:") + czas.ToString("000");
+		return godziny.ToString("00:") + minuty.ToString("00:") + sekundy.ToString("00:") + czas.ToString("000");
 	}
 
 	/// <summary>
@@ -579,11 +576,10 @@ internal partial class Module1
 	/// </summary>
 	internal static uint h2ms(string czas)
 	{
-		string text = "";
-		string text2 = text;
-		string text3 = text2;
-		string text4 = text3;
-		string text5 = text4;
+		string poleGodzin = "";
+		string poleMinut = "";
+		string poleSekund = "";
+		string poleMilisekund = "";
 		int i = 0;
 		// Missing trailing fields stay empty and count as 0, so "5" is read as 5 hours. Everything
 		// after the third colon, including further colons, goes into the millisecond field.
@@ -591,7 +587,7 @@ internal partial class Module1
 		{
 			while (czas[i] != ':')
 			{
-				text5 += czas[i];
+				poleGodzin += czas[i];
 				i++;
 				if (i >= czas.Length)
 				{
@@ -604,7 +600,7 @@ internal partial class Module1
 		{
 			while (czas[i] != ':')
 			{
-				text4 += czas[i];
+				poleMinut += czas[i];
 				i++;
 				if (i >= czas.Length)
 				{
@@ -617,7 +613,7 @@ internal partial class Module1
 		{
 			while (czas[i] != ':')
 			{
-				text3 += czas[i];
+				poleSekund += czas[i];
 				i++;
 				if (i >= czas.Length)
 				{
@@ -630,18 +626,18 @@ internal partial class Module1
 		{
 			do
 			{
-				text2 += czas[i];
+				poleMilisekund += czas[i];
 				i++;
 			}
 			while (i < czas.Length);
 		}
 		// Convert.ToUInt32 throws FormatException on non-digit text, and this method does not
 		// catch it.
-		uint num = (!(text5 == "")) ? Convert.ToUInt32(text5) : 0U;
-		uint num2 = (!(text4 == "")) ? Convert.ToUInt32(text4) : 0U;
-		uint num3 = (!(text3 == "")) ? Convert.ToUInt32(text3) : 0U;
-		uint num4 = (!(text2 == "")) ? Convert.ToUInt32(text2) : 0U;
-		return ((num * 60U + num2) * 60U + num3) * 1000U + num4;
+		uint godziny = poleGodzin != "" ? Convert.ToUInt32(poleGodzin) : 0U;
+		uint minuty = poleMinut != "" ? Convert.ToUInt32(poleMinut) : 0U;
+		uint sekundy = poleSekund != "" ? Convert.ToUInt32(poleSekund) : 0U;
+		uint milisekundy = poleMilisekund != "" ? Convert.ToUInt32(poleMilisekund) : 0U;
+		return ((godziny * 60U + minuty) * 60U + sekundy) * 1000U + milisekundy;
 	}
 
 	/// <summary>
@@ -658,18 +654,17 @@ internal partial class Module1
 		{
 			return tekst;
 		}
-		int num = 0;
-		int num2 = 0;
-		string text = "";
-		string text2 = text;
-		string result = text2;
+		int najdluzszaDlugosc = 0;
+		int dlugosc = 0;
+		string wyraz = "";
+		string najdluzszy = "";
 		int i = 0;
 		if (i < tekst.Length)
 		{
 			while (tekst[i] != ' ')
 			{
-				text2 += tekst[i];
-				num2++;
+				wyraz += tekst[i];
+				dlugosc++;
 				i++;
 				if (i >= tekst.Length)
 				{
@@ -677,13 +672,13 @@ internal partial class Module1
 				}
 			}
 		}
-		if (num < num2)
+		if (najdluzszaDlugosc < dlugosc)
 		{
-			num = num2;
-			result = text2;
+			najdluzszaDlugosc = dlugosc;
+			najdluzszy = wyraz;
 		}
-		num2 = 0;
-		text2 = "";
+		dlugosc = 0;
+		wyraz = "";
 		i++;
 		if (i < tekst.Length)
 		{
@@ -693,8 +688,8 @@ internal partial class Module1
 				{
 					while (tekst[i] != ' ')
 					{
-						text2 += tekst[i];
-						num2++;
+						wyraz += tekst[i];
+						dlugosc++;
 						i++;
 						if (i >= tekst.Length)
 						{
@@ -702,28 +697,28 @@ internal partial class Module1
 						}
 					}
 				}
-				if (num < num2)
+				if (najdluzszaDlugosc < dlugosc)
 				{
-					num = num2;
-					result = text2;
+					najdluzszaDlugosc = dlugosc;
+					najdluzszy = wyraz;
 				}
-				num2 = 0;
-				text2 = "";
+				dlugosc = 0;
+				wyraz = "";
 				i++;
 			}
 			while (i < tekst.Length);
 		}
 		// A longest word of 0 or 1 characters becomes "XX", and one of up to 4 characters becomes
 		// "XXXX". This holds even if the text had longer content between other separators.
-		if (result.Length <= 1)
+		if (najdluzszy.Length <= 1)
 		{
 			return "XX";
 		}
-		if (result.Length <= 4)
+		if (najdluzszy.Length <= 4)
 		{
 			return "XXXX";
 		}
-		return result;
+		return najdluzszy;
 	}
 
 	/// <summary>
@@ -736,10 +731,10 @@ internal partial class Module1
 		try
 		{
 			int wParam = Convert.ToInt32(kodowanie);
-			int num = Convert.ToInt32(nrKey);
-			if ((num >= 0 && num < 38) || (num >= 40 && num <= 45))
+			int nrKlawisza = Convert.ToInt32(nrKey);
+			if ((nrKlawisza >= 0 && nrKlawisza < 38) || (nrKlawisza >= 40 && nrKlawisza <= 45))
 			{
-				SendMessage(hwndExe, 273U, (uint)wParam, num);
+				SendMessage(hwndExe, 273U, (uint)wParam, nrKlawisza);
 			}
 			return 0;
 		}
@@ -809,12 +804,12 @@ internal partial class Module1
 	/// </summary>
 	internal static string SprawdzPolskieZnaki(string tekst)
 	{
-		string text = "ąĄćĆęĘłŁńŃóÓśŚżŻźŹ€!&*<>?/|;:'\"~`\\";
+		string zakazane = "ąĄćĆęĘłŁńŃóÓśŚżŻźŹ€!&*<>?/|;:'\"~`\\";
 		if (tekst != "")
 		{
-			for (int i = 0; i < text.Length; i++)
+			for (int i = 0; i < zakazane.Length; i++)
 			{
-				char c = text[i];
+				char c = zakazane[i];
 				tekst = tekst.Replace(c.ToString(), "");
 			}
 		}
@@ -823,16 +818,16 @@ internal partial class Module1
 
 	internal static void SprawdzPolskieZnaki(TextBox textBox)
 	{
-		string text = SprawdzPolskieZnaki(textBox.Text);
-		if (textBox.Text != text)
+		string poprawiony = SprawdzPolskieZnaki(textBox.Text);
+		if (textBox.Text != poprawiony)
 		{
-			textBox.Text = text;
+			textBox.Text = poprawiony;
 			// Moves the caret to the end after the text was rewritten. Without this, the caret
 			// would jump back to the start while typing.
 			textBox.Select(textBox.Text.Length, textBox.Text.Length);
 			ToolTip toolTip = new ToolTip();
-			string @string = new ResourceManager("RalleRo.Lang", Assembly.GetExecutingAssembly()).GetString("nazwaNieMozeZawierac");
-			toolTip.Show(@string + ":\n  ą Ą ć Ć ę Ę ł Ł ń Ń ó Ó ś Ś ż Ż ź Ź € ! & * < > ? / | ; : ' \" ~ ` \\", textBox, 0, 20, 5000);
+			string komunikat = new ResourceManager("RalleRo.Lang", Assembly.GetExecutingAssembly()).GetString("nazwaNieMozeZawierac");
+			toolTip.Show(komunikat + ":\n  ą Ą ć Ć ę Ę ł Ł ń Ń ó Ó ś Ś ż Ż ź Ź € ! & * < > ? / | ; : ' \" ~ ` \\", textBox, 0, 20, 5000);
 		}
 	}
 
@@ -865,21 +860,21 @@ internal partial class Module1
 		{
 			return path;
 		}
-		string text = "";
-		int num = path.Length - 1;
-		while (num >= 0 && path[num] != '.')
+		string rozszerzenie = "";
+		int i = path.Length - 1;
+		while (i >= 0 && path[i] != '.')
 		{
-			num--;
+			i--;
 		}
-		if (num < 0)
+		if (i < 0)
 		{
-			return text;
+			return rozszerzenie;
 		}
-		for (; num < path.Length; num++)
+		for (; i < path.Length; i++)
 		{
-			text = text + path[num];
+			rozszerzenie = rozszerzenie + path[i];
 		}
-		return text;
+		return rozszerzenie;
 	}
 
 	/// <summary>
@@ -889,24 +884,24 @@ internal partial class Module1
 	/// </summary>
 	internal static string GetLangFromSettings(string path)
 	{
-		StreamReader streamReader = null;
-		string text = Thread.CurrentThread.CurrentCulture.ToString();
+		StreamReader czytnik = null;
+		string jezyk = Thread.CurrentThread.CurrentCulture.ToString();
 		if (File.Exists(path))
 		{
 			try
 			{
-				streamReader = File.OpenText(path);
-				double num = Convert.ToDouble(streamReader.ReadLine());
-				if (num >= 2.66)
+				czytnik = File.OpenText(path);
+				double wersja = Convert.ToDouble(czytnik.ReadLine());
+				if (wersja >= 2.66)
 				{
 					for (int i = 0; i < 58; i++)
 					{
-						streamReader.ReadLine();
+						czytnik.ReadLine();
 					}
-					string text2 = Convert.ToString(streamReader.ReadLine());
-					if (text2 != null)
+					string linia = czytnik.ReadLine();
+					if (linia != null)
 					{
-						text = text2;
+						jezyk = linia;
 					}
 				}
 			}
@@ -916,13 +911,13 @@ internal partial class Module1
 			}
 			finally
 			{
-				if (streamReader != null)
+				if (czytnik != null)
 				{
-					((IDisposable)streamReader).Dispose();
+					czytnik.Dispose();
 				}
 			}
 		}
-		return text;
+		return jezyk;
 	}
 
 	/// <summary>
@@ -954,16 +949,16 @@ internal partial class Module1
 	/// </summary>
 	internal static uint IdHotKey(int kodowanie, int nrKlawisza)
 	{
-		int num;
+		int id;
 		if (nrKlawisza >= 40 && nrKlawisza <= 45)
 		{
-			num = nrKlawisza - 40;
+			id = nrKlawisza - 40;
 		}
 		else
 		{
-			num = nrKlawisza + (kodowanie - 1) * 36 + 10;
+			id = nrKlawisza + (kodowanie - 1) * 36 + 10;
 		}
-		return (uint)num;
+		return (uint)id;
 	}
 
 	/// <summary>
@@ -1086,18 +1081,18 @@ internal partial class Module1
 		{
 			return 2;
 		}
-		bool flag = pola[OffsetPolaczony] != 0;
+		bool bylPolaczony = pola[OffsetPolaczony] != 0;
 		pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, *(short*)(pola + OffsetNrUrzadzenia)) ? 1 : 0);
 		if (pola[OffsetPolaczony] == 0)
 		{
 			pola[OffsetPolaczony] = (byte)(PolaczZNadajnikiem(transport, 0) ? 1 : 0);
 		}
-		if (!flag && pola[OffsetPolaczony] != 0)
+		if (!bylPolaczony && pola[OffsetPolaczony] != 0)
 		{
 			return 1;
 		}
 		short result;
-		if ((flag ? 1 : 0) != pola[OffsetPolaczony])
+		if (bylPolaczony != (pola[OffsetPolaczony] != 0))
 		{
 			result = 2;
 		}
