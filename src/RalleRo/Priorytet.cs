@@ -321,7 +321,7 @@ namespace RalleRo
 		{
 			Transport*	tr;
 			// If UtworzTransport throws, the block from @new is freed here before the exception is passed on.
-			Transport*	pamiec = (Transport*) Module1.@new(1948u);
+			Transport*	pamiec = (Transport*) Module1.@new((uint)sizeof(Transport));
 			try {
 				tr = pamiec != null ? Module1.UtworzTransport(pamiec, m_path) : null;
 			}

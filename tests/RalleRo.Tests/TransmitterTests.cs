@@ -9,7 +9,7 @@ namespace RalleRo.Tests
     {
         private static Transport* NowyTransport()
         {
-            return Module1.UtworzTransport((Transport*)Module1.@new(1948U), Module1.GetAppPath());
+            return Module1.UtworzTransport((Transport*)Module1.@new((uint)sizeof(Transport)), Module1.GetAppPath());
         }
 
         [Fact]
