@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
@@ -71,7 +70,6 @@ internal partial class Module1
 	/// <summary>
 	/// True when the window lies, at least in part, on a monitor that exists.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CzyNaIstniejacym(HWND__* hwnd)
 	{
 		tagRECT rc;
@@ -138,7 +136,6 @@ internal partial class Module1
 	/// Opens transmitter nrUrzadzenia (its VersionNumber, 512 + n; 0 = the first found) into the
 	/// transport. A transport that was connected is closed first.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool PolaczZNadajnikiem(Transport* transport, short nrUrzadzenia)
 	{
 		byte* pola = (byte*)transport;
@@ -156,7 +153,6 @@ internal partial class Module1
 	/// Makes sure the transport is connected to transmitter versionNo (0 = any) before data is
 	/// written to it.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ZapewnijPolaczenie(Transport* transport, short versionNo)
 	{
 		byte* pola = (byte*)transport;
@@ -277,7 +273,6 @@ internal partial class Module1
 	/// Copies one boot loader block (words 0 to 303, as FrameworkUp builds it) into the transport
 	/// data and writes it with KomendaZapiszBlok.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ZapiszBlok(Transport* transport, ushort* dane)
 	{
 		ushort* cel = (ushort*)((byte*)transport + OffsetDane);

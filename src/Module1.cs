@@ -350,7 +350,6 @@ internal partial class Module1
 	/// true whenever zrodlo exists, even if some files were skipped. When operacja is 1 the files
 	/// are moved; any other value copies them.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool OperacjaNaKatalogu(string zrodlo, string cel, short operacja)
 	{
 		bool result = false;
@@ -459,8 +458,7 @@ internal partial class Module1
 	/// otherwise the call returns false and nothing changes. It also returns false when zrodlo does
 	/// not exist.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool OperacjaNaPliku(string zrodlo, string cel, short operacja, [MarshalAs(UnmanagedType.U1)] bool zamiana)
+	internal static bool OperacjaNaPliku(string zrodlo, string cel, short operacja, bool zamiana)
 	{
 		if (File.Exists(zrodlo))
 		{
@@ -489,8 +487,7 @@ internal partial class Module1
 	/// Deletes an empty folder only. Any failure, such as a non-empty folder, returns false, and a
 	/// message box is shown only when ostrzegaj is true.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool UsunKatalog(string katalog, [MarshalAs(UnmanagedType.U1)] bool ostrzegaj)
+	internal static bool UsunKatalog(string katalog, bool ostrzegaj)
 	{
 		if (Directory.Exists(katalog))
 		{
@@ -983,7 +980,6 @@ internal partial class Module1
 	/// On failure or an exception, the connected flag is cleared. The next SprawdzPolaczenie then
 	/// has to find the device again.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool WyslijKomende(Transport* transport, sbyte komenda)
 	{
 		byte* pola = (byte*)transport;
@@ -1009,7 +1005,6 @@ internal partial class Module1
 	/// byte 2 is the first data word minus 1. Bytes 3–4 hold the second word as low byte then high
 	/// byte. From byte 5 on, words 2 to 303 follow, each written low byte first.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool WyslijRaport(Transport* transport, sbyte komenda)
 	{
 		byte* pola = (byte*)transport;
@@ -1111,7 +1106,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void UstawStan(Transport* transport, [MarshalAs(UnmanagedType.U1)] bool value)
+	internal unsafe static void UstawStan(Transport* transport, bool value)
 	{
 		if (((byte*)transport)[OffsetPolaczony] != 0)
 		{
@@ -1131,7 +1126,6 @@ internal partial class Module1
 	/// onward are not all zero; the first two words do not count toward that sum. Returns false
 	/// when ZapewnijPolaczenie rejects versionNo or nothing is sent.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ZapiszDane(Transport* transport, ushort* dane, short versionNo)
 	{
 		if (ZapewnijPolaczenie(transport, versionNo))
@@ -1154,7 +1148,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void UstawTrybOverlapped(Transport* transport, [MarshalAs(UnmanagedType.U1)] bool tryb)
+	internal unsafe static void UstawTrybOverlapped(Transport* transport, bool tryb)
 	{
 		*(bool*)((byte*)transport + OffsetTrybOverlapped) = tryb;
 	}

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -2396,7 +2395,7 @@ namespace RalleRo
 			}
 		}
 
-		private void UstawPolaGenerator([MarshalAs(UnmanagedType.U1)] bool dostepne)
+		private void UstawPolaGenerator(bool dostepne)
 		{
 			this.Struktura.Enabled = dostepne;
 			this.StartA.Enabled = dostepne;
@@ -2459,7 +2458,7 @@ namespace RalleRo
 			this.ZmienGenerator(true, true);
 		}
 
-		private void ZmienGenerator([MarshalAs(UnmanagedType.U1)] bool sprawdzPoprzedni, [MarshalAs(UnmanagedType.U1)] bool generujRamkePoZmianie)
+		private void ZmienGenerator(bool sprawdzPoprzedni, bool generujRamkePoZmianie)
 		{
 			// With sprawdzPoprzedni set, reselecting the same protocol does nothing.
 			if (!sprawdzPoprzedni || KeySettings.prevStandard != this.comboBoxGeneratory.SelectedIndex)
@@ -2630,7 +2629,7 @@ namespace RalleRo
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
