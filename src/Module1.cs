@@ -39,49 +39,49 @@ internal partial class Module1
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern void mouse_event(uint p0, uint p1, uint p2, uint p3, uint p4);
+	internal static extern void mouse_event(uint dwFlags, uint dx, uint dy, uint dwData, uint dwExtraInfo);
 
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "LoadCursorFromFileW", SetLastError = true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern HICON__* LoadCursorFromFileW(char* p0);
+	internal unsafe static extern HICON__* LoadCursorFromFileW(char* lpFileName);
 
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("shell32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "ShellExecuteW", SetLastError = true)]
-	internal unsafe static extern HINSTANCE__* ShellExecuteW(HWND__* p0, char* p1, char* p2, char* p3, char* p4, int p5);
+	internal unsafe static extern HINSTANCE__* ShellExecuteW(HWND__* hwnd, char* lpOperation, char* lpFile, char* lpParameters, char* lpDirectory, int nShowCmd);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "WaitForSingleObject", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern uint WaitForSingleObject(void* p0, uint p1);
+	internal unsafe static extern uint WaitForSingleObject(void* hHandle, uint dwMilliseconds);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SendMessageA", SetLastError = true)]
-	internal unsafe static extern int SendMessageA(HWND__* p0, uint p1, uint p2, int p3);
+	internal unsafe static extern int SendMessageA(HWND__* hWnd, uint Msg, uint wParam, int lParam);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "RegisterHotKey", SetLastError = true)]
-	internal unsafe static extern int RegisterHotKey(HWND__* p0, int p1, uint p2, uint p3);
+	internal unsafe static extern int RegisterHotKey(HWND__* hWnd, int id, uint fsModifiers, uint vk);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "UnregisterHotKey", SetLastError = true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int UnregisterHotKey(HWND__* p0, int p1);
+	internal unsafe static extern int UnregisterHotKey(HWND__* hWnd, int id);
 
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="DeleteFileA", SetLastError=true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int DeleteFileA(sbyte* p0);
+	internal unsafe static extern int DeleteFileA(sbyte* lpFileName);
 
 	[global::System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="clock", SetLastError=true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
@@ -93,55 +93,55 @@ internal partial class Module1
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "Sleep", SetLastError = true)]
-	internal static extern void Sleep(uint p0);
+	internal static extern void Sleep(uint dwMilliseconds);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("shlwapi.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "PathFileExistsW", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int PathFileExistsW(char* p0);
+	internal unsafe static extern int PathFileExistsW(char* pszPath);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "FindWindowW", SetLastError = true)]
-	internal unsafe static extern HWND__* FindWindowW(char* p0, char* p1);
+	internal unsafe static extern HWND__* FindWindowW(char* lpClassName, char* lpWindowName);
 
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="HidD_SetFeature", SetLastError=true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern byte HidD_SetFeature(void* p0, void* p1, uint p2);
+	internal unsafe static extern byte HidD_SetFeature(void* HidDeviceObject, void* ReportBuffer, uint ReportBufferLength);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HidD_GetFeature", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern byte HidD_GetFeature(void* p0, void* p1, uint p2);
+	internal unsafe static extern byte HidD_GetFeature(void* HidDeviceObject, void* ReportBuffer, uint ReportBufferLength);
 
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HidD_FreePreparsedData", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern byte HidD_FreePreparsedData(_HIDP_PREPARSED_DATA* p0);
+	internal unsafe static extern byte HidD_FreePreparsedData(_HIDP_PREPARSED_DATA* PreparsedData);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HidP_GetCaps", SetLastError = true)]
-	internal unsafe static extern int HidP_GetCaps(_HIDP_PREPARSED_DATA* p0, _HIDP_CAPS* p1);
+	internal unsafe static extern int HidP_GetCaps(_HIDP_PREPARSED_DATA* PreparsedData, _HIDP_CAPS* Capabilities);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HidD_GetPreparsedData", SetLastError = true)]
-	internal unsafe static extern byte HidD_GetPreparsedData(void* p0, _HIDP_PREPARSED_DATA** p1);
+	internal unsafe static extern byte HidD_GetPreparsedData(void* HidDeviceObject, _HIDP_PREPARSED_DATA** PreparsedData);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "LocalFree", SetLastError = true)]
-	internal unsafe static extern void* LocalFree(void* p0);
+	internal unsafe static extern void* LocalFree(void* hMem);
 
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetLastError", SetLastError = true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
@@ -153,121 +153,121 @@ internal partial class Module1
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "FormatMessageA", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern uint FormatMessageA(uint p0, void* p1, uint p2, uint p3, sbyte* p4, uint p5, sbyte** p6);
+	internal unsafe static extern uint FormatMessageA(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId, sbyte* lpBuffer, uint nSize, sbyte** Arguments);
 
 	[global::System.Runtime.InteropServices.DllImport("setupapi.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetupDiDestroyDeviceInfoList", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetupDiDestroyDeviceInfoList(void* p0);
+	internal unsafe static extern int SetupDiDestroyDeviceInfoList(void* DeviceInfoSet);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="free", SetLastError=true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern void free(void* p0);
+	internal unsafe static extern void free(void* memblock);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CloseHandle", SetLastError = true)]
-	internal unsafe static extern int CloseHandle(void* p0);
+	internal unsafe static extern int CloseHandle(void* hObject);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HidD_GetAttributes", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern byte HidD_GetAttributes(void* p0, _HIDD_ATTRIBUTES* p1);
+	internal unsafe static extern byte HidD_GetAttributes(void* HidDeviceObject, _HIDD_ATTRIBUTES* Attributes);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CreateFileA", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+	internal unsafe static extern void* CreateFileA(sbyte* lpFileName, uint dwDesiredAccess, uint dwShareMode, _SECURITY_ATTRIBUTES* lpSecurityAttributes, uint dwCreationDisposition, uint dwFlagsAndAttributes, void* hTemplateFile);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="malloc", SetLastError=true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void* malloc(uint p0);
+	internal unsafe static extern void* malloc(uint size);
 
 	[global::System.Runtime.InteropServices.DllImport("setupapi.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="SetupDiGetDeviceInterfaceDetailA", SetLastError=true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int SetupDiGetDeviceInterfaceDetailA(void* p0, _SP_DEVICE_INTERFACE_DATA* p1, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* p2, uint p3, uint* p4, _SP_DEVINFO_DATA* p5);
+	internal unsafe static extern int SetupDiGetDeviceInterfaceDetailA(void* DeviceInfoSet, _SP_DEVICE_INTERFACE_DATA* DeviceInterfaceData, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* DeviceInterfaceDetailData, uint DeviceInterfaceDetailDataSize, uint* RequiredSize, _SP_DEVINFO_DATA* DeviceInfoData);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("setupapi.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetupDiEnumDeviceInterfaces", SetLastError = true)]
-	internal unsafe static extern int SetupDiEnumDeviceInterfaces(void* p0, _SP_DEVINFO_DATA* p1, _GUID* p2, uint p3, _SP_DEVICE_INTERFACE_DATA* p4);
+	internal unsafe static extern int SetupDiEnumDeviceInterfaces(void* DeviceInfoSet, _SP_DEVINFO_DATA* DeviceInfoData, _GUID* InterfaceClassGuid, uint MemberIndex, _SP_DEVICE_INTERFACE_DATA* DeviceInterfaceData);
 
 	[global::System.Runtime.InteropServices.DllImport("setupapi.dll", CallingConvention=CallingConvention.StdCall, EntryPoint="SetupDiGetClassDevsA", SetLastError=true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern void* SetupDiGetClassDevsA(_GUID* p0, sbyte* p1, HWND__* p2, uint p3);
+	internal unsafe static extern void* SetupDiGetClassDevsA(_GUID* ClassGuid, sbyte* Enumerator, HWND__* hwndParent, uint Flags);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "HidD_GetHidGuid", SetLastError = true)]
-	internal unsafe static extern void HidD_GetHidGuid(_GUID* p0);
+	internal unsafe static extern void HidD_GetHidGuid(_GUID* HidGuid);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetWindowPos", SetLastError = true)]
-	internal unsafe static extern int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
+	internal unsafe static extern int SetWindowPos(HWND__* hWnd, HWND__* hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetWindowRect", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern int GetWindowRect(HWND__* p0, tagRECT* p1);
+	internal unsafe static extern int GetWindowRect(HWND__* hWnd, tagRECT* lpRect);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetMonitorInfoA", SetLastError = true)]
-	internal unsafe static extern int GetMonitorInfoA(HMONITOR__* p0, tagMONITORINFO* p1);
+	internal unsafe static extern int GetMonitorInfoA(HMONITOR__* hMonitor, tagMONITORINFO* lpmi);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "MonitorFromRect", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern HMONITOR__* MonitorFromRect(tagRECT* p0, uint p1);
+	internal unsafe static extern HMONITOR__* MonitorFromRect(tagRECT* lprc, uint dwFlags);
 
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetVersionExA", SetLastError = true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int GetVersionExA(_OSVERSIONINFOA* p0);
+	internal unsafe static extern int GetVersionExA(_OSVERSIONINFOA* lpVersionInformation);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("shell32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SHGetSpecialFolderPathA", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern int SHGetSpecialFolderPathA(HWND__* p0, sbyte* p1, int p2, int p3);
+	internal unsafe static extern int SHGetSpecialFolderPathA(HWND__* hwnd, sbyte* pszPath, int csidl, int fCreate);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("shlwapi.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "PathRemoveFileSpecA", SetLastError = true)]
-	internal unsafe static extern int PathRemoveFileSpecA(sbyte* p0);
+	internal unsafe static extern int PathRemoveFileSpecA(sbyte* pszPath);
 
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetModuleHandleA", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern HINSTANCE__* GetModuleHandleA(sbyte* p0);
+	internal unsafe static extern HINSTANCE__* GetModuleHandleA(sbyte* lpModuleName);
 
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetModuleFileNameA", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
+	internal unsafe static extern uint GetModuleFileNameA(HINSTANCE__* hModule, sbyte* lpFilename, uint nSize);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("ole32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CoUninitialize", SetLastError = true)]
@@ -279,61 +279,61 @@ internal partial class Module1
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "lstrlenA", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern int lstrlenA(sbyte* p0);
+	internal unsafe static extern int lstrlenA(sbyte* lpString);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "toupper", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern int toupper(int p0);
+	internal static extern int toupper(int c);
 
 	[global::System.Runtime.InteropServices.DllImport("shlwapi.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "PathRemoveFileSpecW", SetLastError = true)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int PathRemoveFileSpecW(char* p0);
+	internal unsafe static extern int PathRemoveFileSpecW(char* pszPath);
 
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strcpy_s", SetLastError = true)]
-	internal unsafe static extern int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
+	internal unsafe static extern int strcpy_s(sbyte* dest, uint dest_size, sbyte* src);
 
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("ole32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CoCreateInstance", SetLastError = true)]
-	internal unsafe static extern int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
+	internal unsafe static extern int CoCreateInstance(_GUID* rclsid, IUnknown* pUnkOuter, uint dwClsContext, _GUID* riid, void** ppv);
 
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("ole32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "CoInitializeEx", SetLastError = true)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int CoInitializeEx(void* p0, uint p1);
+	internal unsafe static extern int CoInitializeEx(void* pvReserved, uint dwCoInit);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "MultiByteToWideChar", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
+	internal unsafe static extern int MultiByteToWideChar(uint CodePage, uint dwFlags, sbyte* lpMultiByteStr, int cbMultiByte, char* lpWideCharStr, int cchWideChar);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetWindowTextW", SetLastError = true)]
-	internal unsafe static extern int GetWindowTextW(HWND__* p0, char* p1, int p2);
+	internal unsafe static extern int GetWindowTextW(HWND__* hWnd, char* lpString, int nMaxCount);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SendMessageW", SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
-	internal unsafe static extern int SendMessageW(HWND__* p0, uint p1, uint p2, int p3);
+	internal unsafe static extern int SendMessageW(HWND__* hWnd, uint Msg, uint wParam, int lParam);
 
 	[global::System.Security.SuppressUnmanagedCodeSecurity]
 	[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Unmanaged)]
 	[global::System.Runtime.InteropServices.PreserveSig]
 	[global::System.Runtime.InteropServices.DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "FindWindowA", SetLastError = true)]
-	internal unsafe static extern HWND__* FindWindowA(sbyte* p0, sbyte* p1);
+	internal unsafe static extern HWND__* FindWindowA(sbyte* lpClassName, sbyte* lpWindowName);
 
 	internal unsafe static int SendMessage(HWND__* hWnd, uint Msg, uint wParam, int lParam)
 	{
