@@ -56,7 +56,8 @@ namespace RalleRo
 
 		/// <summary>
 		/// Opens transmitter nrNadajnika (512 + n; 0 and 10, all, open the first found) into
-		/// Module1.uchwytNadajnika after closing the one open before, and shows the outcome in the status.
+		/// Module1.uchwytNadajnika after closing the one open before, and shows the outcome in the
+		/// status.
 		/// </summary>
 		private unsafe bool FindTheHID(short nrNadajnika)
 		{

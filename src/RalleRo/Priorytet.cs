@@ -320,7 +320,8 @@ namespace RalleRo
 		private unsafe void ZmianaUrzadzeniaUSB()
 		{
 			Transport*	tr;
-			// If UtworzTransport throws, the block from @new is freed here before the exception is passed on.
+			// If UtworzTransport throws, the block from @new is freed here before the exception is
+			// passed on.
 			Transport*	pamiec = (Transport*) Module1.@new((uint)sizeof(Transport));
 			try {
 				tr = pamiec != null ? Module1.UtworzTransport(pamiec, m_path) : null;
